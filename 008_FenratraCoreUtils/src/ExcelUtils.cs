@@ -1,0 +1,98 @@
+using System;
+
+namespace Fenratra.Core.Utils;
+
+public static class ExcelUtils
+{
+    public static int ColumnToIndex(string column)
+    {
+        if (!System.Text.RegularExpressions.Regex.IsMatch(column.ToUpper(), "[A-Z]+"))
+        {
+            throw new Exception("Invalid parameter");
+        }
+
+        int index = 0;
+        char[] chars = column.ToUpper().ToCharArray();
+        for (int i = 0; i < chars.Length; i++)
+        {
+            index += ((int)chars[i] - (int)'A' + 1) * (int)Math.Pow(26, chars.Length - i - 1);
+        }
+
+        return index;
+    }
+
+    public static string IndexToColumn(int index)
+    {
+        if (index <= 0)
+        {
+            throw new Exception("Invalid parameter");
+        }
+
+        index--;
+        string column = string.Empty;
+        do
+        {
+            if (column.Length > 0)
+            {
+                index--;
+            }
+            column = ((char)(index % 26 + (int)'A')) + column;
+            index = (index - index % 26) / 26;
+        } while (index > 0);
+
+        return column;
+    }
+
+    public static CellAddress ConvertToCellAddress(string cellAddress)
+    {
+        cellAddress = cellAddress.ToUpper();
+
+        var r1 = new System.Text.RegularExpressions.Regex("^(?<Column>[A-Z]+)(?<Row>[0-9]+)$");
+        var m1 = r1.Match(cellAddress);
+
+        if (m1.Success)
+        {
+            return new CellAddress
+            {
+                Row = int.Parse(m1.Groups["Row"].Value),
+                Column = ExcelUtils.ColumnToIndex(m1.Groups["Column"].Value),
+            };
+        }
+        else
+        {
+            var r2 = new System.Text.RegularExpressions.Regex(@"^R(?<Row>\d+)C(?<Column>\d+)$");
+            var match = r2.Match(cellAddress);
+            return new CellAddress
+            {
+                Row = int.Parse(match.Groups["Row"].Value),
+                Column = int.Parse(match.Groups["Column"].Value),
+            };
+        }
+    }
+    
+    public static bool IsNewExcelFile(string fileName)
+    {
+        return OfficeFileUtils.IsNewExcelFile(fileName);
+    }
+
+    public static bool IsOldExcelFile(string fileName)
+    {
+        return OfficeFileUtils.IsOldExcelFile(fileName);
+    }
+
+    public static bool IsExcelFile(string fileName)
+    {
+        return OfficeFileUtils.IsExcelFile(fileName);
+    }
+
+    public static bool IsCsvFile(string fileName)
+    {
+        return fileName.EndsWith(".csv", StringComparison.OrdinalIgnoreCase);
+    }
+}
+
+public class CellAddress
+{
+    public int Row { get; set; }
+    public int Column { get; set; }
+}

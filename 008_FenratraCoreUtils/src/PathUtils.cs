@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+
+namespace Fenratra.Core.Utils
+{
+    public static class PathUtils
+    {
+        public static string GetNewFilePath(string baseDir, string baseDirFilePath, string newDir)
+        {
+            return Path.Combine(newDir, Path.GetRelativePath(baseDir, baseDirFilePath));
+        }
+
+        /// <summary>
+        /// 去除Windows非法文件名的字符
+        /// </summary>
+        /// <param name="filename"></param>
+        /// <returns></returns>
+        public static string RemoveInvalidFileNameChars(string filename)
+        {
+            var reobj = filename;
+            foreach (char invalidChar in Path.GetInvalidFileNameChars())
+            {
+                reobj = reobj.Replace(invalidChar.ToString(), "");
+            }
+
+            return reobj;
+        }
+
+        public static string RemoveInvalidPathChars(string path)
+        {
+            var reobj = path;
+            foreach (char invalidChar in Path.GetInvalidPathChars())
+            {
+                reobj = reobj.Replace(invalidChar.ToString(), "");
+            }
+
+            return reobj;
+        }
+
+        public static bool IsSamePath(string path1, string path2)
+        {
+            path1 = Path.GetFullPath(path1).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+            path2 = Path.GetFullPath(path2).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+            return string.Equals(path1, path2, StringComparison.OrdinalIgnoreCase);
+        }
+    }
+}
