@@ -142,6 +142,16 @@ namespace DranoNia.NpoiCommon
             return shapes;
         }
 
+        public static IEnumerable<IShape> GetAllShapes(this ISheet sheet)
+        {
+            return sheet.DrawingPatriarch switch
+            {
+                XSSFDrawing drawing => drawing.GetShapes(),
+                NPOI.HSSF.UserModel.HSSFPatriarch patriarch => patriarch.Children,
+                _ => Enumerable.Empty<IShape>()
+            };
+        }
+
         public static IEnumerable<IHeaderFooter> GetAllHeaderFooters(this IWorkbook workbook)
         {
             var results = new List<IHeaderFooter>();
@@ -179,7 +189,7 @@ namespace DranoNia.NpoiCommon
         }
 
         /// <summary>
-        /// A formula cell falls to ToString, whose output depends on NPOI for that cell type.
+        /// A formula cell gives its cached result; other types fall to ToString.
         /// Numbers use the current culture's formatting.
         /// </summary>
         public static string GetValueAsString(this ICell cell)
@@ -188,7 +198,7 @@ namespace DranoNia.NpoiCommon
             {
                 return string.Empty;
             }
-            switch (cell.CellType)
+            switch (cell.CellType == CellType.Formula ? cell.CachedFormulaResultType : cell.CellType)
             {
                 case CellType.Boolean:
                     return cell.BooleanCellValue.ToString();
@@ -263,7 +273,7 @@ namespace DranoNia.NpoiCommon
         /// empty list, not a table with no rows. The workbook is closed before returning, but not
         /// when reading throws.
         /// </summary>
-        public static List<DataTable> ReadAllCellData(string@file, string sheetName = null, bool formulaResult = false)
+        public static List<DataTable> ReadAllCellData(this string@file, string sheetName = null, bool formulaResult = false)
         {
             var dataTables = new List<DataTable>();
             IWorkbook workbook = NPoiUtils.OpenExcelFileForRead(@file);

@@ -7,7 +7,7 @@ namespace Fenratra.Core.Utils;
 
 public static class DataTableUtils
 {
-    public static DataTable ConvertToDataTable(List<List<string>> datas)
+    public static DataTable ConvertToDataTable(this List<List<string>> datas)
     {
         var dt = new DataTable();
         if (!datas.Any())

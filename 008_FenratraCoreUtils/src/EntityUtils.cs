@@ -1,4 +1,3 @@
-using Fenratra.Core.Configurations;
 using Fenratra.Core.Models;
 
 namespace Fenratra.Core.Utils;

@@ -75,7 +75,7 @@ public static class FileUtils
         if (File.Exists(desFile) && (desFile != Path.Combine(srcFile)))
         {
             var fileInfo = new System.IO.FileInfo(desFile);
-            var fileName = fileInfo.Name.Remove(fileInfo.Name.IndexOf(fileInfo.Extension));
+            var fileName = Path.GetFileNameWithoutExtension(fileInfo.Name);
             for (var i = 1; i < int.MaxValue; i++)
             {
                 desFile = Path.Combine(desDir, fileName + "_" + i + fileInfo.Extension);

@@ -18,7 +18,7 @@ public static class OfficeFileUtils
         return IsNewExcelFile(fileName) || IsOldExcelFile(fileName);
     }
 
-    public static bool IsNewExcelFile(string fileName)
+    public static bool IsNewExcelFile(this string fileName)
     {
         string ext = Path.GetExtension(fileName);
         return NewExcelExtensions.Any(x => string.Equals(ext, x, StringComparison.OrdinalIgnoreCase));

@@ -37,7 +37,7 @@ namespace Fenratra.Core.Utils
             return reobj;
         }
 
-        public static bool IsSamePath(string path1, string path2)
+        public static bool IsSamePath(this string path1, string path2)
         {
             path1 = Path.GetFullPath(path1).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
             path2 = Path.GetFullPath(path2).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);

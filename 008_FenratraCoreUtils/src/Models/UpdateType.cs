@@ -1,0 +1,8 @@
+namespace Fenratra.Core.Models;
+
+public enum UpdateType
+{
+    Create,
+    Update,
+    Delete
+}

@@ -1,0 +1,11 @@
+using System.Reflection;
+
+namespace Fenratra.Core.Utils;
+
+public static class VersionUtils
+{
+    public static Version GetEntryAssemblyVersion()
+    {
+        return Assembly.GetEntryAssembly()!.GetName().Version;
+    }
+}

@@ -1,0 +1,171 @@
+using System.Data;
+using System.IO;
+using System.IO.Compression;
+using System.Text;
+using ClosedXmlCommon;
+using DranoNia.NpoiCommon;
+using Fenratra.Core.Utils;
+using Fenratra.Core.Utils.Zip;
+using NPOI.XSSF.UserModel;
+using Xunit;
+
+namespace Tests;
+
+public class BaseLibrariesTests
+{
+    [Fact]
+    public void ClosedXml_ExportThenRead_RoundTripsTheTable()
+    {
+        using var dir = new TempDir();
+        var file = dir.File("result.xlsx");
+        var table = new DataTable();
+        table.Columns.Add("文件名");
+        table.Columns.Add("姓名");
+        table.Rows.Add("a.png", "张三");
+        table.Rows.Add("b.png", "李四");
+
+        ClosedXmlUtils.ExportDataTableToExcel(file, table, "文件名");
+        var read = ClosedXmlUtils.ReadAllCellData(file, 1)!;
+        ClosedXmlUtils.SetFirstRowForColumnName(read);
+
+        Assert.Equal(new[] { "文件名", "姓名" }, read.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+        Assert.Equal("李四", read.Rows[1]["姓名"]);
+    }
+
+    [Fact]
+    public void ClosedXml_LinkColumnWithRelativePath_IsWrittenAsLink()
+    {
+        using var dir = new TempDir();
+        var old = Environment.CurrentDirectory;
+        Environment.CurrentDirectory = dir.Path;
+        try
+        {
+            File.WriteAllText("a.png", "x");
+            var table = new DataTable();
+            table.Columns.Add("文件名");
+            table.Rows.Add("a.png");
+            ClosedXmlUtils.ExportDataTableToExcel("r.xlsx", table, "文件名");
+            using var wb = new ClosedXML.Excel.XLWorkbook("r.xlsx");
+            Assert.True(wb.Worksheet(1).Cell(2, 1).HasHyperlink);
+        }
+        finally
+        {
+            Environment.CurrentDirectory = old;
+        }
+    }
+
+    [Fact]
+    public void Npoi_ReadAllCellData_GivesOneTablePerSheetWithFormulaChoice()
+    {
+        using var dir = new TempDir();
+        var file = dir.File("book.xlsx");
+        var wb = new XSSFWorkbook();
+        var sheet = wb.CreateSheet("S1");
+        sheet.CreateRow(0).CreateCell(0).SetCellValue("名称");
+        var row = sheet.CreateRow(1);
+        row.CreateCell(0).SetCellValue(2);
+        row.CreateCell(1).SetCellFormula("A2*3");
+        wb.GetCreationHelper().CreateFormulaEvaluator().EvaluateAll();
+        wb.CreateSheet("S2").CreateRow(0).CreateCell(0).SetCellValue("x");
+        using (var fs = File.Create(file)) wb.Write(fs);
+
+        var tables = file.ReadAllCellData();
+        Assert.Equal(2, tables.Count);
+        Assert.Equal("名称", tables[0].Rows[0]["A"]);
+        Assert.Equal("A2*3", tables[0].Rows[1]["B"]);
+        Assert.Equal("6", file.ReadAllCellData("S1", true)[0].Rows[1]["B"]);
+        Assert.Empty(file.ReadAllCellData("none"));
+    }
+
+    [Fact]
+    public void Ofd_Extract_GivesEachPageTextInReadingOrder()
+    {
+        using var dir = new TempDir();
+        var src = Path.Combine(dir.Path, "src");
+        dir.File("src/OFD.xml", "<ofd:OFD xmlns:ofd=\"http://www.ofdspec.org/2016\"><ofd:DocBody><ofd:DocRoot>Doc_0/Document.xml</ofd:DocRoot></ofd:DocBody></ofd:OFD>");
+        dir.File("src/Doc_0/Document.xml", "<ofd:Document xmlns:ofd=\"http://www.ofdspec.org/2016\"><ofd:Pages><ofd:Page ID=\"1\" BaseLoc=\"Pages/Page_0/Content.xml\"/><ofd:Page ID=\"2\" BaseLoc=\"Pages/Page_1/Content.xml\"/></ofd:Pages></ofd:Document>");
+        string Page(params (string text, int x, int y)[] items) =>
+            "<ofd:Page xmlns:ofd=\"http://www.ofdspec.org/2016\"><ofd:Content><ofd:Layer>" +
+            string.Concat(items.Select(i => $"<ofd:TextObject Boundary=\"{i.x} {i.y} 20 5\"><ofd:TextCode X=\"0\" Y=\"4\">{i.text}</ofd:TextCode></ofd:TextObject>")) +
+            "</ofd:Layer></ofd:Content></ofd:Page>";
+        dir.File("src/Doc_0/Pages/Page_0/Content.xml", Page(("世界", 40, 10), ("你好", 10, 10), ("下一行", 10, 30)));
+        dir.File("src/Doc_0/Pages/Page_1/Content.xml", Page(("第二页", 10, 10)));
+        var ofd = Path.Combine(dir.Path, "a.ofd");
+        ZipFileUtils.CreateZipFile(src, ofd);
+
+        var pages = OfdFileUtils.Extract(ofd);
+        Assert.Equal(2, pages.Count);
+        var lines = pages[0].Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+        Assert.Equal("你好\t世界", lines[0].TrimEnd('\t'));
+        Assert.Equal("下一行", lines[1].TrimEnd('\t'));
+        Assert.Equal(new[] { "第二页\t" }, OfdFileUtils.Extract(ofd, new List<int> { 2 }));
+    }
+
+    [Fact]
+    public void Zip_CreateThenUnzip_KeepsRelativeEntryNames()
+    {
+        using var dir = new TempDir();
+        dir.File("src/a.txt", "A");
+        dir.File("src/sub/b.txt", "B");
+        var zip = Path.Combine(dir.Path, "x.zip");
+
+        ZipFileUtils.CreateZipFile(Path.Combine(dir.Path, "src"), zip);
+        using (var archive = ZipFile.OpenRead(zip))
+            Assert.Equal(new[] { "a.txt", "sub/b.txt" }, archive.Entries.Select(e => e.FullName).OrderBy(x => x));
+        var outDir = ZipFileUtils.UnZipFile(zip);
+        Assert.Equal("B", File.ReadAllText(Path.Combine(outDir, "sub", "b.txt")));
+    }
+
+    [Fact]
+    public void FileUtils_NumbersClashingNames_WithAndWithoutExtension()
+    {
+        using var dir = new TempDir();
+        var a = dir.File("a.txt", "1");
+        dir.File("a_1.txt", "2");
+        Assert.Equal(Path.Combine(dir.Path, "a_2.txt"), FileUtils.FileNameAddNoIfExists(a));
+
+        var src = dir.File("in/README", "x");
+        dir.File("out/README", "y");
+        FileUtils.Move(src, Path.Combine(dir.Path, "out"), "README");
+        Assert.True(File.Exists(Path.Combine(dir.Path, "out", "README_1")));
+    }
+
+    [Fact]
+    public void PathUtils_GetNewFilePath_KeepsTheRelativeLayout()
+    {
+        var baseDir = Path.Combine(Path.GetTempPath(), "in");
+        var newPath = PathUtils.GetNewFilePath(baseDir, Path.Combine(baseDir, "sub", "a.png"), Path.Combine(Path.GetTempPath(), "out"));
+        Assert.Equal(Path.Combine(Path.GetTempPath(), "out", "sub", "a.png"), newPath);
+        Assert.True(Path.GetTempPath().IsSamePath(Path.GetTempPath() + "/"));
+    }
+
+    [Theory]
+    [InlineData(NumberUtils.NumberType02, "3", "③")]
+    [InlineData(NumberUtils.NumberType09, "305", "３０５")]
+    [InlineData(NumberUtils.NumberType17, "28", "AB")]
+    [InlineData(NumberUtils.NumberType18, "AB", "28")]
+    [InlineData(NumberUtils.NumberType02, "x", "x")]
+    public void NumberUtils_ConvertNumber(string type, string input, string expected)
+    {
+        Assert.Equal(expected, NumberUtils.ConvertNumber(type, input));
+    }
+
+    [Fact]
+    public void DataTableUtils_ListToTableAndBack_PadsShortRows()
+    {
+        var table = new List<List<string>> { new() { "a", "b" }, new() { "c" } }.ConvertToDataTable();
+        Assert.Equal(new[] { "A", "B" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+        var list = DataTableUtils.ConvertToDataList(table, 3);
+        Assert.Equal(new[] { "c", "", "" }, list[1]);
+    }
+
+    [Fact]
+    public void CsvUtils_ReadsQuotedLineBreaksAndCustomDelimiters()
+    {
+        var text = "a,\"b\nc\",d\r\n1,2,3";
+        var rows = CsvUtils.ReadCsvFile(new MemoryStream(Encoding.UTF8.GetBytes(text)), ",", true, Encoding.UTF8);
+        Assert.Equal(new[] { "a", "b\nc", "d" }, rows[0]);
+        var custom = CsvUtils.ReadCsvFile(new MemoryStream(Encoding.UTF8.GetBytes("x||y")), "||", false, Encoding.UTF8);
+        Assert.Equal(new[] { "x", "y" }, custom[0]);
+    }
+}
