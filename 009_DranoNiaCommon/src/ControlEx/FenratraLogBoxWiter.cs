@@ -31,6 +31,13 @@ namespace DranoNiaCommon.ControlEx
                 _textBox.ScrollToCaret();
             }
         }
+        /// <summary>
+        /// Console.WriteLine() and the number overloads arrive here one character at a time.
+        /// </summary>
+        public override void Write(char value)
+        {
+            Write(value.ToString());
+        }
         public override void WriteLine(string? value)
         {
             if (_textBox.Parent.InvokeRequired)

@@ -1,4 +1,6 @@
 using AntdUI;
+using Label = AntdUI.Label;
+using TabPage = AntdUI.TabPage;
 
 namespace DranoNiaCommon.Forms
 {

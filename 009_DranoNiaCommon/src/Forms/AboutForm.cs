@@ -20,7 +20,7 @@ namespace DranoNiaCommon.Forms
 		{
 			set
 			{
-				if (value == DisplayMode.Buy)
+				if (value is DisplayMode.Buy or DisplayMode.OnlyForCurrentSoftware or DisplayMode.DemoVersion)
 				{
 					// Machine- and USB-bound licences use tpBuy2, which shows the device code next
 					// to the QR code. Other bind types use the plain buy page.
@@ -45,7 +45,7 @@ namespace DranoNiaCommon.Forms
 			}
 		}
 
-		public static void ShowForm(System.Windows.Forms.Form owner, DisplayMode displayMode)
+		public static void ShowForm(System.Windows.Forms.Form owner, DisplayMode displayMode = DisplayMode.About)
 		{
 			// DisplayMode is set only after the constructor has settled which pages are present,
 			// so the requested page is picked from the final page set.

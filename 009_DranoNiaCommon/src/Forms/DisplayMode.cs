@@ -1,5 +1,4 @@
 using System.Net.NetworkInformation;
-using Fenratra.Core.Security;
 using Fenratra.Core.Utils;
 using DranoNiaCommon.Models;
 using DranoNiaCommon.Utils;
@@ -32,5 +31,13 @@ namespace DranoNiaCommon.Forms
         /// 联系开发者
         /// </summary>
         ContactAuthor,
+        /// <summary>
+        /// 购买本软件（购买界面）
+        /// </summary>
+        OnlyForCurrentSoftware,
+        /// <summary>
+        /// 试用版已到期（购买界面）
+        /// </summary>
+        DemoVersion,
     }
 }

@@ -163,8 +163,10 @@ namespace DranoNiaCommon.Forms
                 {
                     // 弹出打开PDF文件,将PDF转换为图像
                     pdfPages = await ConvertPdfToPictures.Invoke(openFile);
-                    // ShowPdfPage indexes pdfPages[pageNo - 1], so a conversion that returns no
-                    // pages makes the index -1, which is out of range.
+                    if (pdfPages.Count == 0)
+                    {
+                        return;
+                    }
                     ShowPdfPage(1);
                     txtPageNo.SuffixText = $"/ {pdfPages.Count}";
                     panelPaging.Visible = true;

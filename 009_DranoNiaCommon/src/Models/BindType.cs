@@ -11,5 +11,9 @@ namespace DranoNiaCommon.Models
         None,
         Machine,
         Usb,
+        /// <summary>
+        /// 永久授权，不绑定设备
+        /// </summary>
+        Lifetime,
     }
 }

@@ -1,4 +1,3 @@
-using Fenratra.Core.Extension;
 using Fenratra.Core.Utils;
 using Microsoft.Win32;
 using System;

@@ -118,7 +118,7 @@ namespace DranoNiaCommon.Utils
             return (lineChar, lines);
         }
 
-        public static List<string[]> ParseTsv(string text)
+        public static List<string[]> ParseTsv(this string text)
         {
             var rows = new List<string[]>();
             using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(text)))
@@ -141,7 +141,7 @@ namespace DranoNiaCommon.Utils
         }
 
         // 添加双引号
-        public static string AddQuotes(string txt)
+        public static string AddQuotes(this string txt)
         {
             if (string.IsNullOrEmpty(txt))
             {

@@ -15,7 +15,7 @@ namespace DranoNiaCommon.Utils
             form.Text = softwareInfo.DisplayTitle + "    " + (showAuthor ? softwareInfo.Author : string.Empty);
         }
 
-        public static Form ShowToolForm(Form owner, UserControl ctl, string toolName, bool showDialog = false, Size? size = null, bool checkRegistered = true)
+        public static Form ShowToolForm(this Form owner, UserControl ctl, string toolName, bool showDialog = false, Size? size = null, bool checkRegistered = true)
         {
             if (checkRegistered && !GlobalData.SoftwareInfo.IsRegistered())
             {
