@@ -81,17 +81,8 @@ public class BaseLibrariesTests
     public void Ofd_Extract_GivesEachPageTextInReadingOrder()
     {
         using var dir = new TempDir();
-        var src = Path.Combine(dir.Path, "src");
-        dir.File("src/OFD.xml", "<ofd:OFD xmlns:ofd=\"http://www.ofdspec.org/2016\"><ofd:DocBody><ofd:DocRoot>Doc_0/Document.xml</ofd:DocRoot></ofd:DocBody></ofd:OFD>");
-        dir.File("src/Doc_0/Document.xml", "<ofd:Document xmlns:ofd=\"http://www.ofdspec.org/2016\"><ofd:Pages><ofd:Page ID=\"1\" BaseLoc=\"Pages/Page_0/Content.xml\"/><ofd:Page ID=\"2\" BaseLoc=\"Pages/Page_1/Content.xml\"/></ofd:Pages></ofd:Document>");
-        string Page(params (string text, int x, int y)[] items) =>
-            "<ofd:Page xmlns:ofd=\"http://www.ofdspec.org/2016\"><ofd:Content><ofd:Layer>" +
-            string.Concat(items.Select(i => $"<ofd:TextObject Boundary=\"{i.x} {i.y} 20 5\"><ofd:TextCode X=\"0\" Y=\"4\">{i.text}</ofd:TextCode></ofd:TextObject>")) +
-            "</ofd:Layer></ofd:Content></ofd:Page>";
-        dir.File("src/Doc_0/Pages/Page_0/Content.xml", Page(("世界", 40, 10), ("你好", 10, 10), ("下一行", 10, 30)));
-        dir.File("src/Doc_0/Pages/Page_1/Content.xml", Page(("第二页", 10, 10)));
         var ofd = Path.Combine(dir.Path, "a.ofd");
-        ZipFileUtils.CreateZipFile(src, ofd);
+        TestFiles.Ofd(ofd, new[] { ("世界", 40, 10), ("你好", 10, 10), ("下一行", 10, 30) }, new[] { ("第二页", 10, 10) });
 
         var pages = OfdFileUtils.Extract(ofd);
         Assert.Equal(2, pages.Count);

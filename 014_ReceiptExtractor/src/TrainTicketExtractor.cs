@@ -90,9 +90,9 @@ namespace ReceiptExtractor
 
             var beginProcess = false;
             var i = -1;
-            // Text is split on both newlines and spaces, so each token is handled separately.
+            // Text is split on newlines, spaces and tabs, so each token is handled separately.
             // Empty tokens are dropped, and the index i below matches positions in this list.
-            var dataLines = fileContent.Split(['\n', ' ']).Select(x => x.Trim()).Where(x => !string.IsNullOrEmpty(x)).ToList();
+            var dataLines = fileContent.Split(['\n', ' ', '\t']).Select(x => x.Trim()).Where(x => !string.IsNullOrEmpty(x)).ToList();
             foreach (var lineData in dataLines)
             {
                 i++;
