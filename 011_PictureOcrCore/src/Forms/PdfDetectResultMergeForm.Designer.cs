@@ -1,4 +1,3 @@
-using DranoNiaCommon.Components;
 
 namespace PictureOcrCore.Forms;
 

@@ -47,7 +47,7 @@ public class CSharpScriptExecuter
             if (File.Exists(csFile))
             {
                 var options = ScriptOptions.Default
-                    .AddReferences(typeof(CSharpScriptExecuter).Assembly, typeof(Console).Assembly)
+                    .AddReferences(typeof(CSharpScriptExecuter).Assembly, typeof(Console).Assembly, typeof(PaddleOCRSharp.TextBlock).Assembly, typeof(Fenratra.Core.Utils.StringUtils).Assembly, typeof(System.Data.DataTable).Assembly, typeof(System.Drawing.Image).Assembly)
                     .AddImports("System", "System.Data", "System.Text", "System.Drawing", "System.Linq", "System.IO", "System.Collections.Generic",
                         "Fenratra.Core.Utils", "PaddleOCRSharp", "PictureOcrCore.Tools");
 

@@ -110,10 +110,10 @@ namespace PictureOcrCore.Tools
                 else if (text == "合" && tb.MoveNext() && tb.Current.Text == "计")
                 {
                     tb.MoveNext();
-                    SetRowValue(dr, "金额合计", tb.Current.Text);
+                    SetRowValue(dr, "金额合计", tb.Current?.Text);
 
                     tb.MoveNext();
-                    SetRowValue(dr, "税额合计", tb.Current.Text);
+                    SetRowValue(dr, "税额合计", tb.Current?.Text);
                 }
                 else if (TryGetValue(ref tb, "价税合计（大写）", out pv))
                 {
@@ -122,7 +122,7 @@ namespace PictureOcrCore.Tools
                     if (string.IsNullOrEmpty(pv) || pv.Length <= 1)
                     {
                         tb.MoveNext();
-                        pv = tb.Current.Text;
+                        pv = tb.Current?.Text;
                     }
                     SetRowValue(dr, "价税合计(大写)", pv);
                 }

@@ -45,7 +45,7 @@ namespace PictureOcrCore.Tools
         public static PassportMrzData Parse(string mrzLines, MRZFormat format = MRZFormat.TD3)
         {
             // Only the last two non-empty lines are used; fewer than two gives an empty result.
-            var lines = mrzLines.Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+            var lines = mrzLines.Split(Environment.NewLine, StringSplitOptions.None).Select(x => x.Trim()).Where(x => x.Length > 0).ToArray();
 
             if (lines.Length >= 2)
             {
@@ -72,7 +72,7 @@ namespace PictureOcrCore.Tools
 
                 // AUTHORITY<<SURNAME<GIVENNAMES<<
 
-                string[] nameParts = mrzLine1.Substring(5).Split(new[] { "<" }, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+                string[] nameParts = mrzLine1.Substring(5).Split(new[] { "<" }, StringSplitOptions.None).Select(x => x.Trim()).Where(x => x.Length > 0).ToArray();
                 result.Name = string.Join(" ", nameParts);
             }
 

@@ -1,4 +1,3 @@
-using Fenratra.Core.Extract.Script;
 using Fenratra.Core.Utils;
 using PaddleOCRSharp;
 using PictureOcrCore.Utils;

@@ -1,9 +1,7 @@
 using AntdUI;
-using Fenratra.Core.Extract.Script;
 using Fenratra.Core.Utils;
 using PaddleOCRSharp;
 using PictureOcrCore.Utils;
-using ReceiptExtractor.Extractors;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -57,7 +57,7 @@ namespace PictureOcrCore.Tools
 
         public static VisaMrzData Parse(string mrzLines)
         {
-            var lines = mrzLines.Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+            var lines = mrzLines.Split(Environment.NewLine, StringSplitOptions.None).Select(x => x.Trim()).Where(x => x.Length > 0).ToArray();
 
             if (lines.Length >= 2)
             {
@@ -93,7 +93,7 @@ namespace PictureOcrCore.Tools
 
             // Every "<" run is taken as a separator, so surname and given names are joined by
             // single spaces.
-            var parts = mrzLine1.Substring(5).Split(new string[] { "<" }, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+            var parts = mrzLine1.Substring(5).Split(new string[] { "<" }, StringSplitOptions.None).Select(x => x.Trim()).Where(x => x.Length > 0).ToArray();
 
 
             visaData.Name = string.Join(" ", parts);

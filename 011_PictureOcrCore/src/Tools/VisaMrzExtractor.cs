@@ -1,4 +1,3 @@
-using Fenratra.Core.Extract.Script;
 using PaddleOCRSharp;
 using System.Data;
 using System.Security.Cryptography;

@@ -71,9 +71,10 @@ public static class PaddleOcrUtils
 
                 // Each area becomes one block. Its text is the area's recognised lines joined by
                 // tabs, its box is the area rectangle in the source image's coordinates, and its
-                // Score is left at the default.
+                // Score is full, since those lines already passed the score filter.
                 TextBlock t = new()
                 {
+                    Score = 1,
                     Text = ocrResult1.TextBlocks.ConvertToPlainText("\t"),
                     BoxPoints =
                     [

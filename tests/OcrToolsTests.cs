@@ -1,0 +1,175 @@
+using System.Data;
+using System.Drawing.Text;
+using System.IO;
+using System.IO.Compression;
+using PaddleOCRSharp;
+using PictureOcrCore.Tools;
+using PictureOcrCore.Utils;
+using Xunit;
+
+namespace Tests;
+
+public class OcrToolsTests
+{
+    /// <summary>Blocks as the engine returns them: 30 px high, 20 px a character, score 0.9.</summary>
+    public static List<TextBlock> Blocks(params (string text, int x, int y)[] items) =>
+        items.Select(i => new TextBlock
+        {
+            Text = i.text,
+            Score = 0.9f,
+            BoxPoints = [new OCRPoint(i.x, i.y), new OCRPoint(i.x + 20 * i.text.Length, i.y), new OCRPoint(i.x + 20 * i.text.Length, i.y + 30), new OCRPoint(i.x, i.y + 30)],
+        }).ToList();
+
+    public static DataRow Run<T>(params (string text, int x, int y)[] items) where T : CSharpScriptExecuteInstance, new()
+    {
+        var reader = new T { OcrFile = new OcrFile("a.png"), ResultData = new DataTable(), OcrResult = new OCRResult { TextBlocks = Blocks(items) } };
+        reader.Extract();
+        return reader.ResultData.Rows.Cast<DataRow>().Single();
+    }
+
+    /// <summary>Black CJK text on white, each line at its own place.</summary>
+    public static Bitmap Picture(int width, int height, params (string text, int x, int y)[] lines)
+    {
+        var bmp = new Bitmap(width, height);
+        using var g = Graphics.FromImage(bmp);
+        g.Clear(Color.White);
+        g.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
+        using var font = new Font("WenQuanYi Micro Hei", 28);
+        foreach (var (text, x, y) in lines) g.DrawString(text, font, Brushes.Black, x, y);
+        return bmp;
+    }
+
+    [Fact]
+    public void Tesseract_PlainTextOfAnImage_AndOfNamedAreas()
+    {
+        using var img = Picture(700, 200, ("发票号码 12345", 20, 20), ("Total 88.50", 20, 110));
+
+        var whole = PaddleOcrUtils.DetectText(img, []);
+        var text = whole.TextBlocks.ConvertToPlainText("\t");
+        Assert.Contains("12345", text);
+        Assert.Contains("Total 88.50", text);
+        Assert.Contains("号码", text);
+        Assert.All(whole.TextBlocks, b => Assert.InRange(b.Score, 0.45f, 1f));
+
+        var areas = PaddleOcrUtils.DetectText(img, [new Rectangle(0, 100, 700, 100)]);
+        Assert.Equal("Total 88.50", areas.TextBlocks.Single().Text);
+        Assert.Equal("Total 88.50", areas.TextBlocks.ConvertToPlainText("\t"));
+    }
+
+    [Fact]
+    public void Tesseract_StructureDetect_GivesAnHtmlTable()
+    {
+        using var img = Picture(700, 200, ("Name", 20, 20), ("Price", 400, 20), ("Apple", 20, 110), ("12", 400, 110));
+        var html = PaddleOcrUtils.StructureDetect(img);
+        Assert.StartsWith("<html><style>", html);
+        Assert.Contains("<tr><td>Apple</td><td>12</td></tr>", html);
+    }
+
+    [Fact]
+    public void BlocksTable_GroupsBlocksIntoRowsLeftToRight_AndDropsLowScores()
+    {
+        var blocks = Blocks(("B", 200, 12), ("A", 10, 10), ("C", 10, 60));
+        blocks.Add(new TextBlock { Text = "noise", Score = 0.3f, BoxPoints = Blocks(("noise", 300, 60))[0].BoxPoints });
+
+        var table = new BlocksTable(blocks);
+
+        Assert.Equal(2, table.Rows.Count);
+        Assert.Equal("A\tB\r\nC".Replace("\r\n", Environment.NewLine), table.ConvertToPlainText());
+        Assert.Same(table.Rows[1], table.Rows[0].NextRow);
+    }
+
+    [Fact]
+    public void IdCard_FillsItsFields()
+    {
+        var row = Run<IdCardDetector>(("姓名张三", 10, 10), ("性别男", 10, 50), ("民族汉", 200, 50), ("出生1990年1月2日", 10, 90),
+            ("住址北京市东城区", 10, 130), ("某某街1号", 70, 170), ("公民身份号码110101199001021234", 10, 250));
+
+        Assert.Equal("张三", row["姓名"]);
+        Assert.Equal("男", row["性别"]);
+        Assert.Equal("汉", row["民族"]);
+        Assert.Equal("1990年1月2日", row["出生"]);
+        Assert.Equal("北京市东城区某某街1号", row["住址"]);
+        Assert.Equal("110101199001021234", row["公民身份号码"]);
+    }
+
+    [Fact]
+    public void IdCard_WithoutSexBlock_LeavesItEmpty()
+    {
+        var row = Run<IdCardDetector>(("姓名张三", 10, 10));
+        Assert.Equal(DBNull.Value, row["性别"]);
+    }
+
+    [Fact]
+    public void ChinaPassport_ReadsTheValueUnderEachLabel()
+    {
+        var row = Run<PassportOfChinaExtractor>(("护照号码", 400, 10), ("E12345678", 400, 45), ("姓名", 10, 80), ("张三", 10, 115),
+            ("性别", 10, 150), ("男", 10, 185), ("签发机关", 10, 220), ("国家移民管理局", 10, 255));
+
+        Assert.Equal("E12345678", row["护照号码"]);
+        Assert.Equal("张三", row["姓名"]);
+        Assert.Equal("男", row["性别"]);
+        Assert.Equal("国家移民管理局", row["签发机关"]);
+    }
+
+    [Fact]
+    public void NormalReceipt_ReadsLabelsAndTotals_EvenWhenTheTotalsEndTheText()
+    {
+        var row = Run<NormalReceiptExtractor>(("发票号码:24110000000000000001", 600, 10), ("开票日期:2024年01月02日", 600, 50),
+            ("名称:买方公司", 10, 100), ("名称:卖方公司", 500, 100), ("价税合计(大写)", 10, 300), ("壹佰零陆元整", 200, 300),
+            ("(小写)¥106.00", 500, 300), ("开票人:王五", 10, 350), ("合", 10, 400), ("计", 60, 400), ("¥100.00", 300, 400));
+
+        Assert.Equal("24110000000000000001", row["发票号码"]);
+        Assert.Equal("买方公司", row["购买方名称"]);
+        Assert.Equal("卖方公司", row["销售方名称"]);
+        Assert.Equal("壹佰零陆元整", row["价税合计(大写)"]);
+        Assert.Equal("¥106.00", row["价税合计(小写)"]);
+        Assert.Equal("王五", row["开票人"]);
+        Assert.Equal("¥100.00", row["金额合计"]);
+    }
+
+    [Fact]
+    public void PassportMrz_ParsesFieldsAndChecksDigits()
+    {
+        const string line1 = "P<UTOERIKSSON<<ANNA<MARIA<<<<<<<<<<<<<<<<<<<";
+        const string line2 = "L898902C36UTO7408122F1204159ZE184226B<<<<<10";
+        var data = PassportMRZParser.Parse(line1 + Environment.NewLine + line2);
+
+        Assert.Equal("P", data.DocumentType);
+        Assert.Equal("ERIKSSON ANNA MARIA", data.Name);
+        Assert.Equal("L898902C3", data.PassportNumber);
+        Assert.Equal(new DateTime(1974, 8, 12), data.BirthDate);
+        Assert.Equal("女", data.Gender);
+        Assert.True(data.IsValid);
+        Assert.False(PassportMRZParser.Parse(line1, line2.Replace("L898902C36", "L898902C37")).IsValid);
+    }
+
+    [Fact]
+    public async Task ScriptPlugin_RunsBlockInfosThenMainCs()
+    {
+        using var dir = new TempDir();
+        var zip = Path.Combine(dir.Path, "plugin.zip");
+        using (var archive = ZipFile.Open(zip, ZipArchiveMode.Create))
+        {
+            void Entry(string name, string text)
+            {
+                using var w = new StreamWriter(archive.CreateEntry(name).Open());
+                w.Write(text);
+            }
+
+            Entry("BlockInfos.json", "[{\"FieldName\":\"编号\",\"Location\":[{\"X\":100,\"Y\":10,\"CheckX\":true,\"CheckY\":true,\"Deviation\":10},null,null,null]}]");
+            Entry("Main.cs", "AddColumn(\"合计\"); var r = ResultData.Rows[0]; SetRowValue(r, \"合计\", StringUtils.Right(OcrResult.TextBlocks[1].Text, 3));");
+        }
+
+        var instance = new CSharpScriptExecuteInstance
+        {
+            ScriptFile = zip, OcrFile = new OcrFile("a.png"), ResultData = new DataTable(),
+            OcrResult = new OCRResult { TextBlocks = Blocks(("A-7", 102, 12), ("金额:123", 10, 60)) },
+        };
+
+        await CSharpScriptExecuter.ExecuteAsync(instance);
+
+        var row = instance.ResultData.Rows.Cast<DataRow>().Single();
+        Assert.Equal("A-7", row["编号"]);
+        Assert.Equal("123", row["合计"]);
+    }
+}
