@@ -26,9 +26,9 @@ namespace DataToolsCore.DataConverter.Rules
 		/// <returns></returns>
 		public override string ConvertData(int dataIndex, string originalData)
 		{
-			// The lines are later rejoined with lines.splitChar.
+			// The lines are later rejoined with lines.lineChar.
 			var lines = StcStringUtils.GetLines(originalData);
-			var arr = lines.arr;
+			var arr = lines.lines;
 			// Any other selection leaves every line unchanged.
 			string vilter = cboCaseType.SelectedItem as string;
 
@@ -57,9 +57,9 @@ namespace DataToolsCore.DataConverter.Rules
 					arr[i] = arr[i].Replace("    ", "\t");
 				}
 			}
-			// arr refers to the same array as lines.arr, so the edits above are what gets joined
+			// arr refers to the same array as lines.lines, so the edits above are what gets joined
 			// here.
-			return string.Join(lines.splitChar, lines.arr);
+			return string.Join(lines.lineChar, lines.lines);
 		}
 
 		/// <summary>

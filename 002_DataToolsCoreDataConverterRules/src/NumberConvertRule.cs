@@ -70,15 +70,15 @@ namespace DataToolsCore.DataConverter.Rules
                     {
                         var pow = Math.Pow(10, scaleLen);
                         // Floor moves toward negative infinity: 1.239 at 2 decimals gives 1.23,
-                        // but -1.231 gives -1.24.
-                        value = Math.Floor(value * pow) / pow;
+                        // but -1.231 gives -1.24. Decimal arithmetic keeps 0.29 from becoming 0.28.
+                        value = (double)(Math.Floor((decimal)value * (decimal)pow) / (decimal)pow);
                         datas[i] = getNumberString(value, scaleLen, chkSplit.Checked);
                     }
                     else if (type == "无条件进位")
                     {
                         var pow = Math.Pow(10, scaleLen);
                         // Ceiling: 1.231 at 2 decimals gives 1.24, while -1.239 gives -1.23.
-                        value = Math.Ceiling(value * pow) / pow;
+                        value = (double)(Math.Ceiling((decimal)value * (decimal)pow) / (decimal)pow);
                         datas[i] = getNumberString(value, scaleLen, chkSplit.Checked);
                     }
                     else if (type == "变换为金额大写")

@@ -35,8 +35,8 @@ namespace DataToolsCore.DataConverter.Rules
 
         public override string ConvertData(int dataIndex, string originalData)
         {
-            // Only '\n' splits lines, so with CRLF input each line keeps its trailing '\r'.
-            string[] originalLines = originalData.Split('\n');
+            // Lines split on '\n'; a CRLF line's trailing '\r' is dropped.
+            string[] originalLines = originalData.Split('\n').Select(x => x.TrimEnd('\r')).ToArray();
 
             // A term of only spaces passes the empty check and trims to "", which every line
             // matches.
