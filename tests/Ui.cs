@@ -2,14 +2,44 @@ using System.Reflection;
 
 namespace Tests;
 
-/// <summary>Reaches a form's designer fields and raises a control's click as a user's click does.</summary>
+/// <summary>Reaches a form's designer fields and raises a control's events as a user's actions do.</summary>
 public static class Ui
 {
     public static T Field<T>(object owner, string name) =>
         (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!.GetValue(owner)!;
 
-    public static void Click(Control control) =>
-        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(control, new object[] { EventArgs.Empty });
+    public static void Click(Control control) => Raise(control, "OnClick", EventArgs.Empty);
 
     public static void Click(ToolStripItem item) => item.PerformClick();
+
+    /// <summary>Calls a control's protected On... method, as WinForms does for a user's action.</summary>
+    public static void Raise(Control control, string method, EventArgs e) =>
+        typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(control, new object[] { e });
+
+    public static void DropFiles(Control control, params string[] files)
+    {
+        var data = new DataObject(DataFormats.FileDrop, files);
+        Raise(control, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+    }
+
+    /// <summary>
+    /// Answers every modal window (message boxes, dialogs) that opens while the action runs with
+    /// the given result, and returns how many were answered.
+    /// </summary>
+    public static int AnswerDialogs(Action action, DialogResult result = DialogResult.OK)
+    {
+        var answered = 0;
+        using var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+            {
+                form.DialogResult = result;
+                answered++;
+            }
+        };
+        timer.Start();
+        action();
+        return answered;
+    }
 }

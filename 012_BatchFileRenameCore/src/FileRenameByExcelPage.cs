@@ -54,7 +54,7 @@ namespace BatchFileRenameCore
                     {
                         // A relative name is joined to the chosen folder only when that folder is
                         // non-empty; otherwise it resolves against the process working directory.
-                        if (!Path.IsPathFullyQualified(originFileName) && !string.IsNullOrEmpty(strFileDir))
+                        if (!Path.IsPathRooted(originFileName) && !string.IsNullOrEmpty(strFileDir))
                         {
                             originFileName = Path.Combine(strFileDir, originFileName);
                         }
