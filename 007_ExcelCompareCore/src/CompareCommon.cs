@@ -1,5 +1,5 @@
 using System.Data;
-using NpoiCommon;
+using DranoNia.NpoiCommon;
 
 namespace ExcelCompareCore
 {

@@ -3,7 +3,7 @@ using Fenratra.Core.Utils;
 using ExcelCompareCore.Forms;
 using ExcelCompareCore.Report;
 
-using NpoiCommon;
+using DranoNia.NpoiCommon;
 
 using DranoNiaCommon.Utils;
 

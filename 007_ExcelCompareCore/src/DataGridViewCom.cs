@@ -32,11 +32,12 @@ namespace ExcelCompareCore
             dgv.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dgv.RowHeadersWidth = 60;
             dgv.RowHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dgv.DataBindingComplete += Dgv_DataBindingComplete;
         }
 
         /// <summary>
-        /// Not attached by InitCompareGrid, so a grid gets numbered rows and auto-sizing only if
-        /// this is subscribed to its DataBindingComplete elsewhere.
+        /// Attached by InitCompareGrid: a grid bound through DataSource gets numbered rows and
+        /// auto-sizing.
         /// </summary>
         static void Dgv_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {

@@ -32,8 +32,11 @@ namespace ExcelCompareCore
             InitializeComponent();
 
             formFooter1.SetSoftwareInfo(GlobalData.SoftwareInfo);
-            // The footer is published globally so other code can write status text to it.
+            // The footer is published globally so other code can write status text to it, and the
+            // previous footer gets it back when this window closes.
+            var previousFooter = GlobalData.FormFooter;
             GlobalData.FormFooter = formFooter1;
+            FormClosed += (s, e) => GlobalData.FormFooter = previousFooter;
             ToolFormUtils.SetText(this, GlobalData.SoftwareInfo, true);
         }
         private void MainForm_Load(object sender, EventArgs e)

@@ -1,0 +1,158 @@
+using System.Data;
+using System.IO;
+using DranoNiaCommon.Models;
+using DranoNiaCommon.Utils;
+using ExcelCompareCore;
+using Fenratra.Core.Utils;
+using NPOI.XSSF.UserModel;
+using Xunit;
+
+namespace Tests;
+
+/// <summary>The compare steps as CompareExcelTool runs them: read both books, pair sheets, one grid pair a sheet, compare.</summary>
+public sealed class ExcelCompareTests : IDisposable
+{
+    private readonly TempDir _dir = new();
+    private readonly CompareCommon _compare = new();
+    private readonly List<(DataGridView Left, DataGridView Right, DataPair<DataTable> Pair)> _grids = new();
+
+    public void Dispose() => _dir.Dispose();
+
+    private string Book(string name, params (string sheet, string[][] rows)[] sheets)
+    {
+        var file = Path.Combine(_dir.Path, name);
+        var wb = new XSSFWorkbook();
+        foreach (var (sheetName, rows) in sheets)
+        {
+            var sheet = wb.CreateSheet(sheetName);
+            for (var r = 0; r < rows.Length; r++)
+                for (var c = 0; c < rows[r].Length; c++)
+                    sheet.GetRow(r)?.CreateCell(c).SetCellValue(rows[r][c]);
+            for (var r = 0; r < rows.Length; r++)
+            {
+                var row = sheet.GetRow(r) ?? sheet.CreateRow(r);
+                for (var c = 0; c < rows[r].Length; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
+            }
+        }
+
+        using (var fs = File.Create(file)) wb.Write(fs);
+        return file;
+    }
+
+    private void Load(string left, string right)
+    {
+        var pairs = ExcelFileCompareLogic.GetCompareData(new ExcelFileComparerOption { LeftFilePath = left, RightFilePath = right });
+        foreach (var pair in pairs)
+        {
+            // As CompareExcelTool's InitCompareGrid sets them up.
+            var l = new DataGridView { AllowUserToAddRows = false };
+            var r = new DataGridView { AllowUserToAddRows = false };
+            _compare.InitPairDgv(l, r, new ContextMenuStrip());
+            l.Tag = pair.Value1;
+            r.Tag = pair.Value2;
+            _grids.Add((l, r, pair));
+        }
+    }
+
+    private static List<string> RedCells(DataGridView dgv) =>
+        dgv.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+            .Where(c => c.Style.BackColor == CompareCommon.ErrorCellBackColor).Select(c => $"{c.RowIndex},{c.ColumnIndex}").ToList();
+
+    private void Books()
+    {
+        var left = Book("left.xlsx", ("S1", new[] { new[] { "k1", "1" }, new[] { "k2", "2" }, new[] { "k3", "3" } }), ("OnlyLeft", new[] { new[] { "x" } }));
+        var right = Book("right.xlsx", ("S1", new[] { new[] { "k2", "2" }, new[] { "k1", "9" }, new[] { "k3", "3" } }));
+        Load(left, right);
+    }
+
+    [Fact]
+    public void ByOrder_PairsSheetsByName_AndMarksDifferingCells()
+    {
+        Books();
+        Assert.Equal(new[] { "S1", "OnlyLeft" }, _grids.Select(g => g.Pair.Value1?.TableName));
+        Assert.Null(_grids[1].Pair.Value2);
+
+        _compare.CompareDataByOrder(_grids[0].Left);
+
+        Assert.Equal(new[] { "0,0", "0,1", "1,0", "1,1" }, RedCells(_grids[0].Left));
+        Assert.Equal(RedCells(_grids[0].Left), RedCells(_grids[0].Right));
+    }
+
+    [Fact]
+    public void ByFullRow_MatchesMovedRows_AndHidesSameRowsWhenAsked()
+    {
+        Books();
+        _compare.HideSameRow = true;
+        _compare.CompareDataByFullRowData(_grids[0].Left);
+
+        var left = _grids[0].Left;
+        var right = _grids[0].Right;
+        Assert.Equal(4, left.Rows.Count);
+        Assert.Equal(new[] { "k1", "k2", "k3", "" }, left.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value ?? ""));
+        Assert.Equal(new[] { "", "k2", "k3", "k1" }, right.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value ?? ""));
+        Assert.Equal(new[] { true, false, false, true }, left.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
+    }
+
+    [Fact]
+    public void ByKey_PairsRowsOnTheKeyColumn_AndMarksOnlyTheChangedValue()
+    {
+        Books();
+        var left = _grids[0].Left;
+        _compare.ShowDataToGrid(left);
+        _compare.ShowDataToGrid(_grids[0].Right);
+        _compare.SetKeyColumns(left, "A");
+        _compare.CompareDataByKey(left);
+
+        Assert.Equal(new[] { "0,1" }, RedCells(left));
+        Assert.Equal("9", _grids[0].Right.Rows[0].Cells[1].Value);
+    }
+
+    [Fact]
+    public void Report_WritesBothSidesPerSheet_WithRedDifferences()
+    {
+        Books();
+        _compare.CompareDataByOrder(_grids[0].Left);
+        var report = Path.Combine(_dir.Path, "report.xlsx");
+
+        // The report classes are internal to the compare tool: built here as its export menu builds them.
+        var asm = typeof(CompareCommon).Assembly;
+        object New(string type, params (string, object)[] props)
+        {
+            var obj = Activator.CreateInstance(asm.GetType("ExcelCompareCore.Report." + type)!)!;
+            foreach (var (name, value) in props) obj.GetType().GetProperty(name)!.SetValue(obj, value);
+            return obj;
+        }
+
+        var option = New("ReportOption", ("IsExcel", true), ("LeftFile", "left.xlsx"), ("RightFile", "right.xlsx"), ("SaveToReportFilePath", report));
+        var sheets = (System.Collections.IList)option.GetType().GetProperty("Sheets")!.GetValue(option)!;
+        sheets.Add(New("ReportSheet", ("LeftSheet", "S1"), ("RightSheet", "S1"), ("LeftGrid", _grids[0].Left), ("RightGrid", _grids[0].Right)));
+        asm.GetType("ExcelCompareCore.Report.CompareResultReport")!.GetMethod("GenerateReport")!.Invoke(null, new[] { option });
+
+        using var fs = File.OpenRead(report);
+        var sheet = new XSSFWorkbook(fs).GetSheet("S1-S1");
+        Assert.Equal("right.xlsx", sheet.GetRow(0).GetCell(3).StringCellValue);
+        var firstData = sheet.GetRow(3);
+        Assert.Equal(new[] { "k1", "1", "k2", "2" }, new[] { 0, 1, 3, 4 }.Select(c => firstData.GetCell(c).StringCellValue));
+        Assert.Equal(NPOI.HSSF.Util.HSSFColor.Red.Index, firstData.GetCell(4).CellStyle.FillForegroundColor);
+        Assert.NotEqual(NPOI.HSSF.Util.HSSFColor.Red.Index, sheet.GetRow(5).GetCell(0).CellStyle.FillForegroundColor);
+    }
+
+    [Fact]
+    public void MainForm_ToolsAreDisabledWhenTheTrialIsOver_AndTheFooterIsGivenBack()
+    {
+        var info = new SoftwareInfo { SoftwareNameCn = "测试", SoftwareNameEn = "Test" + Guid.NewGuid().ToString("N"), NeedBuy = true, BindType = BindType.Machine, FreeUseDays = -1 };
+        GlobalData.SoftwareInfo = info;
+        var footer = new DranoNiaCommon.ControlEx.FormFooter();
+        GlobalData.FormFooter = footer;
+
+        using (var form = new ExcelCompareCore.MainForm())
+        {
+            Assert.False(Ui.Field<CompareExcelTool>(form, "compareExcelTool1").Enabled);
+            Assert.NotSame(footer, GlobalData.FormFooter);
+            form.Show();
+            form.Close();
+        }
+
+        Assert.Same(footer, GlobalData.FormFooter);
+    }
+}
