@@ -2,7 +2,7 @@
 # Installs what the build and the tests need, builds every project and runs the tests under Xvfb.
 set -euo pipefail
 cd "$(dirname "$0")"
-pkgs="mono-devel libgdiplus xvfb xauth fonts-wqy-microhei poppler-utils tesseract-ocr tesseract-ocr-chi-sim"
+pkgs="mono-devel libgdiplus xvfb xauth fonts-wqy-microhei poppler-utils tesseract-ocr tesseract-ocr-chi-sim libimage-exiftool-perl"
 if [ "$(id -u)" = 0 ] && ! dpkg -s $pkgs >/dev/null 2>&1; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $pkgs >/dev/null

@@ -114,10 +114,10 @@ namespace PictureResizeCore
             }
             else
             {
-                result.PhotoResizeType = PhotoResizeType.FixRate;
+                result.PhotoResizeType = PhotoResizeType.Rate;
             }
             // The controls limit values to 5..100000, so the conversion to int cannot overflow. In
-            // FixRate mode the values are percentages, e.g. 100 keeps the original size and 50
+            // Rate mode the values are percentages, e.g. 100 keeps the original size and 50
             // halves it.
             result.LongSize = Convert.ToInt32(nudLongSize.Value);
             result.ShortSize = Convert.ToInt32(nudShortSize.Value);
@@ -132,7 +132,7 @@ namespace PictureResizeCore
                 //裁剪
                 result.PhotoResizeMethod = PhotoResizeMethod.Cut;
                 // Matching uses the display text. Any other item, including no selection, falls
-                // through to Both.
+                // through to Center.
                 if (Equals(cboCutLR.SelectedItem, "仅左侧"))
                 {
                     result.CutLeftRight = CutLeftRight.Left;
@@ -143,9 +143,9 @@ namespace PictureResizeCore
                 }
                 else
                 {
-                    result.CutLeftRight = CutLeftRight.Both;
+                    result.CutLeftRight = CutLeftRight.Center;
                 }
-                // The same text matching applies here. Any other item falls through to Both.
+                // The same text matching applies here. Any other item falls through to Center.
                 if (Equals(cboCutTB.SelectedItem, "仅上侧"))
                 {
                     result.CutTopBottom = CutTopBottom.Top;
@@ -156,13 +156,13 @@ namespace PictureResizeCore
                 }
                 else
                 {
-                    result.CutTopBottom = CutTopBottom.Both;
+                    result.CutTopBottom = CutTopBottom.Center;
                 }
             }
             else if (rdoAddMargin.Checked)
             {
                 //余白扩大
-                result.PhotoResizeMethod = PhotoResizeMethod.AddMarginLarger;
+                result.PhotoResizeMethod = PhotoResizeMethod.AddMargin;
                 if (chkMarginPic.Checked)
                 {
                     // ImageLocation is only set by pbMarginPic_Click. It stays null until a

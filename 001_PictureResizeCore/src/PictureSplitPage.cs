@@ -96,11 +96,11 @@ namespace PictureResizeCore
             };
             if (rdoFixSize.Checked)
             {
-                option.PhotoResizeType = PhotoResizeType.FixedSize;
+                option.PhotoResizeType = PhotoResizeType.FixSize;
             }
             else
             {
-                option.PhotoResizeType = PhotoResizeType.FixedRate;
+                option.PhotoResizeType = PhotoResizeType.Rate;
             }
             // The InputNumber values are bounded by the Maximum set above, so the conversion to
             // int cannot overflow.

@@ -5,9 +5,14 @@ namespace Fenratra.Core.Utils
 {
     public static class PathUtils
     {
+        /// <summary>
+        /// baseDir 下的文件在 newDir 下的对应路径（保持子目录结构，子目录不存在时创建）
+        /// </summary>
         public static string GetNewFilePath(string baseDir, string baseDirFilePath, string newDir)
         {
-            return Path.Combine(newDir, Path.GetRelativePath(baseDir, baseDirFilePath));
+            var newFilePath = Path.Combine(newDir, Path.GetRelativePath(baseDir, baseDirFilePath));
+            Directory.CreateDirectory(Path.GetDirectoryName(newFilePath));
+            return newFilePath;
         }
 
         /// <summary>

@@ -57,11 +57,15 @@ namespace PictureOcrCore
     public static class ImageDetectType
     {
         public const string OcrText = "从图片/PDF中识别提取文本";
-        public const string PdfText = "从文字PDF中提取文本";
-        public const string OfdText = "从文字OFD中提取文本";
+        public const string OcrPdfText = "从文字PDF中提取文本";
+        public const string PdfText = OcrPdfText;
+        public const string OcrOfdText = "从文字OFD中提取文本";
+        public const string OfdText = OcrOfdText;
 
-        public const string OcrID = "身份证";
-        public const string OcrNormalReceipt = "电子发票(普通/增值税)";
+        public const string OcrIdCard = "身份证";
+        public const string OcrID = OcrIdCard;
+        public const string OcrElectronicInvoice = "电子发票(普通/增值税)";
+        public const string OcrNormalReceipt = OcrElectronicInvoice;
         public const string OcrTrainTicket = "电子发票(铁路电子客票)";
 
         /// <summary>
@@ -70,14 +74,20 @@ namespace PictureOcrCore
         /// </summary>
         public static string OcrPassportMRZ = "全球护照";
         public static string OcrVisaMRZ = "全球签证";
-        public const string OcrPassportChina = "中国护照";
-        public const string OcrPassportChinaHY = "中国海员证";
+        public const string OcrPassportOfChina = "中国护照";
+        public const string OcrPassportChina = OcrPassportOfChina;
+        public const string OcrPassportOfChinaHY = "中国海员证";
+        public const string OcrPassportChinaHY = OcrPassportOfChinaHY;
 
-        public const string OcrOriginal = "原始结果(带坐标)";
-        public const string TaiwanPassId = "台湾居民来往大陆通行证";
+        public const string OcrRawResultWithPostion = "原始结果(带坐标)";
+        public const string OcrOriginal = OcrRawResultWithPostion;
+        public const string OcrTwPassCard = "台湾居民来往大陆通行证";
+        public const string TaiwanPassId = OcrTwPassCard;
 
-        public const string DrivingLicense = "机动车驾驶证(电子版)";
-        public const string VehicleRegistrationCertificate = "机动车行驶证(电子版)";
+        public const string OcrDrivingLicense = "机动车驾驶证(电子版)";
+        public const string DrivingLicense = OcrDrivingLicense;
+        public const string OcrVehicleRegistrationCertificate = "机动车行驶证(电子版)";
+        public const string VehicleRegistrationCertificate = OcrVehicleRegistrationCertificate;
 
         public const string OcrTable = "从图片中提取表格";
 
@@ -104,9 +114,12 @@ namespace PictureOcrCore
 
     public static class ResultSaveType
     {
-        public const string SingleExcel = "合并结果到一个Excel文件";
-        public const string SingleText = "合并结果到一个文本文件";
-        public const string MultiplyText = "每幅图片生成一个文本文件";
+        public const string ToSingleExcel = "合并结果到一个Excel文件";
+        public const string SingleExcel = ToSingleExcel;
+        public const string ToSingleFile = "合并结果到一个文本文件";
+        public const string SingleText = ToSingleFile;
+        public const string ToEveryTextFile = "每幅图片生成一个文本文件";
+        public const string MultiplyText = ToEveryTextFile;
 
         public static List<string> All =>
         [

@@ -766,28 +766,28 @@ public class ImageUtils
             waterPos.X = (image.Width - waterMarkSize.Width) / 2;
             waterPos.Y = (image.Height - waterMarkSize.Height) / 2;
         }
-        else if (option.Position == HtbPosition.Bottom)
+        else if (option.Position == HtbPosition.LeftBottom)
         {
             //左下 左边距 下面边差
             waterPos.Y = image.Height - waterMarkSize.Height - option.Distance;
         }
-        else if (option.Position == HtbPosition.Top)
+        else if (option.Position == HtbPosition.TopCenter)
         {
             //上居中 左右居中
             waterPos.X = (image.Width - waterMarkSize.Width) / 2;
         }
-        else if (option.Position == HtbPosition.TopCenter)
+        else if (option.Position == HtbPosition.BottomCenter)
         {
             //下居中 左右居中 下面边差
             waterPos.X = (image.Width - waterMarkSize.Width) / 2;
             waterPos.Y = image.Height - waterMarkSize.Height - option.Distance;
         }
-        else if (option.Position == HtbPosition.Right)
+        else if (option.Position == HtbPosition.RightTop)
         {
             //右上 左右边距 上边距
             waterPos.X = image.Width - waterMarkSize.Width - option.Distance;
         }
-        else if (option.Position == HtbPosition.BottomRight)
+        else if (option.Position == HtbPosition.RightBottom)
         {
             //右边 左右边距 默认 上下边距
             waterPos.X = image.Width - waterMarkSize.Width - option.Distance;

@@ -289,6 +289,6 @@ public partial class PdfDetectResultMergeForm : Form
 
         ClosedXmlUtils.ExportDataTableToExcel(file, excelAllDt, null);
 
-        Modal.open(this.FindForm(), "合并结束", "合并结束。");
+        AntdUI.Modal.open(this.FindForm(), "合并结束", "合并结束。");
     }
 }
