@@ -5,9 +5,14 @@ namespace Tests;
 /// <summary>A fresh folder under the temp folder, deleted after the test.</summary>
 public sealed class TempDir : IDisposable
 {
-    public string Path { get; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "t" + Guid.NewGuid().ToString("N"));
+    public string Path { get; }
 
-    public TempDir() => Directory.CreateDirectory(Path);
+    /// <param name="baseDir">where the folder goes; the temp folder when none is given</param>
+    public TempDir(string? baseDir = null)
+    {
+        Path = System.IO.Path.Combine(baseDir ?? System.IO.Path.GetTempPath(), "t" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path);
+    }
 
     public string File(string relative, string? text = null)
     {

@@ -22,6 +22,17 @@ public static class Ui
         Raise(control, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
     }
 
+    /// <summary>Lets the window's message loop run until the condition holds (at most a minute).</summary>
+    public static void Pump(Func<bool> done, int timeoutMs = 60000)
+    {
+        var watch = System.Diagnostics.Stopwatch.StartNew();
+        while (!done() && watch.ElapsedMilliseconds < timeoutMs)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
+        }
+    }
+
     /// <summary>
     /// Answers every modal window (message boxes, dialogs) that opens while the action runs with
     /// the given result, and returns how many were answered.

@@ -35,7 +35,7 @@ public static class OfdFileUtils
         foreach (XmlNode pageNode in pages.ChildNodes)
         {
             pageNo++;
-            if (pageNos == null || pageNos.Contains(pageNo))
+            if (pageNos == null || pageNos.Count == 0 || pageNos.Contains(pageNo))
             {
                 string pageXmlFile = pageNode.Attributes["BaseLoc"].Value;
                 string objPageXmlFile = Path.Combine(Path.GetDirectoryName(docXmlFile), pageXmlFile);

@@ -191,7 +191,7 @@ namespace PictureOcrCore
 
         private async void tsbOpenPicture_Click(object sender, EventArgs e)
         {
-            var file = DialogUtils.ShowOpenFileDialog(this.FindForm(), "可识别文件|*.jpg;*.png;*.jpeg;*.bmp;*.pdf|图片文件|*.jpg;*.png;*.jpeg;*.bmp|PDF 文件(*.pdf)|*.pdf");
+            var file = DialogUtils.ShowOpenFileDialog(this.FindForm(), "可识别文件|*.jpg;*.png;*.jpeg;*.bmp;*.pdf;*.ofd|图片文件|*.jpg;*.png;*.jpeg;*.bmp|PDF 文件(*.pdf)|*.pdf|OFD 文件(*.ofd)|*.ofd");
             if (File.Exists(file))
             {
                 await ShowFileToForm(file);
@@ -436,7 +436,7 @@ namespace PictureOcrCore
                         var csjs = new Fenratra.Core.Models.CsJs.CsJsRequest()
                         {
                             Command = "copy",
-                            Params = new System.Collections.Generic.List<string> { (string)row[column.ColumnName] }
+                            Params = new System.Collections.Generic.List<string> { row[column.ColumnName].ToString() }
                         };
                         // The copy button sends a JSON request through a JavaScript template
                         // literal. The handler in MainForm_Load decodes it and puts the value on
@@ -724,7 +724,7 @@ namespace PictureOcrCore
                             var tmp = this.txtRenamePattern.Text.Trim();
                             foreach (DataColumn col in detectResult.Columns)
                             {
-                                tmp = tmp.Replace("<" + col.ColumnName + ">", (string)row[col]);
+                                tmp = tmp.Replace("<" + col.ColumnName + ">", row[col].ToString());
                             }
                             tmp = PathUtils.RemoveInvalidFileNameChars(tmp);
 
@@ -1086,6 +1086,7 @@ namespace PictureOcrCore
                 cboSaveType.Items.Clear();
                 cboSaveType.Items.AddRange(ResultSaveType.All.ToArray());
             }
+            cboSaveType.SelectedIndex = 0;
         }
 
         private void txtOcrResult_LinkClicked(object sender, System.Windows.Forms.LinkClickedEventArgs e)
@@ -1122,9 +1123,9 @@ namespace PictureOcrCore
 
                 var f = Path.GetExtension(files[0]).ToLower();
 
-                // The drop is accepted only when the first file is a picture or a PDF and exists
-                // on disk.
-                if ((!PictureFileUtils.IsPicture(files[0])) && !string.Equals(f, ".pdf", StringComparison.OrdinalIgnoreCase))
+                // The drop is accepted only when the first file is a picture, a PDF or an OFD and
+                // exists on disk.
+                if ((!PictureFileUtils.IsPicture(files[0])) && f != ".pdf" && f != ".ofd")
                 {
                     e.Effect = DragDropEffects.None;
                     return;
@@ -1156,6 +1157,18 @@ namespace PictureOcrCore
         {
             if (!File.Exists(file))
             {
+                return;
+            }
+
+            if (file.EndsWith(".ofd", StringComparison.OrdinalIgnoreCase))
+            {
+                // OFD pages are not rendered: a blank page stands for the document, whose text the
+                // OFD mode reads from openedFile.
+                pictureBoxForOCR.Image = new Bitmap(595, 842);
+                using (var g = Graphics.FromImage(pictureBoxForOCR.Image)) g.Clear(Color.White);
+                ChangeZoom();
+                this.openedFile = this.openedImgFile = file;
+                ShowImageInfo();
                 return;
             }
 
