@@ -12,7 +12,7 @@ public sealed class PictureOcrTests : IDisposable
 {
     private readonly TextWriter _console = Console.Out;
     // The page treats files under the temp folder as its own page images, so the user's files live elsewhere.
-    private readonly TempDir _dir = new(AppDomain.CurrentDomain.BaseDirectory);
+    private readonly TempDir _dir = new(Path.GetDirectoryName(typeof(PictureOcrTests).Assembly.Location));
     private readonly PictureOcrCore.MainForm _form;
     private readonly PhotoOCRPage _page;
 
