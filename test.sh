@@ -10,4 +10,4 @@ fi
 dotnet build PictureOcr.slnx -nologo -v q -clp:ErrorsOnly
 export MONO_IOMAP=all
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll -noshadow -noappdomain "$@"
+xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll -noshadow -noappdomain -maxthreads 1 "$@"

@@ -22,49 +22,61 @@ public class DranoNiaCommonTests
     [InlineData(BindType.Lifetime)]
     public void Licence_WrongCodeIsRefused_AndStaysUnregistered(BindType bindType)
     {
-        var info = NewSoftware(bindType);
-        GlobalData.SoftwareInfo = info;
-        using var about = new AboutForm(null!, info);
+        UiThread.Run(() =>
+        {
+            var info = NewSoftware(bindType);
+            GlobalData.SoftwareInfo = info;
+            using var about = new AboutForm(null!, info);
 
-        Ui.Field<AntdUI.Input>(about, "txtRegisterCode").Text = "ABCD1234";
-        Ui.Click(Ui.Field<System.Windows.Forms.Button>(about, "btnCheckCode"));
+            Ui.Field<AntdUI.Input>(about, "txtRegisterCode").Text = "ABCD1234";
+            Ui.Click(Ui.Field<System.Windows.Forms.Button>(about, "btnCheckCode"));
 
-        Assert.Equal("注册码错误！", Ui.Field<System.Windows.Forms.Label>(about, "lblMsg").Text);
-        Assert.False(info.IsRegistered());
-        Assert.Contains("试用版", info.DisplayTitle);
+            Assert.Equal("注册码错误！", Ui.Field<System.Windows.Forms.Label>(about, "lblMsg").Text);
+            Assert.False(info.IsRegistered());
+            Assert.Contains("试用版", info.DisplayTitle);
+        });
     }
 
     [Fact]
     public void Licence_MachineKeyIsShortAndStable()
     {
-        var info = NewSoftware(BindType.Machine);
-        var key = info.ReadOrCreateDeviceKey(info.SoftwareNameEn);
-        Assert.InRange(key.Length, 1, 8);
-        Assert.Equal(key, info.ReadOrCreateDeviceKey(info.SoftwareNameEn));
+        UiThread.Run(() =>
+        {
+            var info = NewSoftware(BindType.Machine);
+            var key = info.ReadOrCreateDeviceKey(info.SoftwareNameEn);
+            Assert.InRange(key.Length, 1, 8);
+            Assert.Equal(key, info.ReadOrCreateDeviceKey(info.SoftwareNameEn));
+        });
     }
 
     [Fact]
     public void Licence_TrialCanUseUntilItsDaysRunOut()
     {
-        var info = NewSoftware(BindType.Machine);
-        info.FreeUseDays = 7;
-        Assert.True(info.CanUse());
-        Assert.Equal(7, info.LeftDays());
-        info.FreeUseDays = -1;
-        Assert.False(info.CanUse());
+        UiThread.Run(() =>
+        {
+            var info = NewSoftware(BindType.Machine);
+            info.FreeUseDays = 7;
+            Assert.True(info.CanUse());
+            Assert.Equal(7, info.LeftDays());
+            info.FreeUseDays = -1;
+            Assert.False(info.CanUse());
+        });
     }
 
     [Fact]
     public void PictureBlocks_JsonRoundTrip_AndScaleByWidth()
     {
-        var blocks = new PictureBlocks { BaseImgSize = new Size(800, 600) };
-        blocks.Blocks["姓名"] = new Rectangle(100, 60, 40, 20);
-        var read = JsonSerializer.Deserialize<PictureBlocks>(JsonSerializer.Serialize(blocks))!;
+        UiThread.Run(() =>
+        {
+            var blocks = new PictureBlocks { BaseImgSize = new Size(800, 600) };
+            blocks.Blocks["姓名"] = new Rectangle(100, 60, 40, 20);
+            var read = JsonSerializer.Deserialize<PictureBlocks>(JsonSerializer.Serialize(blocks))!;
 
-        Assert.Equal(blocks.Blocks["姓名"], read.Blocks["姓名"]);
-        Assert.Equal(new Rectangle(50, 30, 20, 10), read.GetBlocksByRate(new Size(400, 300))["姓名"]);
-        read.RateSizeByBaseImgSize = false;
-        Assert.Equal(new Rectangle(100, 60, 40, 20), read.GetBlocksByRate(new Size(400, 300))["姓名"]);
+            Assert.Equal(blocks.Blocks["姓名"], read.Blocks["姓名"]);
+            Assert.Equal(new Rectangle(50, 30, 20, 10), read.GetBlocksByRate(new Size(400, 300))["姓名"]);
+            read.RateSizeByBaseImgSize = false;
+            Assert.Equal(new Rectangle(100, 60, 40, 20), read.GetBlocksByRate(new Size(400, 300))["姓名"]);
+        });
     }
 
     [Theory]
@@ -76,43 +88,55 @@ public class DranoNiaCommonTests
     [InlineData(-12, "负壹拾贰元整")]
     public void EcanRMB_GivesCapitalMoneyNumerals(double amount, string expected)
     {
-        Assert.Equal(expected, EcanRMB.CmycurD((decimal)amount));
+        UiThread.Run(() =>
+        {
+            Assert.Equal(expected, EcanRMB.CmycurD((decimal)amount));
+        });
     }
 
     [Fact]
     public void EcanRMB_TextThatIsNoNumber_IsKept()
     {
-        Assert.Equal("", EcanRMB.CmycurD(""));
-        Assert.Equal("壹拾贰元叁角肆分", EcanRMB.CmycurD("12.34"));
+        UiThread.Run(() =>
+        {
+            Assert.Equal("", EcanRMB.CmycurD(""));
+            Assert.Equal("壹拾贰元叁角肆分", EcanRMB.CmycurD("12.34"));
+        });
     }
 
     [Fact]
     public void PageUtils_GetPageRange_ParsesListsAndRanges()
     {
-        Assert.Equal(new[] { 1, 2, 3, 5, 8 }, PageUtils.GetPageRange(" 5, 1-3 ,8"));
-        Assert.Empty(PageUtils.GetPageRange("*"));
-        Assert.Empty(PageUtils.GetPageRange(""));
+        UiThread.Run(() =>
+        {
+            Assert.Equal(new[] { 1, 2, 3, 5, 8 }, PageUtils.GetPageRange(" 5, 1-3 ,8"));
+            Assert.Empty(PageUtils.GetPageRange("*"));
+            Assert.Empty(PageUtils.GetPageRange(""));
+        });
     }
 
     [Fact]
     public void LogBox_KeepsConsoleWriteLineOutput()
     {
-        using var form = new Form();
-        var box = new RichTextBox();
-        form.Controls.Add(box);
-        var old = Console.Out;
-        try
+        UiThread.Run(() =>
         {
-            box.SetConsoleOutput();
-            Console.Write("a");
-            Console.WriteLine();
-            Console.WriteLine(42);
-        }
-        finally
-        {
-            Console.SetOut(old);
-        }
+            using var form = new Form();
+            var box = new RichTextBox();
+            form.Controls.Add(box);
+            var old = Console.Out;
+            try
+            {
+                box.SetConsoleOutput();
+                Console.Write("a");
+                Console.WriteLine();
+                Console.WriteLine(42);
+            }
+            finally
+            {
+                Console.SetOut(old);
+            }
 
-        Assert.Equal("a\n42\n", box.Text.Replace("\r\n", "\n"));
+            Assert.Equal("a\n42\n", box.Text.Replace("\r\n", "\n"));
+        });
     }
 }

@@ -16,7 +16,7 @@ public sealed class ExcelCompareTests : IDisposable
     private readonly CompareCommon _compare = new();
     private readonly List<(DataGridView Left, DataGridView Right, DataPair<DataTable> Pair)> _grids = new();
 
-    public void Dispose() => _dir.Dispose();
+    public void Dispose() => UiThread.Run(() => _dir.Dispose());
 
     private string Book(string name, params (string sheet, string[][] rows)[] sheets)
     {
@@ -68,91 +68,106 @@ public sealed class ExcelCompareTests : IDisposable
     [Fact]
     public void ByOrder_PairsSheetsByName_AndMarksDifferingCells()
     {
-        Books();
-        Assert.Equal(new[] { "S1", "OnlyLeft" }, _grids.Select(g => g.Pair.Value1?.TableName));
-        Assert.Null(_grids[1].Pair.Value2);
+        UiThread.Run(() =>
+        {
+            Books();
+            Assert.Equal(new[] { "S1", "OnlyLeft" }, _grids.Select(g => g.Pair.Value1?.TableName));
+            Assert.Null(_grids[1].Pair.Value2);
 
-        _compare.CompareDataByOrder(_grids[0].Left);
+            _compare.CompareDataByOrder(_grids[0].Left);
 
-        Assert.Equal(new[] { "0,0", "0,1", "1,0", "1,1" }, RedCells(_grids[0].Left));
-        Assert.Equal(RedCells(_grids[0].Left), RedCells(_grids[0].Right));
+            Assert.Equal(new[] { "0,0", "0,1", "1,0", "1,1" }, RedCells(_grids[0].Left));
+            Assert.Equal(RedCells(_grids[0].Left), RedCells(_grids[0].Right));
+        });
     }
 
     [Fact]
     public void ByFullRow_MatchesMovedRows_AndHidesSameRowsWhenAsked()
     {
-        Books();
-        _compare.HideSameRow = true;
-        _compare.CompareDataByFullRowData(_grids[0].Left);
+        UiThread.Run(() =>
+        {
+            Books();
+            _compare.HideSameRow = true;
+            _compare.CompareDataByFullRowData(_grids[0].Left);
 
-        var left = _grids[0].Left;
-        var right = _grids[0].Right;
-        Assert.Equal(4, left.Rows.Count);
-        Assert.Equal(new[] { "k1", "k2", "k3", "" }, left.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value ?? ""));
-        Assert.Equal(new[] { "", "k2", "k3", "k1" }, right.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value ?? ""));
-        Assert.Equal(new[] { true, false, false, true }, left.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
+            var left = _grids[0].Left;
+            var right = _grids[0].Right;
+            Assert.Equal(4, left.Rows.Count);
+            Assert.Equal(new[] { "k1", "k2", "k3", "" }, left.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value ?? ""));
+            Assert.Equal(new[] { "", "k2", "k3", "k1" }, right.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value ?? ""));
+            Assert.Equal(new[] { true, false, false, true }, left.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
+        });
     }
 
     [Fact]
     public void ByKey_PairsRowsOnTheKeyColumn_AndMarksOnlyTheChangedValue()
     {
-        Books();
-        var left = _grids[0].Left;
-        _compare.ShowDataToGrid(left);
-        _compare.ShowDataToGrid(_grids[0].Right);
-        _compare.SetKeyColumns(left, "A");
-        _compare.CompareDataByKey(left);
+        UiThread.Run(() =>
+        {
+            Books();
+            var left = _grids[0].Left;
+            _compare.ShowDataToGrid(left);
+            _compare.ShowDataToGrid(_grids[0].Right);
+            _compare.SetKeyColumns(left, "A");
+            _compare.CompareDataByKey(left);
 
-        Assert.Equal(new[] { "0,1" }, RedCells(left));
-        Assert.Equal("9", _grids[0].Right.Rows[0].Cells[1].Value);
+            Assert.Equal(new[] { "0,1" }, RedCells(left));
+            Assert.Equal("9", _grids[0].Right.Rows[0].Cells[1].Value);
+        });
     }
 
     [Fact]
     public void Report_WritesBothSidesPerSheet_WithRedDifferences()
     {
-        Books();
-        _compare.CompareDataByOrder(_grids[0].Left);
-        var report = Path.Combine(_dir.Path, "report.xlsx");
-
-        // The report classes are internal to the compare tool: built here as its export menu builds them.
-        var asm = typeof(CompareCommon).Assembly;
-        object New(string type, params (string, object)[] props)
+        UiThread.Run(() =>
         {
-            var obj = Activator.CreateInstance(asm.GetType("ExcelCompareCore.Report." + type)!)!;
-            foreach (var (name, value) in props) obj.GetType().GetProperty(name)!.SetValue(obj, value);
-            return obj;
-        }
+            Books();
+            _compare.CompareDataByOrder(_grids[0].Left);
+            var report = Path.Combine(_dir.Path, "report.xlsx");
 
-        var option = New("ReportOption", ("IsExcel", true), ("LeftFile", "left.xlsx"), ("RightFile", "right.xlsx"), ("SaveToReportFilePath", report));
-        var sheets = (System.Collections.IList)option.GetType().GetProperty("Sheets")!.GetValue(option)!;
-        sheets.Add(New("ReportSheet", ("LeftSheet", "S1"), ("RightSheet", "S1"), ("LeftGrid", _grids[0].Left), ("RightGrid", _grids[0].Right)));
-        asm.GetType("ExcelCompareCore.Report.CompareResultReport")!.GetMethod("GenerateReport")!.Invoke(null, new[] { option });
+            // The report classes are internal to the compare tool: built here as its export menu builds them.
+            var asm = typeof(CompareCommon).Assembly;
+            object New(string type, params (string, object)[] props)
+            {
+                var obj = Activator.CreateInstance(asm.GetType("ExcelCompareCore.Report." + type)!)!;
+                foreach (var (name, value) in props) obj.GetType().GetProperty(name)!.SetValue(obj, value);
+                return obj;
+            }
 
-        using var fs = File.OpenRead(report);
-        var sheet = new XSSFWorkbook(fs).GetSheet("S1-S1");
-        Assert.Equal("right.xlsx", sheet.GetRow(0).GetCell(3).StringCellValue);
-        var firstData = sheet.GetRow(3);
-        Assert.Equal(new[] { "k1", "1", "k2", "2" }, new[] { 0, 1, 3, 4 }.Select(c => firstData.GetCell(c).StringCellValue));
-        Assert.Equal(NPOI.HSSF.Util.HSSFColor.Red.Index, firstData.GetCell(4).CellStyle.FillForegroundColor);
-        Assert.NotEqual(NPOI.HSSF.Util.HSSFColor.Red.Index, sheet.GetRow(5).GetCell(0).CellStyle.FillForegroundColor);
+            var option = New("ReportOption", ("IsExcel", true), ("LeftFile", "left.xlsx"), ("RightFile", "right.xlsx"), ("SaveToReportFilePath", report));
+            var sheets = (System.Collections.IList)option.GetType().GetProperty("Sheets")!.GetValue(option)!;
+            sheets.Add(New("ReportSheet", ("LeftSheet", "S1"), ("RightSheet", "S1"), ("LeftGrid", _grids[0].Left), ("RightGrid", _grids[0].Right)));
+            asm.GetType("ExcelCompareCore.Report.CompareResultReport")!.GetMethod("GenerateReport")!.Invoke(null, new[] { option });
+
+            using var fs = File.OpenRead(report);
+            var sheet = new XSSFWorkbook(fs).GetSheet("S1-S1");
+            Assert.Equal("right.xlsx", sheet.GetRow(0).GetCell(3).StringCellValue);
+            var firstData = sheet.GetRow(3);
+            Assert.Equal(new[] { "k1", "1", "k2", "2" }, new[] { 0, 1, 3, 4 }.Select(c => firstData.GetCell(c).StringCellValue));
+            Assert.Equal(NPOI.HSSF.Util.HSSFColor.Red.Index, firstData.GetCell(4).CellStyle.FillForegroundColor);
+            Assert.NotEqual(NPOI.HSSF.Util.HSSFColor.Red.Index, sheet.GetRow(5).GetCell(0).CellStyle.FillForegroundColor);
+        });
     }
 
     [Fact]
     public void MainForm_ToolsAreDisabledWhenTheTrialIsOver_AndTheFooterIsGivenBack()
     {
-        var info = new SoftwareInfo { SoftwareNameCn = "测试", SoftwareNameEn = "Test" + Guid.NewGuid().ToString("N"), NeedBuy = true, BindType = BindType.Machine, FreeUseDays = -1 };
-        GlobalData.SoftwareInfo = info;
-        var footer = new DranoNiaCommon.ControlEx.FormFooter();
-        GlobalData.FormFooter = footer;
-
-        using (var form = new ExcelCompareCore.MainForm())
+        UiThread.Run(() =>
         {
-            Assert.False(Ui.Field<CompareExcelTool>(form, "compareExcelTool1").Enabled);
-            Assert.NotSame(footer, GlobalData.FormFooter);
-            form.Show();
-            form.Close();
-        }
+            var info = new SoftwareInfo { SoftwareNameCn = "测试", SoftwareNameEn = "Test" + Guid.NewGuid().ToString("N"), NeedBuy = true, BindType = BindType.Machine, FreeUseDays = -1 };
+            GlobalData.SoftwareInfo = info;
+            var footer = new DranoNiaCommon.ControlEx.FormFooter();
+            GlobalData.FormFooter = footer;
 
-        Assert.Same(footer, GlobalData.FormFooter);
+            using (var form = new ExcelCompareCore.MainForm())
+            {
+                Assert.False(Ui.Field<CompareExcelTool>(form, "compareExcelTool1").Enabled);
+                Assert.NotSame(footer, GlobalData.FormFooter);
+                form.Show();
+                form.Close();
+            }
+
+            Assert.Same(footer, GlobalData.FormFooter);
+        });
     }
 }

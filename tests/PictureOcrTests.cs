@@ -13,42 +13,51 @@ public sealed class PictureOcrTests : IDisposable
     private readonly TextWriter _console = Console.Out;
     // The page treats files under the temp folder as its own page images, so the user's files live elsewhere.
     private readonly TempDir _dir = new(Path.GetDirectoryName(typeof(PictureOcrTests).Assembly.Location));
-    private readonly PictureOcrCore.MainForm _form;
-    private readonly PhotoOCRPage _page;
+    private PictureOcrCore.MainForm _form;
+    private PhotoOCRPage _page;
 
     public PictureOcrTests()
     {
-        // As Program.Main: the licence in force (an unregistered copy in its trial), the nine detect types.
-        GlobalData.SoftwareInfo = new SoftwareInfo
+        UiThread.Run(() =>
         {
-            SoftwareNameCn = "图片识别", SoftwareNameEn = "PictureOcrTest" + Guid.NewGuid().ToString("N"), NeedBuy = true,
-            BindType = BindType.Lifetime, BuyQrCode = new Bitmap(8, 8),
-        };
-        PhotoOCRPageOptions.GetDetectTypes = () => new()
-        {
-            "从图片/PDF中识别提取文本", "从文字PDF中提取文本", "从文字OFD中提取文本", "身份证", "中国护照",
-            "电子发票(普通/增值税)", "电子发票(铁路电子客票)", "原始结果(带坐标)", "从图片中提取表格",
-        };
-        _form = new PictureOcrCore.MainForm();
-        _form.Show();
-        _page = Ui.Field<PhotoOCRPage>(_form, "photoOCRPage1");
+            // As Program.Main: the licence in force (an unregistered copy in its trial), the nine detect types.
+            GlobalData.SoftwareInfo = new SoftwareInfo
+            {
+                SoftwareNameCn = "图片识别", SoftwareNameEn = "PictureOcrTest" + Guid.NewGuid().ToString("N"), NeedBuy = true,
+                BindType = BindType.Lifetime, BuyQrCode = new Bitmap(8, 8),
+            };
+            PhotoOCRPageOptions.GetDetectTypes = () => new()
+            {
+                "从图片/PDF中识别提取文本", "从文字PDF中提取文本", "从文字OFD中提取文本", "身份证", "中国护照",
+                "电子发票(普通/增值税)", "电子发票(铁路电子客票)", "原始结果(带坐标)", "从图片中提取表格",
+            };
+            _form = new PictureOcrCore.MainForm();
+            _form.Show();
+            _page = Ui.Field<PhotoOCRPage>(_form, "photoOCRPage1");
+        });
     }
 
     public void Dispose()
     {
-        _form.Dispose();
-        Console.SetOut(_console);
-        _dir.Dispose();
+        UiThread.Run(() =>
+        {
+            _form.Dispose();
+            Console.SetOut(_console);
+            _dir.Dispose();
+        });
     }
 
     private T Get<T>(string name) => Ui.Field<T>(_page, name);
 
+    /// <summary>Opens a file as a drop on the picture does (the drop handler's own call).</summary>
     private void Open(string file)
     {
         var box = Get<PictureBox>("pictureBoxForOCR");
         box.Image = null;
-        Ui.DropFiles(box, file);
-        Ui.Pump(() => box.Image != null);
+        Ui.OnUiThread();
+        var show = (Task)typeof(PhotoOCRPage).GetMethod("ShowFileToForm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(_page, new object[] { file })!;
+        Ui.Pump(() => show.IsCompleted);
+        Assert.True(box.Image != null, "not opened: " + Get<AntdUI.Alert>("alertMsg").Text);
     }
 
     private string Detect(string detectType)
@@ -70,105 +79,123 @@ public sealed class PictureOcrTests : IDisposable
     [Fact]
     public void SingleImage_PlainText()
     {
-        Open(Picture("a.png", 800, 200, ("Invoice 12345", 20, 20), ("Total 88.50", 20, 110)));
-        var text = Detect("从图片/PDF中识别提取文本");
-        Assert.Contains("Invoice 12345", text);
-        Assert.Contains("Total 88.50", text);
+        UiThread.Run(() =>
+        {
+            Open(Picture("a.png", 800, 200, ("Invoice 12345", 20, 20), ("Total 88.50", 20, 110)));
+            var text = Detect("从图片/PDF中识别提取文本");
+            Assert.Contains("Invoice 12345", text);
+            Assert.Contains("Total 88.50", text);
+        });
     }
 
     [Fact]
     public void SingleFile_TextPdfAndOfd_AreReadWithoutOcr()
     {
-        var pdf = Path.Combine(_dir.Path, "t.pdf");
-        TestFiles.Pdf(pdf, 300, 300, new[] { ("第一页文字", 20, 200) }, new[] { ("第二页文字", 20, 200) });
-        Open(pdf);
-        Assert.Equal("第一页文字\n第二页文字", Detect("从文字PDF中提取文本").Trim().Replace("\r", ""));
+        UiThread.Run(() =>
+        {
+            var pdf = Path.Combine(_dir.Path, "t.pdf");
+            TestFiles.Pdf(pdf, 300, 300, new[] { ("第一页文字", 20, 200) }, new[] { ("第二页文字", 20, 200) });
+            Open(pdf);
+            Assert.Equal("第一页文字\n第二页文字", Detect("从文字PDF中提取文本").Trim().Replace("\r", ""));
 
-        var ofd = Path.Combine(_dir.Path, "t.ofd");
-        TestFiles.Ofd(ofd, new[] { ("电子", 10, 10), ("文件", 40, 10) });
-        Open(ofd);
-        Assert.Equal("电子\t文件", Detect("从文字OFD中提取文本").Trim());
+            var ofd = Path.Combine(_dir.Path, "t.ofd");
+            TestFiles.Ofd(ofd, new[] { ("电子", 10, 10), ("文件", 40, 10) });
+            Open(ofd);
+            Assert.Equal("电子\t文件", Detect("从文字OFD中提取文本").Trim());
+        });
     }
 
     [Fact]
     public void SingleFile_TrainTicketPdf_ShowsItsFields()
     {
-        var pdf = Path.Combine(_dir.Path, "ticket.pdf");
-        TestFiles.Pdf(pdf, 595, 842, new[] { ("开票日期:2024年01月02日", 20, 780), ("发票号码:24119000000012345678", 20, 760), ("G1234", 20, 740) });
-        Open(pdf);
-        var text = Detect("电子发票(铁路电子客票)");
-        Assert.Contains("发票号码:24119000000012345678", text);
-        Assert.Contains("车次号:G1234", text);
+        UiThread.Run(() =>
+        {
+            var pdf = Path.Combine(_dir.Path, "ticket.pdf");
+            TestFiles.Pdf(pdf, 595, 842, new[] { ("开票日期:2024年01月02日", 20, 780), ("发票号码:24119000000012345678", 20, 760), ("G1234", 20, 740) });
+            Open(pdf);
+            var text = Detect("电子发票(铁路电子客票)");
+            Assert.Contains("发票号码:24119000000012345678", text);
+            Assert.Contains("车次号:G1234", text);
+        });
     }
 
     [Fact]
     public void SingleImage_IdCard_RawResult_AndTable()
     {
-        Open(Picture("id.png", 900, 260, ("姓名 张三", 20, 20), ("性别 男", 20, 100), ("公民身份号码 110101199001021234", 20, 180)));
-        var id = Detect("身份证");
-        Assert.Contains("性别:男", id);
-        Assert.Contains("公民身份号码:110101199001021234", id);
+        UiThread.Run(() =>
+        {
+            Open(Picture("id.png", 900, 260, ("姓名 张三", 20, 20), ("性别 男", 20, 100), ("公民身份号码 110101199001021234", 20, 180)));
+            var id = Detect("身份证");
+            Assert.Contains("性别:男", id);
+            Assert.Contains("公民身份号码:110101199001021234", id);
 
-        var raw = System.Text.Json.JsonSerializer.Deserialize<List<PaddleOCRSharp.TextBlock>>(Detect("原始结果(带坐标)"))!;
-        Assert.Contains(raw, b => b.Text.Contains("110101199001021234") && b.BoxPoints.Count == 4);
+            var raw = System.Text.Json.JsonSerializer.Deserialize<List<PaddleOCRSharp.TextBlock>>(Detect("原始结果(带坐标)"))!;
+            Assert.Contains(raw, b => b.Text.Contains("110101199001021234") && b.BoxPoints.Count == 4);
 
-        Open(Picture("table.png", 700, 200, ("Name", 20, 20), ("Price", 400, 20), ("Apple", 20, 110), ("12", 400, 110)));
-        Assert.Contains("<td>Apple</td><td>12</td>", Detect("从图片中提取表格"));
+            Open(Picture("table.png", 700, 200, ("Name", 20, 20), ("Price", 400, 20), ("Apple", 20, 110), ("12", 400, 110)));
+            Assert.Contains("<td>Apple</td><td>12</td>", Detect("从图片中提取表格"));
+        });
     }
 
     [Fact]
     public void Batch_FolderWithSubfolder_IntoEachSaveType()
     {
-        var src = Path.Combine(_dir.Path, "in");
-        Directory.CreateDirectory(Path.Combine(src, "sub"));
-        Picture("in/a.png", 600, 120, ("Alpha 111", 20, 30));
-        Picture("in/sub/b.png", 600, 120, ("Beta 222", 20, 30));
-        var output = Path.Combine(_dir.Path, "out");
-        // Batch mode sits behind the licence check (its panel is disabled unregistered); the test starts behind it.
-        Get<AntdUI.Segmented>("segmentedMain").SelectIndex = 1;
-        Get<AntdUI.Input>("txtPath").Text = src;
-        Get<AntdUI.Input>("txtSaveTo").Text = output;
-        var saveType = Get<AntdUI.Select>("cboSaveType");
+        UiThread.Run(() =>
+        {
+            var src = Path.Combine(_dir.Path, "in");
+            Directory.CreateDirectory(Path.Combine(src, "sub"));
+            Picture("in/a.png", 600, 120, ("Alpha 111", 20, 30));
+            Picture("in/sub/b.png", 600, 120, ("Beta 222", 20, 30));
+            var output = Path.Combine(_dir.Path, "out");
+            // Batch mode sits behind the licence check (its panel is disabled unregistered); the test starts behind it.
+            Get<AntdUI.Segmented>("segmentedMain").SelectIndex = 1;
+            Get<AntdUI.Input>("txtPath").Text = src;
+            Get<AntdUI.Input>("txtSaveTo").Text = output;
+            var saveType = Get<AntdUI.Select>("cboSaveType");
 
-        Get<AntdUI.Select>("cboDetectType").SelectedItem = "从图片/PDF中识别提取文本";
-        saveType.SelectedItem = "每幅图片生成一个文本文件";
-        Detect("从图片/PDF中识别提取文本");
-        Assert.Contains("Beta 222", File.ReadAllText(Path.Combine(output, "sub", "b.png.txt")));
-        Assert.Contains("Alpha 111", File.ReadAllText(Path.Combine(output, "a.png.txt")));
+            Get<AntdUI.Select>("cboDetectType").SelectedItem = "从图片/PDF中识别提取文本";
+            saveType.SelectedItem = "每幅图片生成一个文本文件";
+            Detect("从图片/PDF中识别提取文本");
+            Assert.Contains("Beta 222", File.ReadAllText(Path.Combine(output, "sub", "b.png.txt")));
+            Assert.Contains("Alpha 111", File.ReadAllText(Path.Combine(output, "a.png.txt")));
 
-        saveType.SelectedItem = "合并结果到一个文本文件";
-        Detect("从图片/PDF中识别提取文本");
-        var single = File.ReadAllText(Directory.GetFiles(output, "in-识别结果_*.txt").Single());
-        Assert.Contains("------------a.png------------", single);
-        Assert.Contains("Beta 222", single);
+            saveType.SelectedItem = "合并结果到一个文本文件";
+            Detect("从图片/PDF中识别提取文本");
+            var single = File.ReadAllText(Directory.GetFiles(output, "in-识别结果_*.txt").Single());
+            Assert.Contains("------------a.png------------", single);
+            Assert.Contains("Beta 222", single);
 
-        saveType.SelectedItem = "合并结果到一个Excel文件";
-        Detect("从图片/PDF中识别提取文本");
-        var table = ClosedXmlCommon.ClosedXmlUtils.ReadAllCellData(Directory.GetFiles(output, "图片识别结果_*.xlsx").Single(), 1)!;
-        ClosedXmlCommon.ClosedXmlUtils.SetFirstRowForColumnName(table);
-        Assert.Equal(2, table.Rows.Count);
-        Assert.Contains("Alpha 111", (string)table.Rows[0]["提取文字"]);
+            saveType.SelectedItem = "合并结果到一个Excel文件";
+            Detect("从图片/PDF中识别提取文本");
+            var table = ClosedXmlCommon.ClosedXmlUtils.ReadAllCellData(Directory.GetFiles(output, "图片识别结果_*.xlsx").Single(), 1)!;
+            ClosedXmlCommon.ClosedXmlUtils.SetFirstRowForColumnName(table);
+            Assert.Equal(2, table.Rows.Count);
+            Assert.Contains("Alpha 111", (string)table.Rows[0]["提取文字"]);
+        });
     }
 
     [Fact]
     public void PluginMenu_OpensEachTool_AndTheLicensedOnesAreRefused()
     {
-        var menu = Get<ContextMenuStrip>("cmsPlugin");
-        ToolStripItem Item(string name) => menu.Items.Cast<ToolStripItem>().Single(x => x.Name == name);
-        int Open() => Application.OpenForms.Count;
+        UiThread.Run(() =>
+        {
+            var menu = Get<ContextMenuStrip>("cmsPlugin");
+            ToolStripItem Item(string name) => menu.Items.Cast<ToolStripItem>().Single(x => x.Name == name);
+            int Open() => Application.OpenForms.Count;
 
-        var before = Open();
-        Ui.Click(Item("tsmiDataConverter"));
-        Ui.Click(Item("tsmiMergePdfDetectResult"));
-        Assert.Equal(before + 2, Open());
-        Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is DataToolsCore.DataConverter.DataConverterForm);
+            var before = Open();
+            Ui.Click(Item("tsmiDataConverter"));
+            Ui.Click(Item("tsmiMergePdfDetectResult"));
+            Assert.Equal(before + 2, Open());
+            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is DataToolsCore.DataConverter.DataConverterForm);
 
-        // 表格比较 is modal: answered at once, it must have opened its window.
-        Assert.Equal(1, Ui.AnswerDialogs(() => Ui.Click(Item("tsmiTableCompareTool")), DialogResult.Cancel));
+            // 表格比较 is modal: answered at once, it must have opened its window.
+            Assert.Equal(1, Ui.AnswerDialogs(() => Ui.Click(Item("tsmiTableCompareTool")), DialogResult.Cancel));
 
-        // Unregistered, the batch rename and picture split tools open the buy page instead.
-        var answered = Ui.AnswerDialogs(() => Ui.Click(Item("tsmiBatchFileRename")), DialogResult.Cancel);
-        Assert.Equal(1, answered);
-        Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Controls.OfType<BatchFileRenameCore.ComRenamePage>().Any());
+            // Unregistered, the batch rename and picture split tools open the buy page instead.
+            var answered = Ui.AnswerDialogs(() => Ui.Click(Item("tsmiBatchFileRename")), DialogResult.Cancel);
+            Assert.Equal(1, answered);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Controls.OfType<BatchFileRenameCore.ComRenamePage>().Any());
+        });
     }
 }

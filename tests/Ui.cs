@@ -1,4 +1,5 @@
 using System.Reflection;
+using System.Threading;
 
 namespace Tests;
 
@@ -10,11 +11,28 @@ public static class Ui
 
     public static void Click(Control control) => Raise(control, "OnClick", EventArgs.Empty);
 
-    public static void Click(ToolStripItem item) => item.PerformClick();
+    public static void Click(ToolStripItem item)
+    {
+        OnUiThread();
+        item.PerformClick();
+    }
 
     /// <summary>Calls a control's protected On... method, as WinForms does for a user's action.</summary>
-    public static void Raise(Control control, string method, EventArgs e) =>
+    public static void Raise(Control control, string method, EventArgs e)
+    {
+        OnUiThread();
         typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(control, new object[] { e });
+    }
+
+    /// <summary>
+    /// The handlers' awaits come back through the current synchronization context: as in the
+    /// program, it must be this thread's window message queue, which Pump runs.
+    /// </summary>
+    public static void OnUiThread()
+    {
+        if (SynchronizationContext.Current is not WindowsFormsSynchronizationContext)
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+    }
 
     public static void DropFiles(Control control, params string[] files)
     {

@@ -94,7 +94,13 @@ namespace DranoNiaCommon.Utils
 
                 originalImage.RemovePropertyItem(0x0112);
             }
-            return new Bitmap(originalImage);
+            // The copy keeps the source's resolution where it has one (callers copy it on again).
+            var bitmap = new Bitmap(originalImage);
+            if (originalImage.HorizontalResolution > 0 && originalImage.VerticalResolution > 0)
+            {
+                bitmap.SetResolution(originalImage.HorizontalResolution, originalImage.VerticalResolution);
+            }
+            return bitmap;
         }
 
         public static void Rotate(Image img, bool isRight)

@@ -1,0 +1,199 @@
+using System.Drawing.Imaging;
+using System.IO;
+using DranoNiaCommon.Forms;
+using DranoNiaCommon.Models;
+using DranoNiaCommon.Utils;
+using PictureResizeCore;
+using Xunit;
+
+namespace Tests;
+
+/// <summary>The picture-size program's pages, driven through their controls on pictures made here.</summary>
+public sealed class PictureResizeTests : IDisposable
+{
+    private readonly TextWriter _console = Console.Out;
+    private readonly TempDir _dir = new();
+    private Form _host = null!;
+    private string _in;
+    private string _out;
+
+    public PictureResizeTests()
+    {
+        UiThread.Run(() =>
+        {
+            _host = new Form();
+            GlobalData.SoftwareInfo = new SoftwareInfo { SoftwareNameCn = "图片尺寸工具", SoftwareNameEn = "PictureResizeTest" + Guid.NewGuid().ToString("N"), NeedBuy = true, BindType = BindType.Lifetime };
+            _in = Path.Combine(_dir.Path, "in");
+            _out = Path.Combine(_dir.Path, "out");
+            Directory.CreateDirectory(Path.Combine(_in, "sub"));
+            Directory.CreateDirectory(_out);
+            NLogSetup.Load();
+        });
+    }
+
+    public void Dispose()
+    {
+        UiThread.Run(() =>
+        {
+            _host.Dispose();
+            Console.SetOut(_console);
+            _dir.Dispose();
+        });
+    }
+
+    /// <summary>A picture whose left half is red and right half blue.</summary>
+    private string Picture(string relative, int width, int height)
+    {
+        var file = Path.Combine(_in, relative);
+        using var bmp = new Bitmap(width, height);
+        using (var g = Graphics.FromImage(bmp))
+        {
+            g.Clear(Color.Blue);
+            g.FillRectangle(Brushes.Red, 0, 0, width / 2, height);
+        }
+        bmp.Save(file, ImageFormat.Png);
+        return file;
+    }
+
+    private T Page<T>() where T : UserControl, new()
+    {
+        var page = new T { Dock = DockStyle.Fill };
+        _host.Controls.Add(page);
+        Ui.Field<AntdUI.Input>(page, "txtPath").Text = _in;
+        Ui.Field<AntdUI.Input>(page, "txtSaveToDir").Text = _out;
+        return page;
+    }
+
+    private static void Run(UserControl page)
+    {
+        var log = Ui.Field<RichTextBox>(page, "rtbLog");
+        Ui.Click(Ui.Field<Button>(page, "btnOK"));
+        Ui.Pump(() => log.Text.Contains("结束"), 20000);
+    }
+
+    private static Size SizeOf(string file)
+    {
+        using var img = Image.FromFile(file);
+        return img.Size;
+    }
+
+    private static Color Pixel(string file, int x, int y)
+    {
+        using var bmp = new Bitmap(file);
+        return bmp.GetPixel(x, y);
+    }
+
+    [Fact]
+    public void Resize_ByPixels_SwapsForPortrait_AndKeepsTheSubfolder()
+    {
+        UiThread.Run(() =>
+        {
+            Picture("land.png", 400, 300);
+            Picture("sub/port.png", 300, 400);
+            var page = Page<PictureDimensionsPage>();
+            Ui.Field<NumericUpDown>(page, "nudLongSize").Value = 200;
+            Ui.Field<NumericUpDown>(page, "nudShortSize").Value = 150;
+
+            Run(page);
+
+            Assert.Equal(new Size(200, 150), SizeOf(Path.Combine(_out, "land.png")));
+            Assert.Equal(new Size(150, 200), SizeOf(Path.Combine(_out, "sub", "port.png")));
+            Assert.Contains("批量调整图片尺寸结束", Ui.Field<RichTextBox>(page, "rtbLog").Text);
+        });
+    }
+
+    [Fact]
+    public void Resize_ByPercent_AndCutOrMargin()
+    {
+        UiThread.Run(() =>
+        {
+            Picture("wide.png", 400, 200);
+            var page = Page<PictureDimensionsPage>();
+            Ui.Field<RadioButton>(page, "rdoFixRate").Checked = true;
+            Ui.Field<NumericUpDown>(page, "nudLongSize").Value = 50;
+            Ui.Field<NumericUpDown>(page, "nudShortSize").Value = 50;
+            Run(page);
+            Assert.Equal(new Size(200, 100), SizeOf(Path.Combine(_out, "wide.png")));
+
+            // 200 x 200 from a 400 x 200 picture: cutting the left side keeps the blue right half.
+            Ui.Field<RadioButton>(page, "rdoFixSize").Checked = true;
+            Ui.Field<NumericUpDown>(page, "nudLongSize").Value = 200;
+            Ui.Field<NumericUpDown>(page, "nudShortSize").Value = 200;
+            Ui.Field<RadioButton>(page, "rdoCut").Checked = true;
+            Ui.Field<ComboBox>(page, "cboCutLR").SelectedItem = "仅左侧";
+            Ui.Field<RichTextBox>(page, "rtbLog").Clear();
+            Run(page);
+            var cut = Path.Combine(_out, "wide_1.png");
+            Assert.Equal(new Size(200, 200), SizeOf(cut));
+            Assert.Equal(Color.Blue.ToArgb(), Pixel(cut, 10, 100).ToArgb());
+
+            // Margin: the picture fitted to the width, the margin colour above and below.
+            Ui.Field<RadioButton>(page, "rdoAddMargin").Checked = true;
+            Ui.Field<Button>(page, "btnMarginColor").BackColor = Color.White;
+            Ui.Field<RichTextBox>(page, "rtbLog").Clear();
+            Run(page);
+            var margin = Path.Combine(_out, "wide_2.png");
+            Assert.Equal(Color.White.ToArgb(), Pixel(margin, 100, 5).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), Pixel(margin, 20, 100).ToArgb());
+        });
+    }
+
+    [Fact]
+    public void Resize_SameSourceAndTarget_IsRefusedWithAMessage()
+    {
+        UiThread.Run(() =>
+        {
+            Picture("a.png", 40, 40);
+            var page = Page<PictureDimensionsPage>();
+            Ui.Field<AntdUI.Input>(page, "txtSaveToDir").Text = _in + "/";
+            Assert.Equal(1, Ui.AnswerDialogs(() => Ui.Click(Ui.Field<Button>(page, "btnOK"))));
+            Assert.Single(Directory.GetFiles(_in));
+        });
+    }
+
+    [Fact]
+    public void Split_ByPixels_MergesASmallRemainder_AndByPercent()
+    {
+        UiThread.Run(() =>
+        {
+            Picture("sub/strip.png", 305, 100);
+            var page = Page<PictureSplitPage>();
+            Ui.Field<AntdUI.InputNumber>(page, "nudWidth").Value = 100;
+            Ui.Field<AntdUI.InputNumber>(page, "nudHeight").Value = 100;
+            Run(page);
+            Assert.Equal(new[] { 100, 100, 105 }, Enumerable.Range(1, 3).Select(i => SizeOf(Path.Combine(_out, "sub", $"strip_{i}.png")).Width));
+            Assert.False(File.Exists(Path.Combine(_out, "sub", "strip_4.png")));
+
+            Ui.Field<RadioButton>(page, "rdoFixRate").Checked = true;
+            Ui.Field<AntdUI.InputNumber>(page, "nudWidth").Value = 50;
+            Ui.Field<AntdUI.InputNumber>(page, "nudHeight").Value = 100;
+            Ui.Field<AntdUI.Input>(page, "txtSaveToDir").Text = Path.Combine(_dir.Path, "half");
+            Directory.CreateDirectory(Path.Combine(_dir.Path, "half"));
+            Ui.Field<RichTextBox>(page, "rtbLog").Clear();
+            Run(page);
+            Assert.Equal(new Size(152, 100), SizeOf(Path.Combine(_dir.Path, "half", "sub", "strip_1.png")));
+            Assert.Equal(new Size(153, 100), SizeOf(Path.Combine(_dir.Path, "half", "sub", "strip_2.png")));
+        });
+    }
+
+    [Fact]
+    public void Extract_CutsTheNamedAreasOutOfEveryPicture()
+    {
+        UiThread.Run(() =>
+        {
+            Picture("a.png", 400, 200);
+            Picture("b.png", 200, 100);
+            var page = Page<PictureExtractPage>();
+            // As the area picker's OK hands them back: measured on a 400 px wide sample.
+            var areas = new PictureBlocks { BaseImgSize = new Size(400, 200) };
+            areas.Blocks["左"] = new Rectangle(0, 0, 100, 100);
+            typeof(PictureExtractPage).GetField("_detectAreas", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.SetValue(page, areas);
+
+            Run(page);
+
+            Assert.Equal(new Size(100, 100), SizeOf(Path.Combine(_out, "a_左.png")));
+            Assert.Equal(new Size(50, 50), SizeOf(Path.Combine(_out, "b_左.png")));
+            Assert.Equal(Color.Red.ToArgb(), Pixel(Path.Combine(_out, "b_左.png"), 25, 25).ToArgb());
+        });
+    }
+}
