@@ -64,6 +64,9 @@ public sealed class PhotoRenameTests : IDisposable
             Jpeg("a.jpg", "2020:01:02 03:04:05");
             Jpeg("sub/b.jpg", "2020:01:02 03:04:05");
             Jpeg("c.jpg", "2021:12:31 23:59:58");
+            // A video with no media-created date: the file date names it, and it moves to the video folder.
+            File.SetLastWriteTime(_dir.File("v.mp4", "not really a video"), new DateTime(2018, 3, 4, 5, 6, 7));
+            Ui.Field<CheckBox>(_page, "chkMoveToVideoDirectory").Checked = true;
             Ui.Field<AntdUI.Input>(_page, "txtPath").Text = _dir.Path;
             Ui.Field<AntdUI.Input>(_page, "txtPrefix").Text = "IMG_";
             Ui.Field<AntdUI.Input>(_page, "txtMark").Text = "家庭";
@@ -75,6 +78,7 @@ public sealed class PhotoRenameTests : IDisposable
                 Ui.Pump(() => _page.Enabled);
             }, DialogResult.Yes);
 
+            Assert.True(File.Exists(Path.Combine(_dir.Path, "视频", "IMG_20180304_050607.mp4")));
             var names = Directory.GetFiles(_dir.Path, "*.jpg", SearchOption.AllDirectories).Select(f => f.Substring(_dir.Path.Length + 1).Replace('\\', '/')).OrderBy(x => x);
             Assert.Equal(new[] { "20200102/IMG_20200102_030405.jpg", "20200102/IMG_20200102_030405_1.jpg", "20211231/IMG_20211231_235958.jpg" }, names);
             Assert.False(Directory.Exists(Path.Combine(_dir.Path, "sub")));

@@ -196,4 +196,33 @@ public sealed class PictureResizeTests : IDisposable
             Assert.Equal(Color.Red.ToArgb(), Pixel(Path.Combine(_out, "b_左.png"), 25, 25).ToArgb());
         });
     }
+
+    [Fact]
+    public void FileSize_CompressesUnderTheTarget_KeepingTheSubfolder()
+    {
+        UiThread.Run(() =>
+        {
+            // A noisy 600 x 600 JPEG is far above 30 KB.
+            var file = Path.Combine(_in, "sub", "noise.jpg");
+            var random = new Random(1);
+            using (var bmp = new Bitmap(600, 600))
+            {
+                for (var x = 0; x < 600; x++)
+                    for (var y = 0; y < 600; y++)
+                        bmp.SetPixel(x, y, Color.FromArgb(random.Next(256), random.Next(256), random.Next(256)));
+                bmp.Save(file, ImageFormat.Jpeg);
+            }
+            // As a camera's JPEG, it carries its resolution (libgdiplus writes none).
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("exiftool", $"-q -overwrite_original -JFIF:XResolution=96 -JFIF:YResolution=96 -JFIF:ResolutionUnit=inches \"{file}\"") { UseShellExecute = false })!.WaitForExit();
+            Assert.True(new FileInfo(file).Length > 30 * 1024);
+            var page = Page<PictureFileSizePage>();
+            Ui.Field<AntdUI.InputNumber>(page, "txtNewFileSize").Value = 30;
+
+            Run(page);
+
+            var result = new FileInfo(Path.Combine(_out, "sub", "noise.jpg"));
+            Assert.True(result.Exists);
+            Assert.InRange(result.Length, 1, 30 * 1024);
+        });
+    }
 }

@@ -170,11 +170,9 @@ namespace PictureResizeCore
                     scale *= 0.96; // 每轮缩小4%
                     int newWidth = (int)(image.Width * scale);
                     int newHeight = (int)(image.Height * scale);
-                    // maxDimension is multiplied by the cumulative scale, not the 4% step, so it
-                    // falls faster than the real width and height: 4000 becomes 3840, then about
-                    // 3539, then about 3131. It never drops below 100, so the loop exit and the
-                    // final write both hinge on hitting exactly 100.
-                    maxDimension = Math.Max(100, (int)(maxDimension * scale));
+                    // maxDimension follows the real longest side and never drops below 100, so the
+                    // loop exit and the final write both hinge on hitting exactly 100.
+                    maxDimension = Math.Max(100, Math.Max(newWidth, newHeight));
                     quality = Math.Max(10, quality - 1); // 质量最低降到10
 
                     using var resizedImage = ResizeImage(image, newWidth, newHeight);
