@@ -172,4 +172,46 @@ public class OcrToolsTests
         Assert.Equal("A-7", row["编号"]);
         Assert.Equal("123", row["合计"]);
     }
+
+    [Fact]
+    public void DrivingLicence_ElectronicCard_ReadsLabelsAndWholeRows()
+    {
+        var row = Run<DrivingLicenseDetector>(("机动车驾驶证(电子版)", 10, 10), ("姓名", 10, 60), ("李四", 100, 60), ("证号", 300, 60), ("110101199001021234", 380, 60),
+            ("准驾车型", 10, 110), ("C1", 120, 110), ("C2", 200, 110), ("有效期限2020-01-01至2026-01-01", 10, 160));
+
+        Assert.Equal("李四", row["姓名"]);
+        Assert.Equal("110101199001021234", row["证号"]);
+        Assert.Equal("C1,C2", row["准驾车型"]);
+        Assert.Equal("2020-01-01至2026-01-01", row["有效期限"]);
+        Assert.Equal("", row["档案编号"]);
+    }
+
+    [Fact]
+    public void TaiwanPass_ReadsNameSexBirthAndAuthority()
+    {
+        var row = Run<TwIdPassCardDetector>(("台湾居民来往大陆通行证", 10, 10), ("王小明", 10, 60), ("男", 10, 110), ("1990.01.02", 100, 110),
+            ("2020.01.01-2025.01.01", 10, 160), ("中华人民共和国出入境管理局福建", 10, 210), ("01234567", 10, 260), ("01", 300, 260));
+
+        Assert.Equal("王小明", row["姓名"]);
+        Assert.Equal("男", row["性别"]);
+        Assert.Equal("1990.01.02", row["出生日期"]);
+        Assert.Equal("2020.01.01-2025.01.01", row["有效期限"]);
+        Assert.Equal("中华人民共和国出入境管理局", row["签发机关"]);
+        Assert.Equal("福建", row["签发地点"]);
+        Assert.Equal("01234567", row["证件号码"]);
+        Assert.Equal("01", row["签发次数"]);
+    }
+
+    [Fact]
+    public void VisaMrz_ReadsTheTwoMrzLines()
+    {
+        var row = Run<VisaMrzExtractor>(("VISA", 10, 10), ("V<UTOERIKSSON<<ANNA<MARIA<<<<<<<<<<<<<<<<<<<", 10, 300), ("L8988901C4XXX4009078F26121096ZE184226B<<<<<<", 10, 350));
+
+        Assert.Equal("V", row["证件类型"]);
+        Assert.Equal("ERIKSSON ANNA MARIA", row["姓名"]);
+        Assert.Equal("L8988901C", row["签证号码"]);
+        Assert.Equal("19400907", row["出生日期"]);
+        Assert.Equal("女", row["性别"]);
+        Assert.Equal("20261210", row["签证有效期"]);
+    }
 }
