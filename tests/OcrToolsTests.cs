@@ -214,4 +214,22 @@ public class OcrToolsTests
         Assert.Equal("女", row["性别"]);
         Assert.Equal("20261210", row["签证有效期"]);
     }
+
+    [Fact]
+    public void SeamansBook_ReadsTheLabelledValues_AndTheMrz()
+    {
+        var row = Run<PassportOfChinaHYExtractor>(("PM", 100, 10), ("CHN", 300, 10), ("姓名/Name", 100, 60), ("张三", 100, 100),
+            ("国籍/Nationality", 100, 140), ("中国/CHINA", 100, 180), ("签发机关/Authority", 100, 220), ("中华人民共和国上海海事局", 100, 260),
+            ("签发日期/Date of issue", 100, 300), ("05JAN2020", 100, 340),
+            ("PMCHNZHANG<<SAN<<<<<<<<<<<<<<<<<<<<<<<<<<<<<", 100, 400), ("E123456784CHN9001028M3001015<<<<<<<<<<<<<<02", 100, 440));
+
+        Assert.Equal("张三", row["姓名"]);
+        Assert.Equal("男", row["性别"]);
+        Assert.Equal("中国", row["国籍"]);
+        Assert.Equal("19900102", row["出生日期"]);
+        Assert.Equal("E12345678", row["证件号码"]);
+        Assert.Equal("中华人民共和国上海海事局", row["签发机关"]);
+        Assert.Equal("20300101", row["有效期至"]);
+        Assert.Equal("20200105", row["签发日期"]);
+    }
 }

@@ -84,4 +84,27 @@ public sealed class PhotoRenameTests : IDisposable
             Assert.False(Directory.Exists(Path.Combine(_dir.Path, "sub")));
         });
     }
+
+    [Fact]
+    public void Page_OtherDatePatterns_AndAWrongPathGivesItsMessage()
+    {
+        UiThread.Run(() =>
+        {
+            Jpeg("a.jpg", "2020:01:02 03:04:05");
+            Ui.Field<AntdUI.Input>(_page, "txtPath").Text = Path.Combine(_dir.Path, "missing");
+            Assert.Equal(1, Ui.AnswerDialogs(() => Ui.Click(Ui.Field<Button>(_page, "btnOK"))));
+            Assert.True(File.Exists(Path.Combine(_dir.Path, "a.jpg")));
+
+            Ui.Field<AntdUI.Input>(_page, "txtPath").Text = _dir.Path;
+            Ui.Field<RadioButton>(_page, "rdoFileNameDateTimePattern2").Checked = true;
+            Ui.Field<RadioButton>(_page, "rdoSubDirectoryDatePatternYYYYMM").Checked = true;
+            Ui.AnswerDialogs(() =>
+            {
+                Ui.Click(Ui.Field<Button>(_page, "btnOK"));
+                Ui.Pump(() => _page.Enabled);
+            }, DialogResult.Yes);
+
+            Assert.True(File.Exists(Path.Combine(_dir.Path, "202001", "2020-01-02 03.04.05.jpg")));
+        });
+    }
 }
