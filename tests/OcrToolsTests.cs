@@ -20,9 +20,13 @@ public class OcrToolsTests
             BoxPoints = [new OCRPoint(i.x, i.y), new OCRPoint(i.x + 20 * i.text.Length, i.y), new OCRPoint(i.x + 20 * i.text.Length, i.y + 30), new OCRPoint(i.x, i.y + 30)],
         }).ToList();
 
-    public static DataRow Run<T>(params (string text, int x, int y)[] items) where T : CSharpScriptExecuteInstance, new()
+    public static DataRow Run<T>(params (string text, int x, int y)[] items) where T : CSharpScriptExecuteInstance, new() => Run(new T(), items);
+
+    public static DataRow Run(CSharpScriptExecuteInstance reader, params (string text, int x, int y)[] items)
     {
-        var reader = new T { OcrFile = new OcrFile("a.png"), ResultData = new DataTable(), OcrResult = new OCRResult { TextBlocks = Blocks(items) } };
+        reader.OcrFile = new OcrFile("a.png");
+        reader.ResultData = new DataTable();
+        reader.OcrResult = new OCRResult { TextBlocks = Blocks(items) };
         reader.Extract();
         return reader.ResultData.Rows.Cast<DataRow>().Single();
     }
@@ -231,5 +235,21 @@ public class OcrToolsTests
         Assert.Equal("中华人民共和国上海海事局", row["签发机关"]);
         Assert.Equal("20300101", row["有效期至"]);
         Assert.Equal("20200105", row["签发日期"]);
+    }
+
+    [Fact]
+    public void VehicleLicence_ElectronicCard_ReadsLabels_AndAMisreadOwnerLabelBesideTheMass()
+    {
+        // The reader is internal to the page's project: made as the page's CreateeInstance makes it.
+        var reader = (CSharpScriptExecuteInstance)Activator.CreateInstance(typeof(CSharpScriptExecuteInstance).Assembly.GetType("PictureOcrCore.Tools.VehicleRegistrationCertificateExtractor")!)!;
+        var row = Run(reader, ("机动车电子行驶证", 10, 10), ("号牌号码", 10, 60), ("沪A12345", 120, 60),
+            ("车辆类型小型轿车", 300, 60), ("所有入王五", 10, 110), ("整备质量1500kg", 300, 110), ("外廓尺寸4800×1800×1500nn", 10, 160));
+
+        Assert.Equal("沪A12345", row["号牌号码"]);
+        Assert.Equal("小型轿车", row["车辆类型"]);
+        Assert.Equal("王五", row["所有人"]);
+        Assert.Equal("1500kg", row["整备质量"]);
+        Assert.Equal("4800×1800×1500mm", row["外廓尺寸"]);
+        Assert.Equal("", row["备注"]);
     }
 }
