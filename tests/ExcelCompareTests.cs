@@ -170,4 +170,50 @@ public sealed class ExcelCompareTests : IDisposable
             Assert.Same(footer, GlobalData.FormFooter);
         });
     }
+
+    [Fact]
+    public void Window_ComparesTwoBooks_AndItsGridMenuOpensEachView()
+    {
+        UiThread.Run(() =>
+        {
+            GlobalData.SoftwareInfo = new SoftwareInfo { SoftwareNameCn = "测试", SoftwareNameEn = "Test" + Guid.NewGuid().ToString("N"), NeedBuy = true, BindType = BindType.Machine };
+            var left = Book("left.xlsx", ("S1", new[] { new[] { "k1", "1" }, new[] { "k2", "2" }, new[] { "k3", "3" } }));
+            var right = Book("right.xlsx", ("S1", new[] { new[] { "k2", "2" }, new[] { "k1", "9" }, new[] { "k3", "3" } }));
+            using var form = new ExcelCompareCore.MainForm { LeftFilePath = left, RightFilePath = right };
+            form.Show();
+            var tool = Ui.Field<CompareExcelTool>(form, "compareExcelTool1");
+            var tabs = Ui.Field<TabControl>(tool, "tabControlLeft");
+            Ui.Click(Ui.Field<Button>(tool, "btnCompare"));
+            Ui.Pump(() => tabs.TabPages.Count == 1 && ((DataGridView)tabs.TabPages[0].Controls[0]).RowCount == 3);
+            Assert.Equal("S1", tabs.TabPages[0].Text);
+
+            // Each view opens as a dialog; it is looked at and closed.
+            var seen = new List<string>();
+            void Menu(string name)
+            {
+                Ui.OnUiThread();
+                using var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        seen.Add(dialog is ShowDataForm data ? $"{dialog.Text}:{Ui.Field<DataGridView>(data, "dgvMain").RowCount}" : dialog.GetType().Name);
+                        dialog.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                Ui.Click(Ui.Field<ToolStripMenuItem>(tool, name));
+            }
+
+            Menu("tsmiSameRows");
+            Menu("tsmiDiffRows");
+            Menu("tsmiTextDiff");
+            Menu("tsmiTextDiffByRow");
+            Assert.Equal(new[] { "提取相同行:2", "提取不同行:2", "TextCompareViewForm", "TextCompareView2Form" }, seen);
+
+            Ui.Click(Ui.Field<ToolStripMenuItem>(tool, "tsmiHideSameRows"));
+            var grid = (DataGridView)tabs.TabPages[0].Controls[0];
+            Assert.Equal(new[] { true, true, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
+        });
+    }
 }
