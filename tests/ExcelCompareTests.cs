@@ -216,4 +216,43 @@ public sealed class ExcelCompareTests : IDisposable
             Assert.Equal(new[] { true, true, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
         });
     }
+
+    [Fact]
+    public void TextTool_ReadsCsvFilesWithAutoDelimiter_AndMarksTheDifferingCells()
+    {
+        UiThread.Run(() =>
+        {
+            GlobalData.SoftwareInfo = new SoftwareInfo { SoftwareNameCn = "测试", SoftwareNameEn = "Test" + Guid.NewGuid().ToString("N"), NeedBuy = true, BindType = BindType.Machine };
+            using var host = new Form();
+            var tool = new CompareTextTool { Dock = DockStyle.Fill };
+            host.Controls.Add(tool);
+            host.Show();
+            var left = Path.Combine(_dir.Path, "l.csv");
+            var right = Path.Combine(_dir.Path, "r.tsv");
+            File.WriteAllText(left, "名称,数量\n\"苹果\n红\",3\n梨,5\n");
+            File.WriteAllText(right, "名称\t数量\n\"苹果\n红\"\t3\n梨\t6\n");
+
+            Ui.Field<TextBox>(tool, "txtCompLeftFile").Text = left;
+            Ui.Field<TextBox>(tool, "txtCompRightFile").Text = right;
+
+            var dgvLeft = Ui.Field<DataGridView>(tool, "dgvLeft");
+            Assert.Equal(3, dgvLeft.RowCount);
+            Assert.Equal("苹果\n红", dgvLeft[0, 1].Value);
+            Assert.Equal(new[] { "2,1" }, RedCells(dgvLeft));
+        });
+    }
+
+    [Fact]
+    public void Window_WithoutFiles_GivesItsMessage()
+    {
+        UiThread.Run(() =>
+        {
+            GlobalData.SoftwareInfo = new SoftwareInfo { SoftwareNameCn = "测试", SoftwareNameEn = "Test" + Guid.NewGuid().ToString("N"), NeedBuy = true, BindType = BindType.Machine };
+            using var form = new ExcelCompareCore.MainForm();
+            form.Show();
+            var tool = Ui.Field<CompareExcelTool>(form, "compareExcelTool1");
+            Assert.Equal(1, Ui.AnswerDialogs(() => Ui.Click(Ui.Field<Button>(tool, "btnCompare"))));
+            Assert.Equal(0, Ui.Field<TabControl>(tool, "tabControlLeft").TabPages.Count);
+        });
+    }
 }
