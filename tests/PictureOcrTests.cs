@@ -12,7 +12,7 @@ public sealed class PictureOcrTests : IDisposable
 {
     private readonly TextWriter _console = Console.Out;
     // The page treats files under the temp folder as its own page images, so the user's files live elsewhere.
-    private readonly TempDir _dir = new(Path.GetDirectoryName(typeof(PictureOcrTests).Assembly.Location));
+    private readonly TempDir _dir = new(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile));
     private PictureOcrCore.MainForm _form;
     private PhotoOCRPage _page;
 
