@@ -19,18 +19,17 @@ namespace DranoNiaCommon.Utils
         public static FormFooter? FormFooter { get; set; }
 
         /// <summary>
-        /// 在状态栏显示文字，writeToConsole 时同时输出到控制台（日志框）
+        /// 在状态栏显示文字，refresh 时立即重绘（长时间处理中也能看到进度）
         /// </summary>
-        public static void ShowStatusText(string text, bool writeToConsole = true)
+        public static void ShowStatusText(string text, bool refresh = true)
         {
             if (FormFooter != null && !FormFooter.IsDisposed)
             {
                 FormFooter.StatusText = text;
-            }
-
-            if (writeToConsole)
-            {
-                Console.WriteLine(text);
+                if (refresh)
+                {
+                    FormFooter.Refresh();
+                }
             }
         }
     }
