@@ -139,4 +139,23 @@ public class DranoNiaCommonTests
             Assert.Equal("a\n42\n", box.Text.Replace("\r\n", "\n"));
         });
     }
+
+    [Fact]
+    public void DesktopClock_CountsDownFromTheSetTime()
+    {
+        UiThread.Run(() =>
+        {
+            using var clock = new DranoNiaCommon.Forms.DesktopClock.DesktopTimeForm();
+            clock.Show();
+            var set = Ui.Field<DranoNiaCommon.Forms.DesktopClock.CountdownSetForm>(clock, "_cdfm");
+            Ui.Field<AntdUI.InputNumber>(set, "txtCountDownMinutes").Value = 2;
+            Ui.Field<AntdUI.InputNumber>(set, "txtCountDownSeconds").Value = 5;
+
+            Ui.AnswerDialogs(() => Ui.Click(Ui.Field<ToolStripMenuItem>(clock, "tsmiCountdown")));
+            var time = Ui.Field<AntdUI.Label>(clock, "lblTime");
+            Ui.Pump(() => time.Text.StartsWith("02:0"), 3000);
+
+            Assert.Matches(@"^02:0[4-6]$", time.Text);
+        });
+    }
 }
