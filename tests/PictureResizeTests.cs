@@ -225,4 +225,47 @@ public sealed class PictureResizeTests : IDisposable
             Assert.InRange(result.Length, 1, 30 * 1024);
         });
     }
+
+    [Fact]
+    public void Viewer_MakesAGroup_ForTheShownPicture_AndSavesAndLoadsIt()
+    {
+        UiThread.Run(() =>
+        {
+            var a = Picture("a.png", 40, 30);
+            Picture("b.png", 40, 30);
+            var page = new PictureViewerPage { Dock = DockStyle.Fill };
+            _host.Controls.Add(page);
+            _host.Show();
+            object Call(string method, params object[] args) =>
+                typeof(PictureViewerPage).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(page, args);
+
+            // As btnOpenFolder does once its folder dialog returns.
+            Call("LoadPictureGroupInfo", _in);
+            typeof(PictureViewerPage).GetField("_showFiles", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!
+                .SetValue(page, new List<string> { a, Path.Combine(_in, "b.png") });
+            Call("ShowFileByIndex", 1);
+
+            // The group name is typed into the prompt and confirmed with its OK button.
+            Ui.OnUiThread();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var prompt in Application.OpenForms.OfType<DranoNiaCommon.Forms.Com.DataInputForm>().ToList())
+                    {
+                        Ui.Field<AntdUI.Input>(prompt, "txtInput").Text = "家人";
+                        Ui.Click(Ui.Field<AntdUI.Button>(prompt, "btnOK"));
+                    }
+                };
+                timer.Start();
+                Call("showNewGroupForm");
+            }
+
+            // Loading a folder saves the groups of the one shown before.
+            Call("LoadPictureGroupInfo", _in);
+            var saved = Fenratra.Core.Utils.JsonUtils.Deserialize<Dictionary<string, HashSet<string>>>(File.ReadAllText(Path.Combine(_in, ".picture_group.pvp")))!;
+            Assert.Equal(new[] { a }, saved["家人"]);
+            Assert.Equal(new object[] { "家人" }, Ui.Field<AntdUI.SelectMultiple>(page, "selGroups").Items.Cast<object>());
+        });
+    }
 }
