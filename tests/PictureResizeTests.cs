@@ -266,6 +266,15 @@ public sealed class PictureResizeTests : IDisposable
             var saved = Fenratra.Core.Utils.JsonUtils.Deserialize<Dictionary<string, HashSet<string>>>(File.ReadAllText(Path.Combine(_in, ".picture_group.pvp")))!;
             Assert.Equal(new[] { a }, saved["家人"]);
             Assert.Equal(new object[] { "家人" }, Ui.Field<AntdUI.SelectMultiple>(page, "selGroups").Items.Cast<object>());
+
+            // Rotating and mirroring write the shown picture back; deleting asks first.
+            Call("ShowFileByIndex", 1);
+            Ui.Click(Ui.Field<Control>(page, "btnRotateLeft"));
+            Assert.Equal(new Size(30, 40), SizeOf(a));
+            Ui.Click(Ui.Field<Control>(page, "btnMirror"));
+            Assert.Equal(new Size(30, 40), SizeOf(a));
+            Assert.Equal(1, Ui.AnswerDialogs(() => Ui.Click(Ui.Field<Control>(page, "btnDelete"))));
+            Assert.False(File.Exists(a));
         });
     }
 }
