@@ -7,11 +7,6 @@ public readonly struct TimeOnly
 {
     private readonly TimeSpan _time;
 
-    public TimeOnly(int hour, int minute, int second = 0)
-    {
-        _time = new TimeSpan(hour, minute, second);
-    }
-
     private TimeOnly(TimeSpan time)
     {
         _time = time;

@@ -48,8 +48,6 @@ namespace PDFiumSharp
 
         public int Count => _pages.Count;
 
-        public PdfPage this[int index] => _pages[index];
-
         public IEnumerator<PdfPage> GetEnumerator() => _pages.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

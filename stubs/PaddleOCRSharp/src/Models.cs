@@ -34,7 +34,5 @@ namespace PaddleOCRSharp
     public class OCRResult
     {
         public List<TextBlock> TextBlocks { get; set; } = new();
-
-        public string Text => string.Join(Environment.NewLine, TextBlocks.Select(x => x.Text));
     }
 }
