@@ -1,5 +1,6 @@
 using System.Data;
 using System.IO;
+using DranoNiaCommon.Forms;
 using DranoNiaCommon.Models;
 using DranoNiaCommon.Utils;
 using PictureOcrCore;
@@ -196,6 +197,125 @@ public sealed class PictureOcrTests : IDisposable
             var answered = Ui.AnswerDialogs(() => Ui.Click(Item("tsmiBatchFileRename")), DialogResult.Cancel);
             Assert.Equal(1, answered);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Controls.OfType<BatchFileRenameCore.ComRenamePage>().Any());
+        });
+    }
+
+    [Fact]
+    public void PdfResultMerge_JoinsTheWorkbooksRowsByFileName()
+    {
+        UiThread.Run(() =>
+        {
+            string Book(string name, string[] columns, params string[][] rows)
+            {
+                var table = new DataTable();
+                foreach (var c in columns) table.Columns.Add(c);
+                foreach (var r in rows) table.Rows.Add(r);
+                var file = Path.Combine(_dir.Path, name);
+                ClosedXmlCommon.ClosedXmlUtils.ExportDataTableToExcel(file, table, null);
+                return file;
+            }
+            var first = Book("p1.xlsx", new[] { "文件名", "金额" }, new[] { "a.pdf", "10" }, new[] { "b.pdf", "20" });
+            var second = Book("p2.xlsx", new[] { "文件名", "日期" }, new[] { "a.pdf", "2024-01-02" }, new[] { "", "skipped" }, new[] { "c.pdf", "2024-03-04" });
+
+            Ui.Click(Get<ContextMenuStrip>("cmsPlugin").Items["tsmiMergePdfDetectResult"]);
+            var form = Application.OpenForms.OfType<PictureOcrCore.Forms.PdfDetectResultMergeForm>().Single();
+            Ui.DropFiles(Ui.Field<DataGridView>(form, "dgvFileList"), first, second, Path.Combine(_dir.Path, "not-a-book.txt"));
+            var merged = Path.Combine(_dir.Path, "merged.xlsx");
+            Ui.Modal(() => Ui.Click(Ui.Field<AntdUI.Button>(form, "btnExec")), Ui.FileName(merged), f => f.DialogResult = DialogResult.OK);
+            form.Dispose();
+
+            var table = ClosedXmlCommon.ClosedXmlUtils.ReadAllCellData(merged, 1)!;
+            ClosedXmlCommon.ClosedXmlUtils.SetFirstRowForColumnName(table);
+            Assert.Equal(new[] { "a.pdf|10|2024-01-02", "b.pdf|20|", "c.pdf||2024-03-04" },
+                table.Rows.Cast<DataRow>().Select(r => $"{r["文件名"]}|{r["金额"]}|{r["日期"]}"));
+        });
+    }
+
+    [Fact]
+    public void DetectAreas_DrawnSavedAndLoadedInThePicker_AreReadOneByOne()
+    {
+        UiThread.Run(() =>
+        {
+            Open(Picture("areas.png", 800, 240, ("Alpha 111", 20, 20), ("Beta 222", 420, 150)));
+            var json = Path.Combine(_dir.Path, "areas.json");
+            Ui.Modal(() => Ui.Click(Get<ToolStripMenuItem>("tsmiSetDetectArea")), picker =>
+            {
+                var box = Ui.Field<PictureBox>(picker, "pictureBoxMain");
+                void Drag(int x0, int y0, int x1, int y1)
+                {
+                    Ui.Raise(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x0, y0, 0));
+                    Ui.Raise(box, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x1, y1, 0));
+                    Ui.Raise(box, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+                }
+                Drag(5, 5, 380, 100);
+                Drag(3, 3, 6, 6); // a click, not an area
+                Drag(900, 300, 400, 130); // dragged up-left from outside the picture
+                Ui.Modal(() => Ui.Click(Ui.Field<AntdUI.Button>(picker, "btnSave")), Ui.FileName(json));
+                Ui.Click(Ui.Field<ToolStripMenuItem>(picker, "tsmiClear"));
+                Ui.Modal(() => Ui.Click(Ui.Field<AntdUI.Button>(picker, "btnOpen")), Ui.FileName(json));
+                Ui.Click(Ui.Field<AntdUI.Button>(picker, "btnOK"));
+            });
+
+            var areas = Get<PictureBlocks>("_detectAreas").Blocks;
+            Assert.Equal(new[] { "区域1", "区域2" }, areas.Keys);
+            Assert.Equal(new Rectangle(400, 130, 400, 110), areas["区域2"]);
+            Assert.Equal("区域1:Alpha 111\n区域2:Beta 222", Detect("从图片/PDF中识别提取文本").Trim().Replace("\r", ""));
+        });
+    }
+
+    [Fact]
+    public void Toolbar_PreviousAndNextGoRoundTheFolder_AndZoomIsClamped()
+    {
+        UiThread.Run(() =>
+        {
+            var files = new[] { "n1.png", "n2.png", "n10.png" }.Select(n => Picture(n, 200, 100)).ToArray();
+            Picture("other.jpg", 200, 100);
+            string Shown() => Path.GetFileName(Get<string>("openedImgFile"));
+            void Go(string button, string expected)
+            {
+                Ui.Click(Get<ToolStripButton>(button));
+                Ui.Pump(() => Shown() == expected, 10000);
+                Assert.Equal(expected, Shown());
+            }
+            Open(files[1]);
+            Go("tsbNextFile", "n10.png");
+            Go("tsbNextFile", "n1.png");
+            Go("tsbPrevFile", "n10.png");
+
+            var box = Get<PictureBox>("pictureBoxForOCR");
+            Ui.Click(Get<ToolStripButton>("tsbZoomUp"));
+            Assert.Equal(new Size(210, 105), box.Size);
+            Get<ToolStripLabel>("tslZoomRate").Text = "200%";
+            Ui.Click(Get<ToolStripButton>("tsbZoomUp"));
+            Assert.Equal(new Size(400, 200), box.Size);
+            Get<ToolStripLabel>("tslZoomRate").Text = "10%";
+            Ui.Click(Get<ToolStripButton>("tsbZoomDn"));
+            Assert.Equal("10%", Get<ToolStripLabel>("tslZoomRate").Text);
+        });
+    }
+
+    [Fact]
+    public void ScreenCapture_ReadsTheDraggedPartOfTheScreen()
+    {
+        UiThread.Run(() =>
+        {
+            using var other = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(100, 100), Size = new Size(520, 160), FormBorderStyle = FormBorderStyle.None, BackColor = Color.White };
+            other.Controls.Add(new Label { Text = "Capture 777", Font = new Font(FontFamily.GenericSansSerif, 32), ForeColor = Color.Black, Dock = DockStyle.Fill });
+            other.Show();
+            Ui.Pump(() => false, 500);
+            Get<AntdUI.Select>("cboDetectType").SelectedItem = "从图片/PDF中识别提取文本";
+
+            Ui.Modal(() => Ui.Click(Get<ToolStripButton>("tsbCaptureScreen")), capture =>
+            {
+                var box = Ui.Field<PictureBox>(capture, "pictureBoxMain");
+                Ui.Raise(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 620, 260, 0));
+                Ui.Raise(box, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 100, 100, 0));
+                Ui.Raise(box, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0));
+            });
+            Ui.Pump(() => _page.Enabled && Get<RichTextBox>("txtOcrResult").Text != "");
+
+            Assert.Equal(new Size(520, 160), Get<PictureBox>("pictureBoxForOCR").Image.Size);
+            Assert.Contains("Capture 777", Get<RichTextBox>("txtOcrResult").Text);
         });
     }
 }

@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Threading;
+using Xunit;
 
 namespace Tests;
 
@@ -71,4 +72,55 @@ public static class Ui
         action();
         return answered;
     }
+
+    /// <summary>
+    /// Hands each modal window that opens while the action runs to the next handler, in order, as
+    /// a user answers them one after another. An exception in a handler comes back from here.
+    /// </summary>
+    public static void Modal(Action action, params Action<Form>[] handlers)
+    {
+        var next = new Queue<Action<Form>>(handlers);
+        var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+        Exception? error = null;
+        var busy = false;
+        using var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            // A handler's own nested dialogs are left to the Modal call it makes.
+            if (busy) return;
+            busy = true;
+            foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && seen.Add(f)).ToList())
+            {
+                var handler = next.Count > 0 ? next.Dequeue() : f => f.DialogResult = DialogResult.Cancel;
+                try
+                {
+                    handler(form);
+                }
+                catch (Exception ex)
+                {
+                    error ??= ex;
+                    form.DialogResult = DialogResult.Cancel;
+                }
+            }
+            busy = false;
+        };
+        timer.Start();
+        action();
+        timer.Stop();
+        if (error != null)
+            throw new Exception("modal window handler failed", error);
+        Assert.Empty(next);
+    }
+
+    /// <summary>Types the path into a file dialog's name box and presses its Open/Save button.</summary>
+    public static Action<Form> FileName(string path) => form =>
+    {
+        var name = Controls(form).OfType<ComboBox>().SingleOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+        Assert.True(name != null, $"not a file dialog: {form.GetType().Name} {form.Text} {string.Join(" ", Controls(form).Select(c => c.Text))}");
+        name!.Text = path;
+        ((Button)form.AcceptButton).PerformClick();
+    };
+
+    public static IEnumerable<Control> Controls(Control parent) =>
+        parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
 }

@@ -82,6 +82,16 @@ namespace DranoNiaCommon.Forms
             panelPaging.Visible = false;
             pictureBoxMain.Cursor = Cursors.Cross;
             pictureBoxMain.AllowDrop = true;
+            // The areas are formatted here as RectangleConverter writes them: Mono's converter,
+            // which the grid would call, throws without a culture.
+            dgvAreas.CellFormatting += (s, e) =>
+            {
+                if (e.Value is Rectangle r)
+                {
+                    e.Value = $"{r.X}, {r.Y}, {r.Width}, {r.Height}";
+                    e.FormattingApplied = true;
+                }
+            };
         }
 
         private void btnOpen_Click(object sender, EventArgs e)
@@ -437,8 +447,13 @@ namespace DranoNiaCommon.Forms
             {
                 return;
             }
-            // Uses the first selected cell's row because MultiSelect is false.
-            selectedRect = (Rectangle)dgvAreas.SelectedCells[0].OwningRow.Cells[colArea.Name].Value;
+            // Uses the first selected cell's row because MultiSelect is false. Mono selects a row
+            // added with Rows.Add(values) before it sets the values, so an empty cell is skipped.
+            if (dgvAreas.SelectedCells[0].OwningRow.Cells[colArea.Name].Value is not Rectangle rect)
+            {
+                return;
+            }
+            selectedRect = rect;
             pictureBoxMain.Invalidate();
         }
 
