@@ -44,6 +44,8 @@ public sealed class PictureOcrTests : IDisposable
         {
             _form.Dispose();
             Console.SetOut(_console);
+            if (Directory.Exists(GlobalData.SoftwareInfo.AppDataDir))
+                Directory.Delete(GlobalData.SoftwareInfo.AppDataDir, true);
             _dir.Dispose();
         });
     }
@@ -316,6 +318,61 @@ public sealed class PictureOcrTests : IDisposable
 
             Assert.Equal(new Size(520, 160), Get<PictureBox>("pictureBoxForOCR").Image.Size);
             Assert.Contains("Capture 777", Get<RichTextBox>("txtOcrResult").Text);
+        });
+    }
+
+    [Fact]
+    public void Batch_WithAPluginChosenInItsWindow_RenamesEachPictureByThePluginsField()
+    {
+        UiThread.Run(() =>
+        {
+            var zip = Path.Combine(_dir.Path, "编号插件.zip");
+            using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create))
+            using (var main = new StreamWriter(archive.CreateEntry("Main.cs").Open()))
+                main.Write("var r = NewRow(); SetRowValue(r, \"文件名\", OriginalFile); SetRowValue(r, \"编号\", ExtractResultText.Trim().Split(' ')[1]);");
+            Ui.Modal(() => Ui.Click(Get<ToolStripMenuItem>("tsmiSelectPluginFile")), plugins =>
+            {
+                Ui.Modal(() => Ui.Click(Ui.Field<Button>(plugins, "btnAdd")), Ui.FileName(zip));
+                Ui.Click(Ui.Field<Button>(plugins, "btnOK"));
+            });
+            Assert.Equal("插件:编号插件", Get<ToolStripMenuItem>("tsmiSelectPluginFile").Text);
+
+            var src = Path.Combine(_dir.Path, "in");
+            Directory.CreateDirectory(src);
+            Picture("in/a.png", 600, 120, ("Code A101", 20, 30));
+            Picture("in/b.png", 600, 120, ("Code B202", 20, 30));
+            Get<AntdUI.Segmented>("segmentedMain").SelectIndex = 1;
+            Get<AntdUI.Input>("txtPath").Text = src;
+            Get<AntdUI.Input>("txtSaveTo").Text = Path.Combine(_dir.Path, "out");
+            Get<AntdUI.Select>("cboSaveType").SelectedItem = "合并结果到一个Excel文件";
+            Get<AntdUI.Checkbox>("chkModifyFileName").Checked = true;
+            Get<AntdUI.Input>("txtRenamePattern").Text = "<编号>";
+            Detect("从图片/PDF中识别提取文本");
+
+            Assert.Equal(new[] { "A101.png", "B202.png" }, Directory.GetFiles(src).Select(Path.GetFileName).OrderBy(x => x));
+            var table = ClosedXmlCommon.ClosedXmlUtils.ReadAllCellData(Directory.GetFiles(Path.Combine(_dir.Path, "out"), "*.xlsx").Single(), 1)!;
+            ClosedXmlCommon.ClosedXmlUtils.SetFirstRowForColumnName(table);
+            Assert.Equal(new[] { "A101", "B202" }, table.Rows.Cast<DataRow>().Select(r => (string)r["编号"]));
+        });
+    }
+
+    [Fact]
+    public void SingleImage_ChinaPassportAndInvoice_ShowTheirFields()
+    {
+        UiThread.Run(() =>
+        {
+            Open(Picture("passport.png", 1000, 600, ("护照号码", 600, 20), ("E12345678", 600, 90), ("姓名", 20, 160), ("张三", 20, 230),
+                ("性别", 20, 300), ("男", 20, 370), ("签发机关", 20, 440), ("国家移民管理局", 20, 510)));
+            var passport = Detect("中国护照");
+            Assert.Contains("护照号码:E12345678", passport);
+            Assert.Contains("签发机关:国家移民管理局", passport);
+
+            Open(Picture("invoice.png", 1000, 520, ("开票日期:2024年01月02日", 20, 20), ("名称:买方公司", 20, 150), ("名称:卖方公司", 20, 280), ("开票人:王五", 20, 410)));
+            var invoice = Detect("电子发票(普通/增值税)");
+            Assert.Contains("开票日期:2024年01月02日", invoice);
+            Assert.Contains("购买方名称:买方公司", invoice);
+            Assert.Contains("销售方名称:卖方公司", invoice);
+            Assert.Contains("开票人:王五", invoice);
         });
     }
 }
