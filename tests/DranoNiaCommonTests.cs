@@ -158,4 +158,28 @@ public class DranoNiaCommonTests
             Assert.Matches(@"^02:0[4-6]$", time.Text);
         });
     }
+
+    [Fact]
+    public void Banner_ShowsWhatItsConfigWindowSets()
+    {
+        UiThread.Run(() =>
+        {
+            using var banner = new DranoNiaCommon.Forms.TextLoopPlay.TextLoopPlayForm();
+            banner.Show();
+            Ui.Modal(() => Ui.Click(Ui.Field<ToolStripMenuItem>(banner, "tsmiOptions")), config =>
+            {
+                Ui.Field<AntdUI.Input>(config, "txtLoopText").Text = "欢迎光临";
+                Ui.Field<AntdUI.InputNumber>(config, "txtLoopSpeed").Value = 3;
+                Ui.Click(Ui.Field<AntdUI.Button>(config, "btnExit"));
+            });
+            var text = Ui.Field<AntdUI.Alert>(banner, "alertText");
+            Assert.Equal("欢迎光临", text.Text);
+            Assert.Equal(3, text.LoopSpeed);
+
+            // A preset from the style menu colours the text and the window.
+            Ui.Click(Ui.Field<ToolStripMenuItem>(banner, "tsmiStyles").DropDownItems.Cast<ToolStripItem>().Single(x => x.Text == "红色背景+白色文字"));
+            Assert.Equal(Color.White.ToArgb(), text.ForeColor.ToArgb());
+            Assert.Equal(Color.FromArgb(231, 76, 60), banner.BackColor);
+        });
+    }
 }

@@ -52,14 +52,13 @@ public sealed class PictureOcrTests : IDisposable
 
     private T Get<T>(string name) => Ui.Field<T>(_page, name);
 
-    /// <summary>Opens a file as a drop on the picture does (the drop handler's own call).</summary>
+    /// <summary>Opens a file through the open button and its file dialog.</summary>
     private void Open(string file)
     {
         var box = Get<PictureBox>("pictureBoxForOCR");
         box.Image = null;
-        Ui.OnUiThread();
-        var show = (Task)typeof(PhotoOCRPage).GetMethod("ShowFileToForm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(_page, new object[] { file })!;
-        Ui.Pump(() => show.IsCompleted);
+        Ui.Modal(() => Ui.Click(Get<ToolStripButton>("tsbOpenPicture")), Ui.FileName(file));
+        Ui.Pump(() => box.Image != null);
         Assert.True(box.Image != null, "not opened: " + Get<AntdUI.Alert>("alertMsg").Text);
     }
 
@@ -318,6 +317,11 @@ public sealed class PictureOcrTests : IDisposable
 
             Assert.Equal(new Size(520, 160), Get<PictureBox>("pictureBoxForOCR").Image.Size);
             Assert.Contains("Capture 777", Get<RichTextBox>("txtOcrResult").Text);
+
+            // Continuous capture (F4) needs a registered copy: unregistered, the buy page opens and the mode stays off.
+            var continuous = Get<ToolStripButton>("tsbCaptureScreen2");
+            Assert.Equal(1, Ui.AnswerDialogs(() => continuous.Checked = true, DialogResult.Cancel));
+            Assert.False(continuous.Checked);
         });
     }
 

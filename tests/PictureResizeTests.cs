@@ -227,7 +227,7 @@ public sealed class PictureResizeTests : IDisposable
     }
 
     [Fact]
-    public void Viewer_MakesAGroup_ForTheShownPicture_AndSavesAndLoadsIt()
+    public void Viewer_MakesAGroup_ForTheShownPicture_SavesLoadsAndExportsIt()
     {
         UiThread.Run(() =>
         {
@@ -246,26 +246,27 @@ public sealed class PictureResizeTests : IDisposable
             Call("ShowFileByIndex", 1);
 
             // The group name is typed into the prompt and confirmed with its OK button.
-            Ui.OnUiThread();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            Ui.Modal(() => Call("showNewGroupForm"), prompt =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var prompt in Application.OpenForms.OfType<DranoNiaCommon.Forms.Com.DataInputForm>().ToList())
-                    {
-                        Ui.Field<AntdUI.Input>(prompt, "txtInput").Text = "家人";
-                        Ui.Click(Ui.Field<AntdUI.Button>(prompt, "btnOK"));
-                    }
-                };
-                timer.Start();
-                Call("showNewGroupForm");
-            }
+                Ui.Field<AntdUI.Input>(prompt, "txtInput").Text = "家人";
+                Ui.Click(Ui.Field<AntdUI.Button>(prompt, "btnOK"));
+            });
 
             // Loading a folder saves the groups of the one shown before.
             Call("LoadPictureGroupInfo", _in);
             var saved = Fenratra.Core.Utils.JsonUtils.Deserialize<Dictionary<string, HashSet<string>>>(File.ReadAllText(Path.Combine(_in, ".picture_group.pvp")))!;
             Assert.Equal(new[] { a }, saved["家人"]);
             Assert.Equal(new object[] { "家人" }, Ui.Field<AntdUI.SelectMultiple>(page, "selGroups").Items.Cast<object>());
+
+            // The group is exported (copied) into a folder of its name under the folder typed in.
+            var export = Path.Combine(_out, "export");
+            Ui.Modal(() => Call("exportPicturesByGroup"), form =>
+            {
+                Ui.Field<AntdUI.Input>(form, "txtSaveToPath").Text = export;
+                Ui.Click(Ui.Field<AntdUI.Button>(form, "btnOK"));
+            }, done => done.DialogResult = DialogResult.OK);
+            Assert.True(File.Exists(Path.Combine(export, "家人", "a.png")));
+            Assert.True(File.Exists(a));
 
             // Rotating and mirroring write the shown picture back; deleting asks first.
             Call("ShowFileByIndex", 1);
