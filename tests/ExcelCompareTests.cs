@@ -189,21 +189,11 @@ public sealed class ExcelCompareTests : IDisposable
 
             // Each view opens as a dialog; it is looked at and closed.
             var seen = new List<string>();
-            void Menu(string name)
+            void Menu(string name) => Ui.Modal(() => Ui.Click(Ui.Field<ToolStripMenuItem>(tool, name)), dialog =>
             {
-                Ui.OnUiThread();
-                using var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        seen.Add(dialog is ShowDataForm data ? $"{dialog.Text}:{Ui.Field<DataGridView>(data, "dgvMain").RowCount}" : dialog.GetType().Name);
-                        dialog.DialogResult = DialogResult.Cancel;
-                    }
-                };
-                timer.Start();
-                Ui.Click(Ui.Field<ToolStripMenuItem>(tool, name));
-            }
+                seen.Add(dialog is ShowDataForm data ? $"{dialog.Text}:{Ui.Field<DataGridView>(data, "dgvMain").RowCount}" : dialog.GetType().Name);
+                dialog.DialogResult = DialogResult.Cancel;
+            });
 
             Menu("tsmiSameRows");
             Menu("tsmiDiffRows");

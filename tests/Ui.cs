@@ -59,42 +59,45 @@ public static class Ui
     public static int AnswerDialogs(Action action, DialogResult result = DialogResult.OK)
     {
         var answered = 0;
-        using var timer = new System.Windows.Forms.Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
+        EachModal(action, form =>
         {
-            foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-            {
-                form.DialogResult = result;
-                answered++;
-            }
-        };
-        timer.Start();
-        action();
+            form.DialogResult = result;
+            answered++;
+        });
         return answered;
     }
 
     /// <summary>
     /// Hands each modal window that opens while the action runs to the next handler, in order, as
-    /// a user answers them one after another. An exception in a handler comes back from here.
+    /// a user answers them one after another; one left over is cancelled.
     /// </summary>
     public static void Modal(Action action, params Action<Form>[] handlers)
     {
         var next = new Queue<Action<Form>>(handlers);
+        EachModal(action, form => (next.Count > 0 ? next.Dequeue() : f => f.DialogResult = DialogResult.Cancel)(form));
+        Assert.Empty(next);
+    }
+
+    /// <summary>
+    /// Hands each modal window that opens while the action runs, once, to the handler. An
+    /// exception in the handler cancels that window and comes back from here.
+    /// </summary>
+    private static void EachModal(Action action, Action<Form> handle)
+    {
         var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
         Exception? error = null;
         var busy = false;
         using var timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
-            // A handler's own nested dialogs are left to the Modal call it makes.
+            // A handler's own nested dialogs are left to the call it makes.
             if (busy) return;
             busy = true;
             foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && seen.Add(f)).ToList())
             {
-                var handler = next.Count > 0 ? next.Dequeue() : f => f.DialogResult = DialogResult.Cancel;
                 try
                 {
-                    handler(form);
+                    handle(form);
                 }
                 catch (Exception ex)
                 {
@@ -109,7 +112,6 @@ public static class Ui
         timer.Stop();
         if (error != null)
             throw new Exception("modal window handler failed", error);
-        Assert.Empty(next);
     }
 
     /// <summary>Types the path into a file dialog's name box and presses its Open/Save button.</summary>
