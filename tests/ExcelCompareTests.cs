@@ -207,6 +207,57 @@ public sealed class ExcelCompareTests : IDisposable
         });
     }
 
+    /// <summary>
+    /// The OCR program as its Main starts it, in a domain of its own so that its start comes first
+    /// as in the program: 扩展功能 → 表格比较工具 compares two books.
+    /// </summary>
+    [Fact]
+    public void InTheOcrProgram_TheCompareToolReadsBothBooks()
+    {
+        // The page compares the sheet its results are saved under.
+        var sheet = PictureOcrCore.PhotoOCRPageOptions.SaveToFileSheetName;
+        var left = Book("left.xlsx", (sheet, new[] { new[] { "k1", "1" } }));
+        var right = Book("right.xlsx", (sheet, new[] { new[] { "k1", "9" } }));
+        var tests = typeof(ExcelCompareTests).Assembly.Location;
+        var domain = AppDomain.CreateDomain("PictureOcr", null, new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(tests), ConfigurationFile = tests + ".config" });
+        try
+        {
+            domain.SetData("books", new[] { left, right });
+            domain.DoCallBack(CompareInTheOcrProgram);
+            Assert.Equal(new[] { sheet }, (string[])domain.GetData("tabs"));
+        }
+        finally
+        {
+            AppDomain.Unload(domain);
+        }
+    }
+
+    private static void CompareInTheOcrProgram()
+    {
+        var books = (string[])AppDomain.CurrentDomain.GetData("books");
+        PictureOcrCore.PhotoOCRPageOptions.SetExcelCompareForm = form => (form.LeftFilePath, form.RightFilePath) = (books[0], books[1]);
+        Application.Idle += Use;
+        void Use(object sender, EventArgs e)
+        {
+            Application.Idle -= Use;
+            var main = Application.OpenForms.Cast<Form>().Single();
+            var page = Ui.Field<PictureOcrCore.PhotoOCRPage>(main, "photoOCRPage1");
+            Ui.Modal(() => Ui.Click(Ui.Field<ToolStripMenuItem>(page, "tsmiTableCompareTool")), compare =>
+            {
+                var tool = Ui.Field<CompareExcelTool>(compare, "compareExcelTool1");
+                var tabs = Ui.Field<TabControl>(tool, "tabControlLeft");
+                Ui.Click(Ui.Field<Button>(tool, "btnCompare"));
+                Ui.Pump(() => tabs.TabPages.Count > 0, 20000);
+                AppDomain.CurrentDomain.SetData("tabs", tabs.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray());
+                compare.DialogResult = DialogResult.Cancel;
+            });
+            main.Close();
+        }
+
+        System.Reflection.Assembly.Load("PictureOcr").GetType("PictureOcr.Program")!
+            .GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)!.Invoke(null, null);
+    }
+
     [Fact]
     public void TextTool_ReadsCsvFilesWithAutoDelimiter_AndMarksTheDifferingCells()
     {

@@ -14,6 +14,12 @@ namespace PictureOcr {
             DranoNiaCommon.Utils.ExceptionUtils.BindApplicationExceptionHandler();
             Application.ApplicationExit += Application_ApplicationExit;
             //注册编码，以保证可以正确的使用 gb2312 等编码
+            // SharpZipLib (under NPOI) asks code page 0 for its default encoding at each zip it reads,
+            // and the provider answers it by a Windows API (missing under Mono): it is given the
+            // system's code page before the provider is registered.
+#pragma warning disable CS0618 // its only setting that NPOI's zip streams read
+            ICSharpCode.SharpZipLib.Zip.ZipStrings.CodePage = Encoding.Default.CodePage;
+#pragma warning restore CS0618
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 
             // Read by shared code for names, links, the purchase QR image and registration
