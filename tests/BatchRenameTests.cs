@@ -184,6 +184,33 @@ public sealed class BatchRenameTests : IDisposable
     }
 
     [Fact]
+    public void FolderRenamePage_FoldersFromAListFileOrPasted_GetTheirNewNames()
+    {
+        UiThread.Run(() =>
+        {
+            var a = Directory.CreateDirectory(Path.Combine(_dir.Path, "a")).FullName;
+            var b = Directory.CreateDirectory(Path.Combine(_dir.Path, "b")).FullName;
+            var list = _dir.File("list.txt", a + "\r\n");
+            var page = new FolderRenamePage();
+            _host.Controls.Add(page);
+            Ui.Click(Ui.Field<ContextMenuStrip>(page, "cmsRules").Items.Cast<ToolStripItem>().Single(x => x.Text == "插入字符"));
+            var rule = (InsertStringRule)Ui.Field<System.Windows.Forms.Panel>(page, "panelRules").Controls[0];
+            Ui.Field<TextBox>(rule, "txtInsertString").Text = "_x";
+            // Without subfolders no rescan names the rows: the adding itself must.
+            Ui.Field<CheckBox>(page, "chkSubDir").Checked = false;
+
+            Ui.Modal(() => Ui.Click(Ui.Field<ToolStripMenuItem>(page, "tsmiFileList")), Ui.FileName(list));
+            Assert.Equal("a_x", Ui.Field<DataGridView>(page, "dgvFolderList").Rows[0].Cells["colFolderNameNew"].Value);
+            Clipboard.SetText(b + "\t备注");
+            Ui.Click(Ui.Field<ToolStripMenuItem>(page, "tsmiPasteFilePathList"));
+            Ui.AnswerDialogs(() => Ui.Click(Ui.Field<Button>(page, "btnRename")));
+
+            Assert.True(Directory.Exists(a + "_x"));
+            Assert.True(Directory.Exists(b + "_x"));
+        });
+    }
+
+    [Fact]
     public void FileRenameByExcelPage_RenamesEachRow_AndMarksMissingFiles()
     {
         UiThread.Run(() =>

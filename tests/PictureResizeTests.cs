@@ -41,7 +41,7 @@ public sealed class PictureResizeTests : IDisposable
         });
     }
 
-    /// <summary>A picture whose left half is red and right half blue.</summary>
+    /// <summary>A picture whose left half is red and right half blue; a .jpg stores no resolution, as many pictures.</summary>
     private string Picture(string relative, int width, int height)
     {
         var file = Path.Combine(_in, relative);
@@ -51,7 +51,7 @@ public sealed class PictureResizeTests : IDisposable
             g.Clear(Color.Blue);
             g.FillRectangle(Brushes.Red, 0, 0, width / 2, height);
         }
-        bmp.Save(file, ImageFormat.Png);
+        bmp.Save(file, file.EndsWith(".jpg") ? ImageFormat.Jpeg : ImageFormat.Png);
         return file;
     }
 
@@ -156,13 +156,13 @@ public sealed class PictureResizeTests : IDisposable
     {
         UiThread.Run(() =>
         {
-            Picture("sub/strip.png", 305, 100);
+            Picture("sub/strip.jpg", 305, 100);
             var page = Page<PictureSplitPage>();
             Ui.Field<AntdUI.InputNumber>(page, "nudWidth").Value = 100;
             Ui.Field<AntdUI.InputNumber>(page, "nudHeight").Value = 100;
             Run(page);
-            Assert.Equal(new[] { 100, 100, 105 }, Enumerable.Range(1, 3).Select(i => SizeOf(Path.Combine(_out, "sub", $"strip_{i}.png")).Width));
-            Assert.False(File.Exists(Path.Combine(_out, "sub", "strip_4.png")));
+            Assert.Equal(new[] { 100, 100, 105 }, Enumerable.Range(1, 3).Select(i => SizeOf(Path.Combine(_out, "sub", $"strip_{i}.jpg")).Width));
+            Assert.False(File.Exists(Path.Combine(_out, "sub", "strip_4.jpg")));
 
             Ui.Field<RadioButton>(page, "rdoFixRate").Checked = true;
             Ui.Field<AntdUI.InputNumber>(page, "nudWidth").Value = 50;
@@ -171,8 +171,8 @@ public sealed class PictureResizeTests : IDisposable
             Directory.CreateDirectory(Path.Combine(_dir.Path, "half"));
             Ui.Field<RichTextBox>(page, "rtbLog").Clear();
             Run(page);
-            Assert.Equal(new Size(152, 100), SizeOf(Path.Combine(_dir.Path, "half", "sub", "strip_1.png")));
-            Assert.Equal(new Size(153, 100), SizeOf(Path.Combine(_dir.Path, "half", "sub", "strip_2.png")));
+            Assert.Equal(new Size(152, 100), SizeOf(Path.Combine(_dir.Path, "half", "sub", "strip_1.jpg")));
+            Assert.Equal(new Size(153, 100), SizeOf(Path.Combine(_dir.Path, "half", "sub", "strip_2.jpg")));
         });
     }
 
@@ -202,7 +202,7 @@ public sealed class PictureResizeTests : IDisposable
     {
         UiThread.Run(() =>
         {
-            // A noisy 600 x 600 JPEG is far above 30 KB.
+            // A noisy 600 x 600 JPEG is far above 30 KB; as libgdiplus writes it, it stores no resolution.
             var file = Path.Combine(_in, "sub", "noise.jpg");
             var random = new Random(1);
             using (var bmp = new Bitmap(600, 600))
@@ -212,8 +212,6 @@ public sealed class PictureResizeTests : IDisposable
                         bmp.SetPixel(x, y, Color.FromArgb(random.Next(256), random.Next(256), random.Next(256)));
                 bmp.Save(file, ImageFormat.Jpeg);
             }
-            // As a camera's JPEG, it carries its resolution (libgdiplus writes none).
-            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("exiftool", $"-q -overwrite_original -JFIF:XResolution=96 -JFIF:YResolution=96 -JFIF:ResolutionUnit=inches \"{file}\"") { UseShellExecute = false })!.WaitForExit();
             Assert.True(new FileInfo(file).Length > 30 * 1024);
             var page = Page<PictureFileSizePage>();
             Ui.Field<AntdUI.InputNumber>(page, "txtNewFileSize").Value = 30;

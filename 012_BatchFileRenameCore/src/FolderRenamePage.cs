@@ -272,6 +272,7 @@ namespace BatchFileRenameCore
                     }
                 }
                 this.AddFoldersToListView(files, true);
+                this.RenameFilesForDisplay();
             }
         }
 
@@ -292,6 +293,7 @@ namespace BatchFileRenameCore
             // alone.
             var list = text.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split('\t', ',', ';')[0]).Select(x => x.Trim()).Where(x => Directory.Exists(x));
             this.AddFoldersToListView(list, true);
+            this.RenameFilesForDisplay();
         }
 
         /// <summary>
