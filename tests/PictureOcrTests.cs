@@ -148,9 +148,13 @@ public sealed class PictureOcrTests : IDisposable
             Directory.CreateDirectory(Path.Combine(src, "sub"));
             Picture("in/a.png", 600, 120, ("Alpha 111", 20, 30));
             Picture("in/sub/b.png", 600, 120, ("Beta 222", 20, 30));
+            TestFiles.Pdf(Path.Combine(src, "scan.pdf"), 300, 100, new[] { ("Gamma 333", 20, 50) });
             var output = Path.Combine(_dir.Path, "out");
             // Batch mode sits behind the licence check (its panel is disabled unregistered); the test starts behind it.
             Get<AntdUI.Segmented>("segmentedMain").SelectIndex = 1;
+            // At the window's own size every batch field lies inside the page.
+            var page = _page.RectangleToScreen(_page.ClientRectangle);
+            Assert.All(Ui.Controls(Get<TableLayoutPanel>("panelBatchCondition")), c => Assert.True(page.Contains(c.RectangleToScreen(c.ClientRectangle)), c.Name));
             Get<AntdUI.Input>("txtPath").Text = src;
             Get<AntdUI.Input>("txtSaveTo").Text = output;
             var saveType = Get<AntdUI.Select>("cboSaveType");
@@ -160,6 +164,7 @@ public sealed class PictureOcrTests : IDisposable
             Detect("从图片/PDF中识别提取文本");
             Assert.Contains("Beta 222", File.ReadAllText(Path.Combine(output, "sub", "b.png.txt")));
             Assert.Contains("Alpha 111", File.ReadAllText(Path.Combine(output, "a.png.txt")));
+            Assert.True(File.Exists(Path.Combine(output, "scan_1.jpg.txt")), "a PDF's page text is in the save folder");
 
             saveType.SelectedItem = "合并结果到一个文本文件";
             Detect("从图片/PDF中识别提取文本");
@@ -171,7 +176,7 @@ public sealed class PictureOcrTests : IDisposable
             Detect("从图片/PDF中识别提取文本");
             var table = ClosedXmlCommon.ClosedXmlUtils.ReadAllCellData(Directory.GetFiles(output, "图片识别结果_*.xlsx").Single(), 1)!;
             ClosedXmlCommon.ClosedXmlUtils.SetFirstRowForColumnName(table);
-            Assert.Equal(2, table.Rows.Count);
+            Assert.Equal(3, table.Rows.Count);
             Assert.Contains("Alpha 111", (string)table.Rows[0]["提取文字"]);
         });
     }
