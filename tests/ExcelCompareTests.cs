@@ -189,9 +189,16 @@ public sealed class ExcelCompareTests : IDisposable
 
             // Each view opens as a dialog; it is looked at and closed.
             var seen = new List<string>();
+            var deletedLineColour = Color.Empty;
             void Menu(string name) => Ui.Modal(() => Ui.Click(Ui.Field<ToolStripMenuItem>(tool, name)), dialog =>
             {
                 seen.Add(dialog is ShowDataForm data ? $"{dialog.Text}:{Ui.Field<DataGridView>(data, "dgvMain").RowCount}" : dialog.GetType().Name);
+                if (dialog is ExcelCompareCore.Forms.TextCompareViewForm)
+                {
+                    var left = Ui.Controls(dialog).OfType<RichTextBox>().Single(b => b.Text.StartsWith("k1"));
+                    left.Select(0, 1);
+                    deletedLineColour = left.SelectionColor;
+                }
                 dialog.DialogResult = DialogResult.Cancel;
             });
 
@@ -200,6 +207,8 @@ public sealed class ExcelCompareTests : IDisposable
             Menu("tsmiTextDiff");
             Menu("tsmiTextDiffByRow");
             Assert.Equal(new[] { "提取相同行:2", "提取不同行:2", "TextCompareViewForm", "TextCompareView2Form" }, seen);
+            // The text view marks the left book's first line, gone from the right, in a colour Mono draws.
+            Assert.NotEqual(Color.Black.ToArgb(), deletedLineColour.ToArgb());
 
             Ui.Click(Ui.Field<ToolStripMenuItem>(tool, "tsmiHideSameRows"));
             var grid = (DataGridView)tabs.TabPages[0].Controls[0];

@@ -64,6 +64,8 @@ public sealed class PhotoRenameTests : IDisposable
             Jpeg("a.jpg", "2020:01:02 03:04:05");
             Jpeg("sub/b.jpg", "2020:01:02 03:04:05");
             Jpeg("c.jpg", "2021:12:31 23:59:58");
+            // Undated: its file date names it, kept through the mark's write.
+            File.SetLastWriteTime(Jpeg("d.jpg", null), new DateTime(2017, 8, 9, 10, 11, 12));
             // A video with no media-created date: the file date names it, and it moves to the video folder.
             File.SetLastWriteTime(_dir.File("v.mp4", "not really a video"), new DateTime(2018, 3, 4, 5, 6, 7));
             Ui.Field<CheckBox>(_page, "chkMoveToVideoDirectory").Checked = true;
@@ -80,7 +82,7 @@ public sealed class PhotoRenameTests : IDisposable
 
             Assert.True(File.Exists(Path.Combine(_dir.Path, "视频", "IMG_20180304_050607.mp4")));
             var names = Directory.GetFiles(_dir.Path, "*.jpg", SearchOption.AllDirectories).Select(f => f.Substring(_dir.Path.Length + 1).Replace('\\', '/')).OrderBy(x => x);
-            Assert.Equal(new[] { "20200102/IMG_20200102_030405.jpg", "20200102/IMG_20200102_030405_1.jpg", "20211231/IMG_20211231_235958.jpg" }, names);
+            Assert.Equal(new[] { "20170809/IMG_20170809_101112.jpg", "20200102/IMG_20200102_030405.jpg", "20200102/IMG_20200102_030405_1.jpg", "20211231/IMG_20211231_235958.jpg" }, names);
             Assert.False(Directory.Exists(Path.Combine(_dir.Path, "sub")));
         });
     }

@@ -96,9 +96,9 @@ public sealed class PictureOcrTests : IDisposable
         UiThread.Run(() =>
         {
             var pdf = Path.Combine(_dir.Path, "t.pdf");
-            TestFiles.Pdf(pdf, 300, 300, new[] { ("第一页文字", 20, 200) }, new[] { ("第二页文字", 20, 200) });
+            TestFiles.Pdf(pdf, 300, 300, new[] { ("第一页文字", 20, 200) }, new[] { ("第二页文字", 20, 200), ("The MIME database", 20, 150) });
             Open(pdf);
-            Assert.Equal("第一页文字\n第二页文字", Detect("从文字PDF中提取文本").Trim().Replace("\r", ""));
+            Assert.Equal("第一页文字\n第二页文字\nThe MIME database", Detect("从文字PDF中提取文本").Trim().Replace("\r", ""));
 
             var ofd = Path.Combine(_dir.Path, "t.ofd");
             TestFiles.Ofd(ofd, new[] { ("电子", 10, 10), ("文件", 40, 10) });
@@ -134,8 +134,20 @@ public sealed class PictureOcrTests : IDisposable
             var raw = System.Text.Json.JsonSerializer.Deserialize<List<PaddleOCRSharp.TextBlock>>(Detect("原始结果(带坐标)"))!;
             Assert.Contains(raw, b => b.Text.Contains("110101199001021234") && b.BoxPoints.Count == 4);
 
-            Open(Picture("table.png", 700, 200, ("Name", 20, 20), ("Price", 400, 20), ("Apple", 20, 110), ("12", 400, 110)));
-            Assert.Contains("<td>Apple</td><td>12</td>", Detect("从图片中提取表格"));
+            // A ruled table, 3 x 3 cells, its rules 1 and 3 px wide.
+            var table = Path.Combine(_dir.Path, "table.png");
+            using (var bmp = OcrToolsTests.Picture(720, 250, ("名称", 20, 15), ("Price", 260, 15), ("产地", 500, 15), ("Apple", 20, 95), ("12", 260, 95), ("山东", 500, 95), ("梨子", 20, 175), ("80", 260, 175), ("Hebei", 500, 175)))
+            {
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    foreach (var y in new[] { 5, 80, 160, 240 }) g.FillRectangle(Brushes.Black, 5, y, 710, y == 80 ? 3 : 1);
+                    foreach (var x in new[] { 5, 245, 485, 714 }) g.FillRectangle(Brushes.Black, x, 5, x == 245 ? 3 : 1, 236);
+                }
+                bmp.Save(table, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            Open(table);
+            var html = Detect("从图片中提取表格");
+            Assert.Contains("<tr><td>名称</td><td>Price</td><td>产地</td></tr><tr><td>Apple</td><td>12</td><td>山东</td></tr><tr><td>梨子</td><td>80</td><td>Hebei</td></tr>", html);
         });
     }
 

@@ -1,5 +1,5 @@
 // Stand-in for DiffPlex.WindowsForms (not served here): a DiffViewer that shows the DiffPlex
-// line diff of two texts, side by side or inline, changed lines coloured.
+// line diff of two texts, side by side or inline, changed lines coloured (background and text).
 using DiffPlex.DiffBuilder;
 using DiffPlex.DiffBuilder.Model;
 
@@ -52,10 +52,14 @@ namespace DiffPlex.WindowsForms.Controls
         {
             var panel = new System.Windows.Forms.Panel { Dock = DockStyle.Fill };
             var box = new RichTextBox { Dock = DockStyle.Fill, ReadOnly = true, WordWrap = false, BackColor = Color.White, Font = new Font(FontFamily.GenericMonospace, 10) };
+            // Mono's RichTextBox keeps the colours set on a selection only once it has its window.
+            box.CreateControl();
             foreach (var line in lines.Where(x => !(IgnoreUnchanged && x.Type == ChangeType.Unchanged)))
             {
                 var prefix = IsSideBySide ? string.Empty : line.Type switch { ChangeType.Deleted => "- ", ChangeType.Inserted => "+ ", _ => "  " };
-                box.SelectionStart = box.TextLength;
+                var start = box.TextLength;
+                box.AppendText(prefix + (line.Text ?? string.Empty) + "\n");
+                box.Select(start, box.TextLength - start);
                 box.SelectionBackColor = line.Type switch
                 {
                     ChangeType.Deleted => Color.FromArgb(255, 200, 200),
@@ -64,8 +68,17 @@ namespace DiffPlex.WindowsForms.Controls
                     ChangeType.Imaginary => Color.Gainsboro,
                     _ => Color.White
                 };
-                box.AppendText(prefix + (line.Text ?? string.Empty) + "\n");
+                // Mono's RichTextBox draws no back colour: the text colour marks the change too.
+                box.SelectionColor = line.Type switch
+                {
+                    ChangeType.Deleted => Color.Red,
+                    ChangeType.Inserted => Color.Green,
+                    ChangeType.Modified => Color.DarkOrange,
+                    _ => Color.Black
+                };
             }
+
+            box.Select(0, 0);
 
             panel.Controls.Add(box);
             panel.Controls.Add(new System.Windows.Forms.Label { Text = header, Dock = DockStyle.Top, Height = 24 });

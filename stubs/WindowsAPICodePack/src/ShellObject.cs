@@ -71,7 +71,8 @@ namespace Microsoft.WindowsAPICodePack.Shell
 
         private static void WriteTag(string path, string tag, string value)
         {
-            var start = new ProcessStartInfo("exiftool", $"-overwrite_original -q \"-{tag}={value.Replace("\"", "")}\" \"{path}\"")
+            // -P keeps the file's modification date, as a shell property write keeps its dates.
+            var start = new ProcessStartInfo("exiftool", $"-overwrite_original -P -q \"-{tag}={value.Replace("\"", "")}\" \"{path}\"")
             {
                 UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true
             };

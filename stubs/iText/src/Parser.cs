@@ -66,8 +66,8 @@ namespace iText.Kernel.Pdf.Canvas.Parser
 
         /// <summary>
         /// Text in reading order: words grouped into lines by their baseline, lines top to bottom,
-        /// words left to right, a space only where the gap between two words is wider than half a
-        /// character.
+        /// words left to right, a space where the PDF has a space letter between two words or,
+        /// where it places them without one, their gap is wider than half a character.
         /// </summary>
         public class LocationTextExtractionStrategy : ITextExtractionStrategy
         {
@@ -81,6 +81,7 @@ namespace iText.Kernel.Pdf.Canvas.Parser
                     line.Add(word);
                 }
 
+                var spaces = page.Letters.Where(x => string.IsNullOrWhiteSpace(x.Value)).ToList();
                 var sb = new StringBuilder();
                 foreach (var line in lines)
                 {
@@ -90,7 +91,9 @@ namespace iText.Kernel.Pdf.Canvas.Parser
                         if (previous != null)
                         {
                             var charWidth = previous.BoundingBox.Width / Math.Max(1, previous.Letters.Count);
-                            if (word.BoundingBox.Left - previous.BoundingBox.Right > charWidth / 2) sb.Append(' ');
+                            var baseline = word.Letters[0].StartBaseLine.Y;
+                            if (word.BoundingBox.Left - previous.BoundingBox.Right > charWidth / 2
+                                || spaces.Any(x => Math.Abs(x.StartBaseLine.Y - baseline) < 1 && x.StartBaseLine.X > previous.BoundingBox.Right - 1 && x.StartBaseLine.X < word.BoundingBox.Left + 1)) sb.Append(' ');
                         }
 
                         sb.Append(word.Text);
