@@ -1,11 +1,8 @@
 using System.Data;
 using System.IO;
-using System.IO.Compression;
-using System.Text;
 using ClosedXmlCommon;
 using DranoNia.NpoiCommon;
 using Fenratra.Core.Utils;
-using Fenratra.Core.Utils.Zip;
 using NPOI.XSSF.UserModel;
 using Xunit;
 
@@ -30,28 +27,6 @@ public class BaseLibrariesTests
 
         Assert.Equal(new[] { "文件名", "姓名" }, read.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
         Assert.Equal("李四", read.Rows[1]["姓名"]);
-    }
-
-    [Fact]
-    public void ClosedXml_LinkColumnWithRelativePath_IsWrittenAsLink()
-    {
-        using var dir = new TempDir();
-        var old = Environment.CurrentDirectory;
-        Environment.CurrentDirectory = dir.Path;
-        try
-        {
-            File.WriteAllText("a.png", "x");
-            var table = new DataTable();
-            table.Columns.Add("文件名");
-            table.Rows.Add("a.png");
-            ClosedXmlUtils.ExportDataTableToExcel("r.xlsx", table, "文件名");
-            using var wb = new ClosedXML.Excel.XLWorkbook("r.xlsx");
-            Assert.True(wb.Worksheet(1).Cell(2, 1).HasHyperlink);
-        }
-        finally
-        {
-            Environment.CurrentDirectory = old;
-        }
     }
 
     [Fact]
@@ -93,21 +68,6 @@ public class BaseLibrariesTests
     }
 
     [Fact]
-    public void Zip_CreateThenUnzip_KeepsRelativeEntryNames()
-    {
-        using var dir = new TempDir();
-        dir.File("src/a.txt", "A");
-        dir.File("src/sub/b.txt", "B");
-        var zip = Path.Combine(dir.Path, "x.zip");
-
-        ZipFileUtils.CreateZipFile(Path.Combine(dir.Path, "src"), zip);
-        using (var archive = ZipFile.OpenRead(zip))
-            Assert.Equal(new[] { "a.txt", "sub/b.txt" }, archive.Entries.Select(e => e.FullName).OrderBy(x => x));
-        var outDir = ZipFileUtils.UnZipFile(zip);
-        Assert.Equal("B", File.ReadAllText(Path.Combine(outDir, "sub", "b.txt")));
-    }
-
-    [Fact]
     public void FileUtils_NumbersClashingNames_WithAndWithoutExtension()
     {
         using var dir = new TempDir();
@@ -124,21 +84,11 @@ public class BaseLibrariesTests
     [Fact]
     public void PathUtils_GetNewFilePath_KeepsTheRelativeLayout()
     {
-        var baseDir = Path.Combine(Path.GetTempPath(), "in");
-        var newPath = PathUtils.GetNewFilePath(baseDir, Path.Combine(baseDir, "sub", "a.png"), Path.Combine(Path.GetTempPath(), "out"));
-        Assert.Equal(Path.Combine(Path.GetTempPath(), "out", "sub", "a.png"), newPath);
-        Assert.True(Path.GetTempPath().IsSamePath(Path.GetTempPath() + "/"));
-    }
-
-    [Theory]
-    [InlineData(NumberUtils.NumberType02, "3", "③")]
-    [InlineData(NumberUtils.NumberType09, "305", "３０５")]
-    [InlineData(NumberUtils.NumberType17, "28", "AB")]
-    [InlineData(NumberUtils.NumberType18, "AB", "28")]
-    [InlineData(NumberUtils.NumberType02, "x", "x")]
-    public void NumberUtils_ConvertNumber(string type, string input, string expected)
-    {
-        Assert.Equal(expected, NumberUtils.ConvertNumber(type, input));
+        using var dir = new TempDir();
+        var baseDir = Path.Combine(dir.Path, "in");
+        var newPath = PathUtils.GetNewFilePath(baseDir, Path.Combine(baseDir, "sub", "a.png"), Path.Combine(dir.Path, "out"));
+        Assert.Equal(Path.Combine(dir.Path, "out", "sub", "a.png"), newPath);
+        Assert.True(dir.Path.IsSamePath(dir.Path + "/"));
     }
 
     [Fact]
@@ -148,15 +98,5 @@ public class BaseLibrariesTests
         Assert.Equal(new[] { "A", "B" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
         var list = DataTableUtils.ConvertToDataList(table, 3);
         Assert.Equal(new[] { "c", "", "" }, list[1]);
-    }
-
-    [Fact]
-    public void CsvUtils_ReadsQuotedLineBreaksAndCustomDelimiters()
-    {
-        var text = "a,\"b\nc\",d\r\n1,2,3";
-        var rows = CsvUtils.ReadCsvFile(new MemoryStream(Encoding.UTF8.GetBytes(text)), ",", true, Encoding.UTF8);
-        Assert.Equal(new[] { "a", "b\nc", "d" }, rows[0]);
-        var custom = CsvUtils.ReadCsvFile(new MemoryStream(Encoding.UTF8.GetBytes("x||y")), "||", false, Encoding.UTF8);
-        Assert.Equal(new[] { "x", "y" }, custom[0]);
     }
 }

@@ -34,6 +34,7 @@ public sealed class BatchRenameTests : IDisposable
         {
             _host.Dispose();
             _dir.Dispose();
+            AppData.Remove(GlobalData.SoftwareInfo);
         });
     }
 

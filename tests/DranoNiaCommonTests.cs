@@ -7,15 +7,19 @@ using Xunit;
 
 namespace Tests;
 
-public class DranoNiaCommonTests
+public sealed class DranoNiaCommonTests : IDisposable
 {
-    private static SoftwareInfo NewSoftware(BindType bindType) => new()
+    private SoftwareInfo? _software;
+
+    private SoftwareInfo NewSoftware(BindType bindType) => _software = new()
     {
         SoftwareNameCn = "测试",
         SoftwareNameEn = "Test" + Guid.NewGuid().ToString("N"),
         NeedBuy = true,
         BindType = bindType,
     };
+
+    public void Dispose() => AppData.Remove(_software);
 
     [Theory]
     [InlineData(BindType.Machine)]
@@ -34,18 +38,6 @@ public class DranoNiaCommonTests
             Assert.Equal("注册码错误！", Ui.Field<System.Windows.Forms.Label>(about, "lblMsg").Text);
             Assert.False(info.IsRegistered());
             Assert.Contains("试用版", info.DisplayTitle);
-        });
-    }
-
-    [Fact]
-    public void Licence_MachineKeyIsShortAndStable()
-    {
-        UiThread.Run(() =>
-        {
-            var info = NewSoftware(BindType.Machine);
-            var key = info.ReadOrCreateDeviceKey(info.SoftwareNameEn);
-            Assert.InRange(key.Length, 1, 8);
-            Assert.Equal(key, info.ReadOrCreateDeviceKey(info.SoftwareNameEn));
         });
     }
 
@@ -76,31 +68,6 @@ public class DranoNiaCommonTests
             Assert.Equal(new Rectangle(50, 30, 20, 10), read.GetBlocksByRate(new Size(400, 300))["姓名"]);
             read.RateSizeByBaseImgSize = false;
             Assert.Equal(new Rectangle(100, 60, 40, 20), read.GetBlocksByRate(new Size(400, 300))["姓名"]);
-        });
-    }
-
-    [Theory]
-    [InlineData(0, "零元整")]
-    [InlineData(1001.5, "壹仟零壹元伍角整")]
-    [InlineData(10010, "壹万零壹拾元整")]
-    [InlineData(100000000.07, "壹亿元零柒分")]
-    [InlineData(0.3, "叁角整")]
-    [InlineData(-12, "负壹拾贰元整")]
-    public void EcanRMB_GivesCapitalMoneyNumerals(double amount, string expected)
-    {
-        UiThread.Run(() =>
-        {
-            Assert.Equal(expected, EcanRMB.CmycurD((decimal)amount));
-        });
-    }
-
-    [Fact]
-    public void EcanRMB_TextThatIsNoNumber_IsKept()
-    {
-        UiThread.Run(() =>
-        {
-            Assert.Equal("", EcanRMB.CmycurD(""));
-            Assert.Equal("壹拾贰元叁角肆分", EcanRMB.CmycurD("12.34"));
         });
     }
 

@@ -16,7 +16,11 @@ public sealed class ExcelCompareTests : IDisposable
     private readonly CompareCommon _compare = new();
     private readonly List<(DataGridView Left, DataGridView Right, DataPair<DataTable> Pair)> _grids = new();
 
-    public void Dispose() => UiThread.Run(() => _dir.Dispose());
+    public void Dispose() => UiThread.Run(() =>
+    {
+        _dir.Dispose();
+        AppData.Remove(GlobalData.SoftwareInfo);
+    });
 
     private string Book(string name, params (string sheet, string[][] rows)[] sheets)
     {
@@ -263,8 +267,11 @@ public sealed class ExcelCompareTests : IDisposable
             main.Close();
         }
 
+        // The program's own folder under the local application data is removed only if the test made it.
+        var made = !Directory.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "ObdevikStudio", "PictureOcr"));
         System.Reflection.Assembly.Load("PictureOcr").GetType("PictureOcr.Program")!
             .GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)!.Invoke(null, null);
+        if (made) AppData.Remove(GlobalData.SoftwareInfo);
     }
 
     [Fact]

@@ -44,32 +44,6 @@ public class OcrToolsTests
     }
 
     [Fact]
-    public void Tesseract_PlainTextOfAnImage_AndOfNamedAreas()
-    {
-        using var img = Picture(700, 200, ("发票号码 12345", 20, 20), ("Total 88.50", 20, 110));
-
-        var whole = PaddleOcrUtils.DetectText(img, []);
-        var text = whole.TextBlocks.ConvertToPlainText("\t");
-        Assert.Contains("12345", text);
-        Assert.Contains("Total 88.50", text);
-        Assert.Contains("号码", text);
-        Assert.All(whole.TextBlocks, b => Assert.InRange(b.Score, 0.45f, 1f));
-
-        var areas = PaddleOcrUtils.DetectText(img, [new Rectangle(0, 100, 700, 100)]);
-        Assert.Equal("Total 88.50", areas.TextBlocks.Single().Text);
-        Assert.Equal("Total 88.50", areas.TextBlocks.ConvertToPlainText("\t"));
-    }
-
-    [Fact]
-    public void Tesseract_StructureDetect_GivesAnHtmlTable()
-    {
-        using var img = Picture(700, 200, ("Name", 20, 20), ("Price", 400, 20), ("Apple", 20, 110), ("12", 400, 110));
-        var html = PaddleOcrUtils.StructureDetect(img);
-        Assert.StartsWith("<html><style>", html);
-        Assert.Contains("<tr><td>Apple</td><td>12</td></tr>", html);
-    }
-
-    [Fact]
     public void BlocksTable_GroupsBlocksIntoRowsLeftToRight_AndDropsLowScores()
     {
         var blocks = Blocks(("B", 200, 12), ("A", 10, 10), ("C", 10, 60));

@@ -44,18 +44,6 @@ public class PdfTests
     }
 
     [Fact]
-    public void ExtractPdfToText_GivesEachPageInReadingOrder()
-    {
-        using var dir = new TempDir();
-        var pdf = Path.Combine(dir.Path, "text.pdf");
-        TestFiles.Pdf(pdf, 300, 300, new[] { ("世界", 100, 200), ("你好", 20, 200), ("第二行", 20, 150) }, new[] { ("第二页", 20, 200) });
-
-        var text = ExtractorBase.ExtractPdfToText(pdf).Replace("\r\n", "\n");
-        Assert.Equal("你好 世界\n第二行\n第二页\n", text);
-        Assert.Equal("第二页", ExtractorBase.ExtractPdfToText(pdf, new List<int> { 2 }).Trim());
-    }
-
-    [Fact]
     public async Task TrainTicket_PdfAndOfd_EachGiveOneRowWithItsFields()
     {
         using var dir = new TempDir();

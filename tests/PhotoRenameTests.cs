@@ -31,6 +31,7 @@ public sealed class PhotoRenameTests : IDisposable
     {
         _host.Dispose();
         _dir.Dispose();
+        AppData.Remove(GlobalData.SoftwareInfo);
     });
 
     private string Jpeg(string relative, string? exifDate)

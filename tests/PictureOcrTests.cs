@@ -44,8 +44,7 @@ public sealed class PictureOcrTests : IDisposable
         {
             _form.Dispose();
             Console.SetOut(_console);
-            if (Directory.Exists(GlobalData.SoftwareInfo.AppDataDir))
-                Directory.Delete(GlobalData.SoftwareInfo.AppDataDir, true);
+            AppData.Remove(GlobalData.SoftwareInfo);
             _dir.Dispose();
         });
     }

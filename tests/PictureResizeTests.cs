@@ -38,6 +38,7 @@ public sealed class PictureResizeTests : IDisposable
             _host.Dispose();
             Console.SetOut(_console);
             _dir.Dispose();
+            AppData.Remove(GlobalData.SoftwareInfo);
         });
     }
 

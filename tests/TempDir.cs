@@ -1,6 +1,16 @@
 using System.IO;
+using DranoNiaCommon.Models;
 
 namespace Tests;
+
+/// <summary>The folder the licence check keeps for a test's software, under the user's local application data.</summary>
+public static class AppData
+{
+    public static void Remove(SoftwareInfo? info)
+    {
+        if (info != null) Directory.Delete(info.AppDataDir, true);
+    }
+}
 
 /// <summary>A fresh folder under the temp folder, deleted after the test.</summary>
 public sealed class TempDir : IDisposable

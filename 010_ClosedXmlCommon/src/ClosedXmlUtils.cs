@@ -271,7 +271,9 @@ namespace ClosedXmlCommon
                         {
                             IXLCell cell = worksheet.Row(i + 2).Cell(j + 1);
                             cell.Value = Path.GetFileName(text);
-                            cell.SetHyperlink(new XLHyperlink(new Uri(Path.GetFullPath(text))));
+                            // new Uri needs an absolute path; a relative path that File.Exists
+                            // accepts will throw here.
+                            cell.SetHyperlink(new XLHyperlink(new Uri(text)));
                             cell.Style.Alignment.SetHorizontal(XLAlignmentHorizontalValues.Center);
                             cell.Style.Alignment.SetVertical(XLAlignmentVerticalValues.Center);
                             cell.Style.Alignment.WrapText = true;

@@ -10,7 +10,7 @@ namespace PictureOcrCore
             //标题
             ToolFormUtils.SetText(this, GlobalData.SoftwareInfo, true);
             formFooter1.SetSoftwareInfo(GlobalData.SoftwareInfo);
-            // The page writes its progress to the footer through GlobalData.
+            //页面通过 GlobalData 把进度写到页脚
             GlobalData.FormFooter = formFooter1;
         }
     }

@@ -1165,7 +1165,10 @@ namespace PictureOcrCore
                 // OFD pages are not rendered: a blank page stands for the document, whose text the
                 // OFD mode reads from openedFile.
                 pictureBoxForOCR.Image = new Bitmap(595, 842);
-                using (var g = Graphics.FromImage(pictureBoxForOCR.Image)) g.Clear(Color.White);
+                using (var g = Graphics.FromImage(pictureBoxForOCR.Image))
+                {
+                    g.Clear(Color.White);
+                }
                 ChangeZoom();
                 this.openedFile = this.openedImgFile = file;
                 ShowImageInfo();

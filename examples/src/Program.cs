@@ -37,8 +37,8 @@ namespace Examples {
                 Application.Run(form);
             }
             else {
-                // Hosted as ToolFormUtils hosts a tool page; no program gates these library pages.
-                DranoNiaCommon.Utils.ToolFormUtils.ShowToolForm(null!, (UserControl)part, args[0], true, null, false);
+                // Hosted as ToolFormUtils hosts a tool page, behind its licence check.
+                DranoNiaCommon.Utils.ToolFormUtils.ShowToolForm(null!, (UserControl)part, args[0], true);
             }
         }
     }

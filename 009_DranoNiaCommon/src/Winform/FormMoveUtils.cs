@@ -1,27 +1,28 @@
-namespace Fenratra.Winform.Com.Utils;
-
-public static class FormMoveUtils
+namespace Fenratra.Winform.Com.Utils
 {
-    /// <summary>
-    /// 按住控件拖动窗体（用于无边框窗体）
-    /// </summary>
-    public static void InitPanel(Control handle, Form form)
+    public static class FormMoveUtils
     {
-        Point? start = null;
-        handle.MouseDown += (s, e) =>
+        /// <summary>
+        /// 按住控件拖动窗体（用于无边框窗体）
+        /// </summary>
+        public static void InitPanel(Control handle, Form form)
         {
-            if (e.Button == MouseButtons.Left)
+            Point? start = null;
+            handle.MouseDown += (s, e) =>
             {
-                start = e.Location;
-            }
-        };
-        handle.MouseMove += (s, e) =>
-        {
-            if (start != null)
+                if (e.Button == MouseButtons.Left)
+                {
+                    start = e.Location;
+                }
+            };
+            handle.MouseMove += (s, e) =>
             {
-                form.Location = new Point(form.Left + e.X - start.Value.X, form.Top + e.Y - start.Value.Y);
-            }
-        };
-        handle.MouseUp += (s, e) => start = null;
+                if (start != null)
+                {
+                    form.Location = new Point(form.Left + e.X - start.Value.X, form.Top + e.Y - start.Value.Y);
+                }
+            };
+            handle.MouseUp += (s, e) => start = null;
+        }
     }
 }

@@ -1,28 +1,29 @@
 using System.Runtime.InteropServices;
 
-namespace Fenratra.Winform.Com.Utils;
-
-public static class Win32Utils
+namespace Fenratra.Winform.Com.Utils
 {
-    private const int GWL_EXSTYLE = -20;
-    private const int WS_EX_NOACTIVATE = 0x08000000;
-
-    [DllImport("user32.dll")]
-    private static extern int GetWindowLong(IntPtr hWnd, int nIndex);
-
-    [DllImport("user32.dll")]
-    private static extern int SetWindowLong(IntPtr hWnd, int nIndex, int dwNewLong);
-
-    /// <summary>
-    /// 窗体不获取焦点（只在 Windows 上有这个窗口样式）
-    /// </summary>
-    public static void SetFormNoFocus(IntPtr handle)
+    public static class Win32Utils
     {
-        if (Environment.OSVersion.Platform != PlatformID.Win32NT)
-        {
-            return;
-        }
+        private const int GWL_EXSTYLE = -20;
+        private const int WS_EX_NOACTIVATE = 0x08000000;
 
-        SetWindowLong(handle, GWL_EXSTYLE, GetWindowLong(handle, GWL_EXSTYLE) | WS_EX_NOACTIVATE);
+        [DllImport("user32.dll")]
+        private static extern int GetWindowLong(IntPtr hWnd, int nIndex);
+
+        [DllImport("user32.dll")]
+        private static extern int SetWindowLong(IntPtr hWnd, int nIndex, int dwNewLong);
+
+        /// <summary>
+        /// 窗体不获取焦点（只在 Windows 上有这个窗口样式）
+        /// </summary>
+        public static void SetFormNoFocus(IntPtr handle)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                return;
+            }
+
+            SetWindowLong(handle, GWL_EXSTYLE, GetWindowLong(handle, GWL_EXSTYLE) | WS_EX_NOACTIVATE);
+        }
     }
 }

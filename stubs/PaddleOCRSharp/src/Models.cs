@@ -27,8 +27,6 @@ namespace PaddleOCRSharp
         public List<OCRPoint> BoxPoints { get; set; } = new();
         public string Text { get; set; } = string.Empty;
         public float Score { get; set; }
-
-        public override string ToString() => Text;
     }
 
     public class OCRResult

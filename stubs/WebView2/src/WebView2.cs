@@ -73,9 +73,7 @@ namespace Microsoft.Web.WebView2.Core
 
     public class CoreWebView2WebMessageReceivedEventArgs : EventArgs
     {
-        private readonly string _message;
-
-        internal CoreWebView2WebMessageReceivedEventArgs(string message) => _message = message;
+        private readonly string _message = string.Empty;
 
         public string TryGetWebMessageAsString() => _message;
     }

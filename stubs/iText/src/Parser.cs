@@ -8,12 +8,7 @@ namespace iText.Kernel.Pdf.Canvas.Parser
 {
     public enum EventType
     {
-        BEGIN_TEXT,
-        RENDER_TEXT,
-        END_TEXT,
-        RENDER_IMAGE,
-        RENDER_PATH,
-        CLIP_PATH_CHANGED
+        RENDER_IMAGE
     }
 
     public static class PdfTextExtractor
