@@ -199,11 +199,7 @@ namespace PictureResizeCore
             var destRect = new Rectangle(0, 0, width, height);
             var destImage = new Bitmap(width, height);
 
-            // A picture without a stored resolution reads as 0 dpi, which can't be set.
-            if (image.HorizontalResolution > 0 && image.VerticalResolution > 0)
-            {
-                destImage.SetResolution(image.HorizontalResolution, image.VerticalResolution);
-            }
+            ImageFileUtils.CopyResolution(image, destImage);
             using (var graphics = Graphics.FromImage(destImage))
             {
                 // SourceCopy writes pixels straight into the new bitmap without blending, and

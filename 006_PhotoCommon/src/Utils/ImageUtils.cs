@@ -278,11 +278,8 @@ public class ImageUtils
                     //创建每张小图片
                     using (Bitmap bitmap = new Bitmap(tmpWidth, tmpHeight, oldImg.PixelFormat))
                     {
-                        //保存图片分辨率（未存分辨率的图片读作 0，不能设置）
-                        if (oldImg.HorizontalResolution > 0 && oldImg.VerticalResolution > 0)
-                        {
-                            bitmap.SetResolution(oldImg.HorizontalResolution, oldImg.VerticalResolution);
-                        }
+                        //保存图片分辨率
+                        ImageFileUtils.CopyResolution(oldImg, bitmap);
                         //copy部分原图 到 小图
                         using (Graphics g = Graphics.FromImage(bitmap))
                         {

@@ -96,11 +96,20 @@ namespace DranoNiaCommon.Utils
             }
             // The copy keeps the source's resolution where it has one (callers copy it on again).
             var bitmap = new Bitmap(originalImage);
-            if (originalImage.HorizontalResolution > 0 && originalImage.VerticalResolution > 0)
-            {
-                bitmap.SetResolution(originalImage.HorizontalResolution, originalImage.VerticalResolution);
-            }
+            CopyResolution(originalImage, bitmap);
             return bitmap;
+        }
+
+        /// <summary>
+        /// Gives the bitmap the source's resolution. A picture without a stored resolution reads as
+        /// 0 dpi, which can't be set: the bitmap then keeps its own.
+        /// </summary>
+        public static void CopyResolution(Image source, Bitmap target)
+        {
+            if (source.HorizontalResolution > 0 && source.VerticalResolution > 0)
+            {
+                target.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+            }
         }
 
         public static void Rotate(Image img, bool isRight)
