@@ -194,6 +194,7 @@ public sealed class ExcelCompareTests : IDisposable
             // Each view opens as a dialog; it is looked at and closed.
             var seen = new List<string>();
             var deletedLineColour = Color.Empty;
+            var differingCharColour = Color.Empty;
             void Menu(string name) => Ui.Modal(() => Ui.Click(Ui.Field<ToolStripMenuItem>(tool, name)), dialog =>
             {
                 seen.Add(dialog is ShowDataForm data ? $"{dialog.Text}:{Ui.Field<DataGridView>(data, "dgvMain").RowCount}" : dialog.GetType().Name);
@@ -202,6 +203,13 @@ public sealed class ExcelCompareTests : IDisposable
                     var left = Ui.Controls(dialog).OfType<RichTextBox>().Single(b => b.Text.StartsWith("k1"));
                     left.Select(0, 1);
                     deletedLineColour = left.SelectionColor;
+                }
+                if (dialog is ExcelCompareCore.Forms.TextCompareView2Form)
+                {
+                    // Row 1: k1 on the left against k2 on the right, its "1" differs.
+                    var box = Ui.Controls(dialog).OfType<RichTextBox>().Single();
+                    box.Select(box.Text.IndexOf("k1") + 1, 1);
+                    differingCharColour = box.SelectionColor;
                 }
                 dialog.DialogResult = DialogResult.Cancel;
             });
@@ -213,6 +221,7 @@ public sealed class ExcelCompareTests : IDisposable
             Assert.Equal(new[] { "提取相同行:2", "提取不同行:2", "TextCompareViewForm", "TextCompareView2Form" }, seen);
             // The text view marks the left book's first line, gone from the right, in a colour Mono draws.
             Assert.NotEqual(Color.Black.ToArgb(), deletedLineColour.ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), differingCharColour.ToArgb());
 
             Ui.Click(Ui.Field<ToolStripMenuItem>(tool, "tsmiHideSameRows"));
             var grid = (DataGridView)tabs.TabPages[0].Controls[0];

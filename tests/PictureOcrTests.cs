@@ -160,7 +160,15 @@ public sealed class PictureOcrTests : IDisposable
             Picture("in/a.png", 600, 120, ("Alpha 111", 20, 30));
             Picture("in/sub/b.png", 600, 120, ("Beta 222", 20, 30));
             TestFiles.Pdf(Path.Combine(src, "scan.pdf"), 300, 100, new[] { ("Gamma 333", 20, 50) });
-            var output = Path.Combine(_dir.Path, "out");
+            // The save folder lies inside the source folder; a run makes no folder beside it or its parents.
+            var output = Path.Combine(src, "ocr");
+            string[] Beside()
+            {
+                var dirs = new List<string>();
+                for (var d = src; d != null; d = Path.GetDirectoryName(d)) dirs.AddRange(Directory.GetDirectories(d));
+                return dirs.Where(d => d != output).ToArray();
+            }
+            var beside = Beside();
             // Batch mode sits behind the licence check (its panel is disabled unregistered); the test starts behind it.
             Get<AntdUI.Segmented>("segmentedMain").SelectIndex = 1;
             // At the window's own size every batch field lies inside the page.
@@ -176,6 +184,7 @@ public sealed class PictureOcrTests : IDisposable
             Assert.Contains("Beta 222", File.ReadAllText(Path.Combine(output, "sub", "b.png.txt")));
             Assert.Contains("Alpha 111", File.ReadAllText(Path.Combine(output, "a.png.txt")));
             Assert.True(File.Exists(Path.Combine(output, "scan_1.jpg.txt")), "a PDF's page text is in the save folder");
+            Assert.Equal(beside, Beside());
 
             saveType.SelectedItem = "合并结果到一个文本文件";
             Detect("从图片/PDF中识别提取文本");

@@ -6,11 +6,17 @@ namespace Fenratra.Core.Utils
     public static class PathUtils
     {
         /// <summary>
-        /// baseDir 下的文件在 newDir 下的对应路径（保持子目录结构，子目录不存在时创建）
+        /// baseDir 下的文件在 newDir 下的对应路径（保持子目录结构，子目录不存在时创建）；
+        /// 不在 baseDir 下的文件只返回文件名（相对路径），不创建目录
         /// </summary>
         public static string GetNewFilePath(string baseDir, string baseDirFilePath, string newDir)
         {
-            var newFilePath = Path.Combine(newDir, Path.GetRelativePath(baseDir, baseDirFilePath));
+            var relativePath = Path.GetRelativePath(baseDir, baseDirFilePath);
+            if (Path.IsPathRooted(relativePath) || relativePath.StartsWith(".." + Path.DirectorySeparatorChar))
+            {
+                return Path.GetFileName(baseDirFilePath);
+            }
+            var newFilePath = Path.Combine(newDir, relativePath);
             Directory.CreateDirectory(Path.GetDirectoryName(newFilePath));
             return newFilePath;
         }

@@ -674,10 +674,10 @@ namespace PictureOcrCore
                 {
                     //生成或补充文件名
                     outputFilePath = PathUtils.GetNewFilePath(srcDir, OcrFile.CurrentPageFile, desDir); //实际输出的文件
-                    // A PDF's page image lies in the temp folder, outside the source folder: its
-                    // output falls back to the bare page file name directly under the target
-                    // folder. A table result is saved with an .html extension because its text is HTML.
-                    if (!Path.GetFullPath(outputFilePath).StartsWith(Path.GetFullPath(desDir)))
+                    // When the helper returns a relative path, the output falls back to the bare
+                    // page file name directly under the target folder. A table result is saved
+                    // with an .html extension because its text is HTML.
+                    if (!Path.IsPathRooted(outputFilePath))
                     {
                         outputFilePath = Path.Combine(desDir, Path.GetFileName(OcrFile.CurrentPageFile));
                     }

@@ -17,6 +17,8 @@ namespace ExcelCompareCore.Forms
         {
             InitializeComponent();
             this.StartPosition = FormStartPosition.CenterScreen;
+            // Mono's RichTextBox keeps the colours set on a selection only once it has its window.
+            _ = rtbCompareResult.Handle;
             // Runs to the longer list; a missing row becomes an empty list, so every cell of the
             // other side is red.
             var maxRowCount = System.Math.Max(leftLines.Count, rightLines.Count);
@@ -70,7 +72,8 @@ namespace ExcelCompareCore.Forms
 
         /// <summary>
         /// The colour is set after appending by selecting the text just added, its length counted
-        /// back from the end.
+        /// back from the end. The selection is then emptied: Mono's RichTextBox otherwise appends the
+        /// next text into the run it has just coloured and loses both colours.
         /// </summary>
         private void AppendText(string text, Color textColor)
         {
@@ -78,6 +81,7 @@ namespace ExcelCompareCore.Forms
             rtbCompareResult.SelectionStart = rtbCompareResult.TextLength - text.Length;
             rtbCompareResult.SelectionLength = text.Length;
             rtbCompareResult.SelectionColor = textColor;
+            rtbCompareResult.SelectionLength = 0;
         }
 
         protected override void Dispose(bool disposing)

@@ -94,15 +94,14 @@ namespace DranoNiaCommon.Utils
 
                 originalImage.RemovePropertyItem(0x0112);
             }
-            // The copy keeps the source's resolution where it has one (callers copy it on again).
+            //复制时保留原图的分辨率
             var bitmap = new Bitmap(originalImage);
             CopyResolution(originalImage, bitmap);
             return bitmap;
         }
 
         /// <summary>
-        /// Gives the bitmap the source's resolution. A picture without a stored resolution reads as
-        /// 0 dpi, which can't be set: the bitmap then keeps its own.
+        /// 复制原图的分辨率（无分辨率的图片读作0，不复制）
         /// </summary>
         public static void CopyResolution(Image source, Bitmap target)
         {
