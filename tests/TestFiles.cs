@@ -9,8 +9,9 @@ namespace Tests;
 public static class TestFiles
 {
     /// <summary>
-    /// A PDF whose pages hold the given texts (any Unicode, through an identity ToUnicode map; a
-    /// space a quarter as wide as the letters, as in most fonts) and optionally one JPEG image each.
+    /// A PDF whose pages hold the given texts (any Unicode, through an identity ToUnicode map; ASCII
+    /// letters and space half as wide as the others, in a font not embedded, as a Chinese office
+    /// program writes them) and optionally one JPEG image each.
     /// Sizes in points.
     /// </summary>
     public static void Pdf(string file, double width, double height, params (string text, int x, int y)[][] pages) =>
@@ -30,7 +31,7 @@ public static class TestFiles
         Add("PAGES");
         var toUnicode = AddStream("", Encoding.ASCII.GetBytes("/CIDInit /ProcSet findresource begin 12 dict begin begincmap /CMapName /U def 1 begincodespacerange <0000> <FFFF> endcodespacerange 1 beginbfrange <0000> <FFFF> <0000> endbfrange endcmap CMapName currentdict /CMap defineresource pop end end"));
         var descriptor = Add("<< /Type /FontDescriptor /FontName /STSong /Flags 4 /FontBBox [0 -200 1000 900] /ItalicAngle 0 /Ascent 880 /Descent -120 /CapHeight 700 /StemV 80 >>");
-        var cidFont = Add($"<< /Type /Font /Subtype /CIDFontType2 /BaseFont /STSong /CIDSystemInfo << /Registry (Adobe) /Ordering (Identity) /Supplement 0 >> /FontDescriptor {descriptor} 0 R /DW 1000 /W [32 [250]] >>");
+        var cidFont = Add($"<< /Type /Font /Subtype /CIDFontType2 /BaseFont /STSong /CIDSystemInfo << /Registry (Adobe) /Ordering (Identity) /Supplement 0 >> /FontDescriptor {descriptor} 0 R /DW 1000 /W [32 126 500] >>");
         var font = Add($"<< /Type /Font /Subtype /Type0 /BaseFont /STSong /Encoding /Identity-H /DescendantFonts [{cidFont} 0 R] /ToUnicode {toUnicode} 0 R >>");
         var kids = new List<int>();
         foreach (var page in pages)

@@ -60,39 +60,40 @@ namespace iText.Kernel.Pdf.Canvas.Parser
         }
 
         /// <summary>
-        /// Text in reading order: words grouped into lines by their baseline, lines top to bottom,
-        /// words left to right, a space where the PDF has a space letter between two words or,
-        /// where it places them without one, their gap is wider than half a character.
+        /// Text in reading order: letters grouped into lines by their baseline, lines top to bottom,
+        /// letters left to right, a space where the PDF has a space letter between two letters or,
+        /// where it places them without one, the gap from where one letter ends on the baseline to
+        /// where the next starts is wider than half a space (an eighth of the font size).
         /// </summary>
         public class LocationTextExtractionStrategy : ITextExtractionStrategy
         {
             public string GetResultantText(UglyToad.PdfPig.Content.Page page)
             {
-                var lines = new List<List<UglyToad.PdfPig.Content.Word>>();
-                foreach (var word in page.GetWords().OrderByDescending(x => x.BoundingBox.Bottom))
+                var lines = new List<List<UglyToad.PdfPig.Content.Letter>>();
+                foreach (var letter in page.Letters.OrderByDescending(x => x.StartBaseLine.Y))
                 {
-                    var line = lines.FirstOrDefault(l => Math.Abs(l[0].BoundingBox.Bottom - word.BoundingBox.Bottom) < Math.Max(1, l[0].BoundingBox.Height / 2));
-                    if (line == null) lines.Add(line = new List<UglyToad.PdfPig.Content.Word>());
-                    line.Add(word);
+                    var line = lines.FirstOrDefault(l => Math.Abs(l[0].StartBaseLine.Y - letter.StartBaseLine.Y) < Math.Max(1, l[0].PointSize / 2));
+                    if (line == null) lines.Add(line = new List<UglyToad.PdfPig.Content.Letter>());
+                    line.Add(letter);
                 }
 
-                var spaces = page.Letters.Where(x => string.IsNullOrWhiteSpace(x.Value)).ToList();
                 var sb = new StringBuilder();
                 foreach (var line in lines)
                 {
-                    UglyToad.PdfPig.Content.Word? previous = null;
-                    foreach (var word in line.OrderBy(x => x.BoundingBox.Left))
+                    UglyToad.PdfPig.Content.Letter? previous = null;
+                    var space = false;
+                    foreach (var letter in line.OrderBy(x => x.StartBaseLine.X))
                     {
-                        if (previous != null)
+                        if (string.IsNullOrWhiteSpace(letter.Value))
                         {
-                            var charWidth = previous.BoundingBox.Width / Math.Max(1, previous.Letters.Count);
-                            var baseline = word.Letters[0].StartBaseLine.Y;
-                            if (word.BoundingBox.Left - previous.BoundingBox.Right > charWidth / 2
-                                || spaces.Any(x => Math.Abs(x.StartBaseLine.Y - baseline) < 1 && x.StartBaseLine.X > previous.BoundingBox.Right - 1 && x.StartBaseLine.X < word.BoundingBox.Left + 1)) sb.Append(' ');
+                            space = previous != null;
+                            continue;
                         }
 
-                        sb.Append(word.Text);
-                        previous = word;
+                        if (previous != null && (space || letter.StartBaseLine.X - previous.EndBaseLine.X > previous.PointSize / 8)) sb.Append(' ');
+                        sb.Append(letter.Value);
+                        previous = letter;
+                        space = false;
                     }
 
                     sb.Append('\n');
