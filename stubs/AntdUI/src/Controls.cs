@@ -25,10 +25,31 @@ namespace AntdUI
     {
         private System.Windows.Forms.Button? _suffix;
         private MouseEventHandler? _suffixClick;
+        private FieldTexts? _texts;
+        private System.Windows.Forms.Label? _placeholder;
 
-        public string? PlaceholderText { get; set; }
-        public string? PrefixText { get; set; }
-        public string? SuffixText { get; set; }
+        private FieldTexts Texts => _texts ??= new FieldTexts(this);
+
+        /// <summary>Shown inside the box while it is empty; a click on it goes to the box.</summary>
+        public string? PlaceholderText
+        {
+            get => _placeholder?.Text;
+            set
+            {
+                if (_placeholder == null)
+                {
+                    _placeholder = new System.Windows.Forms.Label { AutoSize = true, Location = new Point(4, 2), ForeColor = SystemColors.GrayText, BackColor = Color.Transparent };
+                    _placeholder.Click += (s, e) => Focus();
+                    Controls.Add(_placeholder);
+                }
+
+                _placeholder.Text = value;
+                _placeholder.Visible = TextLength == 0;
+            }
+        }
+
+        public string? PrefixText { get => Texts.Prefix; set => Texts.Prefix = value; }
+        public string? SuffixText { get => Texts.Suffix; set => Texts.Suffix = value; }
         public Color PrefixFore { get; set; }
         public Color BorderColor { get; set; }
         public int WaveSize { get; set; }
@@ -48,6 +69,12 @@ namespace AntdUI
                 Controls.Add(_suffix);
             }
             remove => _suffixClick -= value;
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (_placeholder != null) _placeholder.Visible = TextLength == 0;
+            base.OnTextChanged(e);
         }
     }
 
@@ -69,13 +96,83 @@ namespace AntdUI
 
         public new event DecimalEventHandler? ValueChanged;
 
-        public string? PrefixText { get; set; }
-        public string? SuffixText { get; set; }
+        private FieldTexts? _texts;
+        private FieldTexts Texts => _texts ??= new FieldTexts(this);
+        public string? PrefixText { get => Texts.Prefix; set => Texts.Prefix = value; }
+        public string? SuffixText { get => Texts.Suffix; set => Texts.Suffix = value; }
         public bool ShowControl { get; set; } = true;
         public int WaveSize { get; set; }
         public float BorderWidth { get; set; }
         public Color BorderColor { get; set; }
         public int SelectionStart { get; set; }
+    }
+
+    /// <summary>
+    /// A field's prefix and suffix texts as plain labels beside it. Mono's text, list and combo boxes
+    /// draw from their left edge under anything inside them, so once the field has its window it is
+    /// put in a panel that takes its place, the labels docked at the panel's ends and the field
+    /// filling the rest.
+    /// </summary>
+    internal sealed class FieldTexts
+    {
+        private readonly Control _field;
+        private System.Windows.Forms.Panel? _host;
+        private System.Windows.Forms.Label? _prefix;
+        private System.Windows.Forms.Label? _suffix;
+
+        public FieldTexts(Control field)
+        {
+            _field = field;
+            field.HandleCreated += (s, e) => Host();
+        }
+
+        public string? Prefix
+        {
+            get => _prefix?.Text;
+            set => _prefix = Show(_prefix, value, DockStyle.Left);
+        }
+
+        public string? Suffix
+        {
+            get => _suffix?.Text;
+            set => _suffix = Show(_suffix, value, DockStyle.Right);
+        }
+
+        private System.Windows.Forms.Label? Show(System.Windows.Forms.Label? label, string? text, DockStyle side)
+        {
+            if (label == null)
+            {
+                if (string.IsNullOrEmpty(text)) return null;
+                label = new System.Windows.Forms.Label { AutoSize = true, Dock = side, TextAlign = ContentAlignment.MiddleLeft };
+                if (_host != null) Add(label);
+            }
+
+            label.Text = text;
+            label.Visible = !string.IsNullOrEmpty(text);
+            if (_field.IsHandleCreated) Host();
+            return label;
+        }
+
+        private void Host()
+        {
+            var parent = _field.Parent;
+            if (_host != null || parent == null || _prefix == null && _suffix == null) return;
+            _host = new System.Windows.Forms.Panel { Bounds = _field.Bounds, Dock = _field.Dock, Anchor = _field.Anchor, Margin = _field.Margin, TabIndex = _field.TabIndex, Font = _field.Font };
+            var index = parent.Controls.GetChildIndex(_field);
+            parent.Controls.Add(_host);
+            parent.Controls.SetChildIndex(_host, index);
+            _host.Controls.Add(_field);
+            _field.Dock = DockStyle.Fill;
+            if (_prefix != null) Add(_prefix);
+            if (_suffix != null) Add(_suffix);
+        }
+
+        /// <summary>Docked before the field, which fills the rest.</summary>
+        private void Add(System.Windows.Forms.Label label)
+        {
+            _host!.Controls.Add(label);
+            label.SendToBack();
+        }
     }
 
     public class Label : System.Windows.Forms.Label

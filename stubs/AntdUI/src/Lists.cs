@@ -23,7 +23,10 @@ namespace AntdUI
         }
 
         public int MaxCount { get; set; }
-        public string? PrefixText { get; set; }
+
+        private FieldTexts? _texts;
+        private FieldTexts Texts => _texts ??= new FieldTexts(this);
+        public string? PrefixText { get => Texts.Prefix; set => Texts.Prefix = value; }
         public int WaveSize { get; set; }
 
         public new object? SelectedValue
@@ -45,16 +48,29 @@ namespace AntdUI
             {
                 var values = CheckedItems.Cast<object>().Where(x => !ReferenceEquals(x, Items[e.Index])).ToList();
                 if (e.NewValue == CheckState.Checked) values.Add(Items[e.Index]);
+                ShowPlaceholder(values.Count);
                 SelectedValueChanged?.Invoke(this, new ObjectsEventArgs(values.ToArray()));
             };
         }
+
+        private FieldTexts? _texts;
+        private string? _placeholderText;
+
+        private FieldTexts Texts => _texts ??= new FieldTexts(this);
 
         public float BorderWidth { get; set; }
         public bool DropDownArrow { get; set; }
         public bool List { get; set; }
         public int MaxLength { get; set; }
-        public string? PlaceholderText { get; set; }
-        public string? PrefixText { get; set; }
+
+        /// <summary>Shown at the end while nothing is chosen.</summary>
+        public string? PlaceholderText
+        {
+            get => _placeholderText;
+            set { _placeholderText = value; ShowPlaceholder(CheckedItems.Count); }
+        }
+
+        public string? PrefixText { get => Texts.Prefix; set => Texts.Prefix = value; }
         public TAlignFrom Placement { get; set; }
 
         public new object[] SelectedValue
@@ -68,6 +84,8 @@ namespace AntdUI
         }
 
         public new event ObjectsEventHandler? SelectedValueChanged;
+
+        private void ShowPlaceholder(int chosen) => Texts.Suffix = chosen == 0 ? _placeholderText : null;
     }
 
     /// <summary>A button that shows its items in a menu; ItemClick gives the chosen item's text.</summary>
