@@ -129,20 +129,20 @@ namespace AntdUI
         public string? Prefix
         {
             get => _prefix?.Text;
-            set => _prefix = Show(_prefix, value, DockStyle.Left);
+            set => Show(ref _prefix, value, DockStyle.Left);
         }
 
         public string? Suffix
         {
             get => _suffix?.Text;
-            set => _suffix = Show(_suffix, value, DockStyle.Right);
+            set => Show(ref _suffix, value, DockStyle.Right);
         }
 
-        private System.Windows.Forms.Label? Show(System.Windows.Forms.Label? label, string? text, DockStyle side)
+        private void Show(ref System.Windows.Forms.Label? label, string? text, DockStyle side)
         {
             if (label == null)
             {
-                if (string.IsNullOrEmpty(text)) return null;
+                if (string.IsNullOrEmpty(text)) return;
                 label = new System.Windows.Forms.Label { AutoSize = true, Dock = side, TextAlign = ContentAlignment.MiddleLeft };
                 if (_host != null) Add(label);
             }
@@ -150,7 +150,6 @@ namespace AntdUI
             label.Text = text;
             label.Visible = !string.IsNullOrEmpty(text);
             if (_field.IsHandleCreated) Host();
-            return label;
         }
 
         private void Host()
