@@ -85,6 +85,18 @@ namespace AntdUI
             Maximum = decimal.MaxValue;
             Minimum = decimal.MinValue;
             base.ValueChanged += (s, e) => ValueChanged?.Invoke(this, new DecimalEventArgs(Value));
+            // Mono docks the text box (added last) first, so it fills the field under the spin buttons; dock it after them.
+            _spinButtons = Controls[0];
+            Controls.SetChildIndex(Controls[1], 0);
+        }
+
+        private readonly Control _spinButtons;
+
+        /// <summary>Mono keeps ChangingText set when the text written back is unchanged, and then takes the user's next key for its own change.</summary>
+        protected override void UpdateEditText()
+        {
+            base.UpdateEditText();
+            ChangingText = false;
         }
 
         /// <summary>Out-of-range values are clamped instead of throwing.</summary>
@@ -100,7 +112,8 @@ namespace AntdUI
         private FieldTexts Texts => _texts ??= new FieldTexts(this);
         public string? PrefixText { get => Texts.Prefix; set => Texts.Prefix = value; }
         public string? SuffixText { get => Texts.Suffix; set => Texts.Suffix = value; }
-        public bool ShowControl { get; set; } = true;
+        private bool _showControl = true;
+        public bool ShowControl { get => _showControl; set => _spinButtons.Visible = _showControl = value; }
         public int WaveSize { get; set; }
         public float BorderWidth { get; set; }
         public Color BorderColor { get; set; }
