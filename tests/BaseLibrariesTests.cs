@@ -1,5 +1,6 @@
 using System.Data;
 using System.IO;
+using ClosedXML.Excel;
 using ClosedXmlCommon;
 using DranoNia.NpoiCommon;
 using Fenratra.Core.Utils;
@@ -27,6 +28,13 @@ public class BaseLibrariesTests
 
         Assert.Equal(new[] { "文件名", "姓名" }, read.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
         Assert.Equal("李四", read.Rows[1]["姓名"]);
+
+        // The writer keeps numbers as numbers, and a sheet name differing only in case is another name.
+        using var writer = new ExcelDataWriter();
+        writer.CreateWorksheet("Data");
+        writer.CreateWorksheet("DATA");
+        var row = writer.WriteRow(1.5m, 2L, "x");
+        Assert.Equal(new[] { XLDataType.Number, XLDataType.Number, XLDataType.Text }, row.Cells(1, 3).Select(c => c.DataType).ToArray());
     }
 
     [Fact]
@@ -79,6 +87,21 @@ public class BaseLibrariesTests
         dir.File("out/README", "y");
         FileUtils.Move(src, Path.Combine(dir.Path, "out"), "README");
         Assert.True(File.Exists(Path.Combine(dir.Path, "out", "README_1")));
+
+        // The source folder may end with a separator, and a file may be given relative to it.
+        dir.File("in/sub/b.txt", "b");
+        dir.File("in/sub/c.txt", "c");
+        FileUtils.Copy(Path.Combine(dir.Path, "in") + Path.DirectorySeparatorChar, Path.Combine(dir.Path, "copy"),
+            new[] { Path.Combine(dir.Path, "in", "sub", "b.txt"), Path.Combine("sub", "c.txt") });
+        Assert.Equal(new[] { "b.txt", "c.txt" }, Directory.GetFiles(Path.Combine(dir.Path, "copy", "sub")).Select(Path.GetFileName).OrderBy(x => x));
+    }
+
+    [Fact]
+    public void Md5OfAFile_IsPlainHex_AndChartTextIsEscaped()
+    {
+        using var dir = new TempDir();
+        Assert.Equal("900150983CD24FB0D6963F7D28E17F72", Md5Utils.GetMD5Checksum(dir.File("abc.txt", "abc")));
+        Assert.Equal(@"'O\'Neil','C:\\a'", new[] { "O'Neil", @"C:\a" }.ToEChartsStringData());
     }
 
     [Fact]

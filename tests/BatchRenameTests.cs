@@ -117,6 +117,8 @@ public sealed class BatchRenameTests : IDisposable
             var free = Add<FreeReNameRule>("自由改名");
             Ui.Field<AntdUI.Input>(free, "txtNewName").Text = "一" + Environment.NewLine + "二";
             Assert.Equal(new[] { "一.txt", "二.txt", "z.txt" }, Preview());
+            Ui.Field<AntdUI.Input>(free, "txtNewName").Text = Environment.NewLine + "二";
+            Assert.Equal(new[] { "x.txt", "二.txt", "z.txt" }, Preview());
             free.DeleteRule();
             var same = Add<SameNameRule>("统一名称");
             Ui.Field<AntdUI.Input>(same, "txtNewName").Text = "相片";
@@ -181,6 +183,17 @@ public sealed class BatchRenameTests : IDisposable
             Ui.AnswerDialogs(() => Ui.Click(Ui.Field<Button>(page, "btnRename")));
 
             Assert.True(Directory.Exists(Path.Combine(_dir.Path, "top_x", "sub_x")));
+
+            // The rows follow their renamed parent, so a second rename finds them.
+            Ui.Field<TextBox>(rule, "txtInsertString").Text = "_y";
+            Ui.AnswerDialogs(() => Ui.Click(Ui.Field<Button>(page, "btnRename")));
+            Assert.True(Directory.Exists(Path.Combine(_dir.Path, "top_x_y", "sub_x_y")));
+
+            // A name already taken fails that row only; the rest are renamed.
+            Directory.CreateDirectory(Path.Combine(_dir.Path, "top_x_y", "sub_x_y_z"));
+            Ui.Field<TextBox>(rule, "txtInsertString").Text = "_z";
+            Ui.AnswerDialogs(() => Ui.Click(Ui.Field<Button>(page, "btnRename")));
+            Assert.True(Directory.Exists(Path.Combine(_dir.Path, "top_x_y_z", "sub_x_y")));
         });
     }
 

@@ -72,7 +72,9 @@ public sealed class DataConverterTests : IDisposable
         {
             var rule = Add<NumberTypeConvertRule>("数值符号变换");
             Set<ComboBox>(rule, "cboNumberType", x => x.SelectedItem = "单圈数字⓪-㊿");
-            Assert.Equal("①\n⑫", Convert("1\n12"));
+            Assert.Equal("①\n⑫\n-3", Convert("1\n12\n-3"));
+            Set<ComboBox>(rule, "cboNumberType", x => x.SelectedItem = "全角数字０-９");
+            Assert.Equal("-１２", Convert("-12"));
         });
     }
 
@@ -109,10 +111,12 @@ public sealed class DataConverterTests : IDisposable
             var combo = Ui.Field<ComboBox>(rule, "cboInfoType");
             combo.SelectedIndex = 0;
             Assert.Equal("13812345678", Convert("电话 138-1234-5678 其他"));
+            Assert.Equal("13912345678", Convert("分机 010 13912345678"));
             combo.SelectedIndex = 1;
             Assert.Equal("沪A·12345", Convert("车牌沪A·12345，停车"));
             combo.SelectedIndex = 2;
             Assert.Equal("a@b.cn" + Environment.NewLine + "c@d.com", Convert("邮件 a@b.cn,c@d.com；"));
+            Assert.Equal("li_na@x-y.cn", Convert("邮件 li_na@x-y.cn"));
         });
     }
 

@@ -319,6 +319,16 @@ public sealed class ExcelCompareTests : IDisposable
             var tool = Ui.Field<CompareExcelTool>(form, "compareExcelTool1");
             Assert.Equal(1, Ui.AnswerDialogs(() => Ui.Click(Ui.Field<Button>(tool, "btnCompare"))));
             Assert.Equal(0, Ui.Field<TabControl>(tool, "tabControlLeft").TabPages.Count);
+
+            // A file that is no workbook gives the read's message, not an empty compare.
+            form.LeftFilePath = _dir.File("left.xlsx", "no workbook");
+            form.RightFilePath = form.LeftFilePath;
+            var shown = false;
+            Ui.Modal(() =>
+            {
+                Ui.Click(Ui.Field<Button>(tool, "btnCompare"));
+                Ui.Pump(() => shown);
+            }, box => { shown = true; box.DialogResult = DialogResult.OK; });
         });
     }
 }

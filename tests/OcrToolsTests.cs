@@ -119,6 +119,8 @@ public class OcrToolsTests
         Assert.Equal("女", data.Gender);
         Assert.True(data.IsValid);
         Assert.False(PassportMRZParser.Parse(line1, line2.Replace("L898902C36", "L898902C37")).IsValid);
+        // Two short plain lines, as when no MRZ is found, give an invalid result.
+        Assert.False(PassportMRZParser.Parse("P<U", "L898").IsValid);
     }
 
     [Fact]
@@ -191,6 +193,8 @@ public class OcrToolsTests
         Assert.Equal("19400907", row["出生日期"]);
         Assert.Equal("女", row["性别"]);
         Assert.Equal("20261210", row["签证有效期"]);
+        // Without MRZ rows the last two lines are read; a short first line leaves the name empty.
+        Assert.Equal("", Run<VisaMrzExtractor>(("VISA", 10, 10), ("L898", 10, 300))["姓名"]);
     }
 
     [Fact]

@@ -89,6 +89,10 @@ public class PdfTests
         Assert.Equal("买方", row["购买方名称"]);
         Assert.Equal("106.00", Convert.ToDecimal(row["价税合计小写"]).ToString("0.00"));
         Assert.Equal("服务,106.00", row["商品信息"]);
+
+        // An invoice without items or invoice data still gives its row.
+        await EInvoiceExtractor.ExtractAsync(dir.File("bare.xml", "<EInvoice><TaxSupervisionInfo><InvoiceNumber>2</InvoiceNumber></TaxSupervisionInfo></EInvoice>"), table);
+        Assert.Equal("2", table.Rows[1]["发票号码"]);
     }
 
     [Fact]

@@ -198,6 +198,18 @@ public sealed class PictureOcrTests : IDisposable
             ClosedXmlCommon.ClosedXmlUtils.SetFirstRowForColumnName(table);
             Assert.Equal(3, table.Rows.Count);
             Assert.Contains("Alpha 111", (string)table.Rows[0]["提取文字"]);
+
+            // Named areas in a mode that reads no text blocks leave their cells empty.
+            Get<PictureBlocks>("_detectAreas").Blocks.Add("区域1", new Rectangle(0, 0, 50, 50));
+            Get<PictureBlocks>("_detectAreas").Blocks.Add("区域2", new Rectangle(50, 0, 50, 50));
+            Get<AntdUI.Select>("cboDetectType").SelectedItem = "从文字PDF中提取文本";
+            saveType.SelectedItem = "合并结果到一个Excel文件";
+            foreach (var old in Directory.GetFiles(output, "图片识别结果_*.xlsx")) File.Delete(old);
+            Detect("从文字PDF中提取文本");
+            table = ClosedXmlCommon.ClosedXmlUtils.ReadAllCellData(Directory.GetFiles(output, "图片识别结果_*.xlsx").Single(), 1)!;
+            ClosedXmlCommon.ClosedXmlUtils.SetFirstRowForColumnName(table);
+            Assert.Equal(new[] { "文件名", "区域1", "区域2" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.All(table.Rows.Cast<DataRow>(), r => Assert.Equal("", r["区域1"].ToString()));
         });
     }
 
@@ -241,11 +253,13 @@ public sealed class PictureOcrTests : IDisposable
                 return file;
             }
             var first = Book("p1.xlsx", new[] { "文件名", "金额" }, new[] { "a.pdf", "10" }, new[] { "b.pdf", "20" });
-            var second = Book("p2.xlsx", new[] { "文件名", "日期" }, new[] { "a.pdf", "2024-01-02" }, new[] { "", "skipped" }, new[] { "c.pdf", "2024-03-04" });
+            // 文件名 need not be the first column; a sheet without it has nothing to join.
+            var second = Book("p2.xlsx", new[] { "日期", "文件名" }, new[] { "2024-01-02", "a.pdf" }, new[] { "skipped", "" }, new[] { "2024-03-04", "c.pdf" });
+            var third = Book("p3.xlsx", new[] { "备注" }, new[] { "x" });
 
             Ui.Click(Get<ContextMenuStrip>("cmsPlugin").Items["tsmiMergePdfDetectResult"]);
             var form = Application.OpenForms.OfType<PictureOcrCore.Forms.PdfDetectResultMergeForm>().Single();
-            Ui.DropFiles(Ui.Field<DataGridView>(form, "dgvFileList"), first, second, Path.Combine(_dir.Path, "not-a-book.txt"));
+            Ui.DropFiles(Ui.Field<DataGridView>(form, "dgvFileList"), first, second, third, Path.Combine(_dir.Path, "not-a-book.txt"));
             var merged = Path.Combine(_dir.Path, "merged.xlsx");
             Ui.Modal(() => Ui.Click(Ui.Field<AntdUI.Button>(form, "btnExec")), Ui.FileName(merged), f => f.DialogResult = DialogResult.OK);
             form.Dispose();
@@ -279,6 +293,8 @@ public sealed class PictureOcrTests : IDisposable
                 Ui.Modal(() => Ui.Click(Ui.Field<AntdUI.Button>(picker, "btnSave")), Ui.FileName(json));
                 Ui.Click(Ui.Field<ToolStripMenuItem>(picker, "tsmiClear"));
                 Ui.Modal(() => Ui.Click(Ui.Field<AntdUI.Button>(picker, "btnOpen")), Ui.FileName(json));
+                // A name typed twice: the second area gets a new one.
+                Ui.Field<DataGridView>(picker, "dgvAreas").Rows[1].Cells[Ui.Field<DataGridViewColumn>(picker, "colName").Index].Value = "区域1";
                 Ui.Click(Ui.Field<AntdUI.Button>(picker, "btnOK"));
             });
 

@@ -52,7 +52,7 @@ public sealed class PictureResizeTests : IDisposable
             g.Clear(Color.Blue);
             g.FillRectangle(Brushes.Red, 0, 0, width / 2, height);
         }
-        bmp.Save(file, file.EndsWith(".jpg") ? ImageFormat.Jpeg : ImageFormat.Png);
+        bmp.Save(file, file.EndsWith(".jpg") ? ImageFormat.Jpeg : file.EndsWith(".bmp") ? ImageFormat.Bmp : ImageFormat.Png);
         return file;
     }
 
@@ -164,6 +164,8 @@ public sealed class PictureResizeTests : IDisposable
             Run(page);
             Assert.Equal(new[] { 100, 100, 105 }, Enumerable.Range(1, 3).Select(i => SizeOf(Path.Combine(_out, "sub", $"strip_{i}.jpg")).Width));
             Assert.False(File.Exists(Path.Combine(_out, "sub", "strip_4.jpg")));
+            // A piece of a JPEG is a JPEG.
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(Path.Combine(_out, "sub", "strip_1.jpg")).Take(2));
 
             Ui.Field<RadioButton>(page, "rdoFixRate").Checked = true;
             Ui.Field<AntdUI.InputNumber>(page, "nudWidth").Value = 50;
@@ -231,7 +233,7 @@ public sealed class PictureResizeTests : IDisposable
         UiThread.Run(() =>
         {
             var a = Picture("a.png", 40, 30);
-            Picture("b.png", 40, 30);
+            var b = Picture("b.bmp", 40, 30);
             var page = new PictureViewerPage { Dock = DockStyle.Fill };
             _host.Controls.Add(page);
             _host.Show();
@@ -241,7 +243,7 @@ public sealed class PictureResizeTests : IDisposable
             // As btnOpenFolder does once its folder dialog returns.
             Call("LoadPictureGroupInfo", _in);
             typeof(PictureViewerPage).GetField("_showFiles", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!
-                .SetValue(page, new List<string> { a, Path.Combine(_in, "b.png") });
+                .SetValue(page, new List<string> { a, b });
             Call("ShowFileByIndex", 1);
 
             // The group name is typed into the prompt and confirmed with its OK button.
@@ -259,13 +261,22 @@ public sealed class PictureResizeTests : IDisposable
 
             // The group is exported (copied) into a folder of its name under the folder typed in.
             var export = Path.Combine(_out, "export");
-            Ui.Modal(() => Call("exportPicturesByGroup"), form =>
+            void Export() => Ui.Modal(() => Call("exportPicturesByGroup"), form =>
             {
-                Ui.Field<AntdUI.Input>(form, "txtSaveToPath").Text = export;
+                // A folder that cannot be made is marked, and the window stays open.
+                var path = Ui.Field<AntdUI.Input>(form, "txtSaveToPath");
+                path.Text = Path.Combine(a, "x");
+                Ui.Click(Ui.Field<AntdUI.Button>(form, "btnOK"));
+                Assert.Equal(AntdUI.TType.Error, path.Status);
+                path.Text = export;
                 Ui.Click(Ui.Field<AntdUI.Button>(form, "btnOK"));
             }, done => done.DialogResult = DialogResult.OK);
+            Export();
             Assert.True(File.Exists(Path.Combine(export, "家人", "a.png")));
             Assert.True(File.Exists(a));
+            // A second export keeps the first one's copy.
+            Export();
+            Assert.True(File.Exists(Path.Combine(export, "家人", "a_1.png")));
 
             // Rotating and mirroring write the shown picture back; deleting asks first.
             Call("ShowFileByIndex", 1);
@@ -273,6 +284,11 @@ public sealed class PictureResizeTests : IDisposable
             Assert.Equal(new Size(30, 40), SizeOf(a));
             Ui.Click(Ui.Field<Control>(page, "btnMirror"));
             Assert.Equal(new Size(30, 40), SizeOf(a));
+            // A bitmap file is written back as a bitmap.
+            Call("ShowFileByIndex", 2);
+            Ui.Click(Ui.Field<Control>(page, "btnRotateLeft"));
+            Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(b), 0, 2));
+            Call("ShowFileByIndex", 1);
             Assert.Equal(1, Ui.AnswerDialogs(() => Ui.Click(Ui.Field<Control>(page, "btnDelete"))));
             Assert.False(File.Exists(a));
         });

@@ -175,7 +175,8 @@ namespace PictureResizeCore
             var blocks = _detectAreas.GetBlocksByRate(pictureBoxPreview.Size);
             foreach (var block in blocks)
             {
-                e.Graphics.DrawRectangle(new Pen(Color.Red, 2), block.Value);
+                using var pen = new Pen(Color.Red, 2);
+                e.Graphics.DrawRectangle(pen, block.Value);
             }
         }
 

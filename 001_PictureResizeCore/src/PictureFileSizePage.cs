@@ -83,8 +83,15 @@ namespace PictureResizeCore
                 // Gives the output a numbered name when the target path already exists, so earlier
                 // results are kept.
                 newFilePath = FileUtils.FileNameAddNoIfExists(newFilePath);
-                OptimizeImageToTargetSize(file, newFilePath, newSize);
-                logger.Info("缩小后文件：" + newFilePath);
+                try
+                {
+                    OptimizeImageToTargetSize(file, newFilePath, newSize);
+                    logger.Info("缩小后文件：" + newFilePath);
+                }
+                catch (Exception ex)
+                {
+                    logger.Error("缩小失败：" + file + " " + ex.Message);
+                }
             }
             logger.Info("批量缩小图片大小结束。");
         }
@@ -146,9 +153,9 @@ namespace PictureResizeCore
                 long inputSize = new FileInfo(inputPath).Length;
 
                 // The target is compared in bytes, so 300 KB means 307200 bytes. A file already
-                // within the limit is copied unchanged in its own format instead of being
-                // re-encoded as JPEG.
-                if (inputSize <= targetSizeKB * 1024)
+                // within the limit, or one whose longest side is already at the 100 px floor, is
+                // copied unchanged in its own format instead of being re-encoded as JPEG.
+                if (inputSize <= targetSizeKB * 1024 || Math.Max(image.Width, image.Height) <= 100)
                 {
                     //原图已经小于目标大小，直接复制
                     File.Copy(inputPath, outputPath, true);

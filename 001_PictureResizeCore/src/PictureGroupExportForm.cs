@@ -32,7 +32,8 @@ namespace PictureResizeCore
 
         /// <summary>
         /// An empty path marks the field as an error and leaves the dialog open. A missing folder
-        /// is created first, then checked again, so OK is only returned for a folder that exists.
+        /// is created first, then checked again, so OK is only returned for a folder that exists;
+        /// a folder that cannot be created is marked as an error too.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
@@ -44,7 +45,13 @@ namespace PictureResizeCore
             }
             if (!System.IO.Directory.Exists(path))
             {
-                System.IO.Directory.CreateDirectory(path);
+                try
+                {
+                    System.IO.Directory.CreateDirectory(path);
+                }
+                catch (Exception)
+                {
+                }
             }
             if (!System.IO.Directory.Exists(path))
             {

@@ -201,6 +201,7 @@ public class PictureViewerPage : UserControl
         {
             using var fs = new FileStream(openFile, FileMode.Open, FileAccess.Read);
             var img = ImageFileUtils.LoadImageWithOrientation(fs);
+            pictureBox.Image?.Dispose();
             pictureBox.Image = img;
             ChangeZoom();
             var form = this.FindForm();
@@ -390,7 +391,8 @@ public class PictureViewerPage : UserControl
             var files = kv.Value.Where(x => File.Exists(x)).ToList();
             foreach (var file in files)
             {
-                var newFile = Path.Combine(groupDir, Path.GetFileName(file));
+                // A name already in the folder gets a number, so earlier exports are kept.
+                var newFile = FileUtils.FileNameAddNoIfExists(Path.Combine(groupDir, Path.GetFileName(file)));
                 if (form.IsMove)
                 {
                     File.Move(file, newFile);

@@ -55,13 +55,20 @@ namespace DataToolsCore.DataConverter.Rules
 					if (item >= '0' && item <= '9')
 					{
 						stringBuilder.Append(item);
-						// A run is emitted as soon as it has 11 digits starting with '1'. A run
-						// that reaches 11 digits with another first digit keeps growing and never
-						// matches.
-						if (stringBuilder.Length == 11 && stringBuilder[0] == '1')
+						// A run is emitted as soon as it has 11 digits starting with 13 to 19. A run
+						// of 11 digits that starts otherwise drops its first digit, so a mobile
+						// number right after another number is still found.
+						if (stringBuilder.Length == 11)
 						{
-							list.Add(stringBuilder.ToString());
-							stringBuilder.Clear();
+							if (stringBuilder[0] == '1' && stringBuilder[1] >= '3')
+							{
+								list.Add(stringBuilder.ToString());
+								stringBuilder.Clear();
+							}
+							else
+							{
+								stringBuilder.Remove(0, 1);
+							}
 						}
 					}
 					else
@@ -113,9 +120,9 @@ namespace DataToolsCore.DataConverter.Rules
 			}
 			else if (cboInfoType.SelectedItem is 提取信息种类 and 提取信息种类.邮箱地址)
 			{
-				// "@" and "." are not separators, so addresses stay whole. Tokens containing "@"
-				// are trimmed, and empty ones are dropped.
-				string separator = " \r\n\t,;#!`~$%^&*()-=_+[]{};:'\"?/\\，。；【】^";
+				// "@", ".", "-" and "_" are not separators, so addresses stay whole. Tokens
+				// containing "@" are trimmed, and empty ones are dropped.
+				string separator = " \r\n\t,;#!`~$%^&*()=+[]{};:'\"?/\\，。；【】^";
 				list = (from x in originalData.Split(separator.ToArray())
 					   where x.Contains("@")
 					   select x.Trim() into x

@@ -38,10 +38,9 @@ namespace DataToolsCore.DataConverter.Rules
             // Lines split on '\n'; a CRLF line's trailing '\r' is dropped.
             string[] originalLines = originalData.Split('\n').Select(x => x.TrimEnd('\r')).ToArray();
 
-            // A term of only spaces passes the empty check and trims to "", which every line
-            // matches.
+            // Terms are trimmed before the empty check, so a term of only spaces is dropped.
             List<string> featureStrings = txtFilter.Text.Split(new char[] { '|', '&' }, StringSplitOptions.RemoveEmptyEntries)
-                .Where(x => !string.IsNullOrEmpty(x)).Select(x => x.Trim()).ToList();
+                .Select(x => x.Trim()).Where(x => !string.IsNullOrEmpty(x)).ToList();
             if (!featureStrings.Any())
             {
                 return originalData;
@@ -106,9 +105,9 @@ namespace DataToolsCore.DataConverter.Rules
                     }
                 }
             }
-            // Drops the newline after the last kept line; if no line is kept the result is an
-            // empty string.
-            return sb.ToString().TrimEnd();
+            // Drops the newline after the last kept line, keeping the line's own trailing spaces;
+            // if no line is kept the result is an empty string.
+            return sb.ToString().TrimEnd('\r', '\n');
         }
 
 

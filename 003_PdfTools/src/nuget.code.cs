@@ -60,43 +60,48 @@ namespace PdfTools
 
             PdfUtils.PageCount = pdfPages.Count;
             var page = 0;
-            // Pages are numbered from 1 in enumeration order, so pageNos holds 1-based numbers; a
-            // null or empty list selects every page.
-            foreach (var pdfPage in pdfPages)
+            try
             {
-                page++;
-                if (pageNos != null && pageNos.Any() && !pageNos.Contains(page)) continue;
-                var filePath = Path.Combine(saveToDir, $"{pdfName}_{page}.jpg");
-                try
+                // Pages are numbered from 1 in enumeration order, so pageNos holds 1-based numbers; a
+                // null or empty list selects every page.
+                foreach (var pdfPage in pdfPages)
                 {
-                    // Bitmap size is page size times rate; a 612 x 792 page at rate 2 gives 1224 x
-                    // 1584 pixels.
-                    using (var bitmap = new PDFiumBitmap(Convert.ToInt32(pdfPage.Size.Item1 * rate), Convert.ToInt32(pdfPage.Size.Item2 * rate), true))
+                    page++;
+                    if (pageNos != null && pageNos.Any() && !pageNos.Contains(page)) continue;
+                    var filePath = Path.Combine(saveToDir, $"{pdfName}_{page}.jpg");
+                    try
                     {
-                        // White fill first, since the renderer leaves transparent areas untouched
-                        // and they would otherwise appear black.
-                        bitmap.Fill(new FPDF_COLOR(255, 255, 255, 255));
-                        pdfPage.Render(bitmap);
-                        // Bytes are BMP even though the file name ends in .jpg.
-                        using (var stream = bitmap.AsBmpStream(72, 72))
+                        // Bitmap size is page size times rate; a 612 x 792 page at rate 2 gives 1224 x
+                        // 1584 pixels.
+                        using (var bitmap = new PDFiumBitmap(Convert.ToInt32(pdfPage.Size.Item1 * rate), Convert.ToInt32(pdfPage.Size.Item2 * rate), true))
                         {
-                            using (var fileStream = new FileStream(filePath, FileMode.Create))
+                            // White fill first, since the renderer leaves transparent areas untouched
+                            // and they would otherwise appear black.
+                            bitmap.Fill(new FPDF_COLOR(255, 255, 255, 255));
+                            pdfPage.Render(bitmap);
+                            // Bytes are BMP even though the file name ends in .jpg.
+                            using (var stream = bitmap.AsBmpStream(72, 72))
                             {
-                                stream.CopyTo(fileStream);
+                                using (var fileStream = new FileStream(filePath, FileMode.Create))
+                                {
+                                    stream.CopyTo(fileStream);
+                                }
                             }
                         }
                     }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine($"文件第{page}页提取失败：{ex.Message}");
+                        continue;
+                    }
+                    yield return new KeyValuePair<int, string>(page, filePath);
                 }
-                catch (Exception ex)
-                {
-                    Console.WriteLine($"文件第{page}页提取失败：{ex.Message}");
-                    continue;
-                }
-                yield return new KeyValuePair<int, string>(page, filePath);
             }
-            // Runs only when enumeration reaches the end; a caller that stops early leaves the
-            // document open.
-            pdfDocument?.Close();
+            finally
+            {
+                // Also runs when a caller stops early or an exception leaves the enumeration.
+                pdfDocument?.Close();
+            }
         }
 
         /// <summary>

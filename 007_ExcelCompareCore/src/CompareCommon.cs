@@ -483,7 +483,7 @@ namespace ExcelCompareCore
 
             // Intersect returns each shared row once, in the order it appears in the first grid.
             var list = l1.Intersect(l2, new RowEqualityComparer()).ToList();
-            var form = new ShowDataForm(list) { Text = "提取相同行" };
+            using var form = new ShowDataForm(list) { Text = "提取相同行" };
             form.ShowDialog();
         }
 
@@ -506,7 +506,7 @@ namespace ExcelCompareCore
             // Rows found in either grid but not in both; Union and Except also drop duplicate rows
             // as the comparer sees them.
             var list = l1.Union(l2, comparer).Except(l3, comparer).ToList();
-            var form = new ShowDataForm(list) { Text = "提取不同行" };
+            using var form = new ShowDataForm(list) { Text = "提取不同行" };
             form.ShowDialog();
         }
 

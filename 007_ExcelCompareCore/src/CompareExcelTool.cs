@@ -86,7 +86,16 @@ namespace ExcelCompareCore
             this.tabControlLeft.TabPages.Clear();
             this.tabControlRight.TabPages.Clear();
 
-            var result = await ExcelFileCompareLogic.GetCompareDataAsync(option);
+            List<DataPair<DataTable>> result;
+            try
+            {
+                result = await ExcelFileCompareLogic.GetCompareDataAsync(option);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, SoftwareName);
+                return;
+            }
 
             foreach (DataPair<DataTable> dataPair in result)
             {

@@ -227,8 +227,9 @@ namespace ExcelCompareCore
             {
                 // In Auto mode the whole file is read once here only to count delimiters, then
                 // read again as a stream by readDataToGrid. Both reads use the encoding chosen for
-                // that side.
-                return GetDelimiters(File.ReadAllText(file.FullName, enc));
+                // that side, and both let another program keep the file open for writing.
+                using var reader = new StreamReader(new FileStream(file.FullName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), enc);
+                return GetDelimiters(reader.ReadToEnd());
             }
 
             // Outside Auto mode the text is never inspected, so an empty string is enough here.

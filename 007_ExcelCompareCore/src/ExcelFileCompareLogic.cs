@@ -26,8 +26,7 @@ namespace ExcelCompareCore
         public static List<DataPair<DataTable>> GetCompareData(ExcelFileComparerOption option)
         {
             List<DataPair<DataTable>> ret = [];
-            // Any read error is only written to the console and whatever pairs were built so far
-            // are returned, so a failure shows up to the caller as an empty or partial list.
+            // A read error is written to the console and handed on to the caller.
             try
             {
                 Console.WriteLine("读入：" + option.LeftFilePath);
@@ -65,6 +64,7 @@ namespace ExcelCompareCore
             catch (Exception exc)
             {
                 Console.WriteLine(exc.Message);
+                throw;
             }
             return ret;
         }

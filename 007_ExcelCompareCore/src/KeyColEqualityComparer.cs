@@ -24,17 +24,14 @@ namespace ExcelCompareCore
 
             foreach (int i in _cols)
             {
-                // If a key column lies past the end of either row, the rows are never equal, not
-                // even a row with itself.
-                if (i >= x.Count || i >= y.Count) return false;
-                if (x[i] != y[i]) return false;
+                // A key column past the end of a row counts as an empty string, as in GetHashCode.
+                if ((i < x.Count ? x[i] : string.Empty) != (i < y.Count ? y[i] : string.Empty)) return false;
             }
             return true;
         }
         public int GetHashCode(List<string> obj)
         {
-            // Key columns past the end hash as an empty string, so such a row still gets a hash
-            // even though Equals rejects it.
+            // Key columns past the end hash as an empty string.
             var keyValues = _cols.Select(x => x < obj.Count ? obj[x] : string.Empty);
             return string.Join(",", keyValues).GetHashCode();
         }

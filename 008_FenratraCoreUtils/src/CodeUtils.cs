@@ -9,12 +9,12 @@ public static class CodeUtils
     public static int Random(int length) 
     {
         var start = 1;
-        for (var i = 0; i < length; i++)
+        for (var i = 1; i < length; i++)
         {
             start *= 10;
         }
 
-        var end = start * 10 - 1;
+        var end = start * 10;
 
         return RandomNumberGenerator.GetInt32(start, end);
     }

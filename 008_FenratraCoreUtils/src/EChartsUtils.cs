@@ -7,7 +7,7 @@ public static class EChartsUtils
 {
     public static string ToEChartsStringData(this IEnumerable<string> data)
     {
-        return string.Join(",", data.Select(x => "'" + x + "'"));
+        return string.Join(",", data.Select(x => "'" + x.Replace("\\", "\\\\").Replace("'", "\\'") + "'"));
     }
     
     public static string ToEChartsNumberData(this IEnumerable<string> data)

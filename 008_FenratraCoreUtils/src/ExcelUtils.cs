@@ -6,7 +6,7 @@ public static class ExcelUtils
 {
     public static int ColumnToIndex(string column)
     {
-        if (!System.Text.RegularExpressions.Regex.IsMatch(column.ToUpper(), "[A-Z]+"))
+        if (!System.Text.RegularExpressions.Regex.IsMatch(column.ToUpper(), "^[A-Z]+$"))
         {
             throw new Exception("Invalid parameter");
         }

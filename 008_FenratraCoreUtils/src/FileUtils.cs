@@ -107,8 +107,9 @@ public static class FileUtils
 
         foreach (var item in files)
         {
-            var destinationFileName = Path.Combine(destinationDir, "." + item.Substring(sourceDir.Length));
-            Copy(item, destinationFileName);
+            var sourceFileName = Path.Combine(sourceDir, item);
+            var destinationFileName = Path.Combine(destinationDir, Path.GetRelativePath(sourceDir, sourceFileName));
+            Copy(sourceFileName, destinationFileName);
         }
     }
 

@@ -20,7 +20,7 @@ public static class GuidUtils
         if (!string.IsNullOrEmpty(split))
         {
             res = res.PadLeft(16, '0');
-            res = $"{res[..4]}-{res.Substring(4, 4)}-{res.Substring(8, 4)}-{res.Substring(12, 4)}";
+            res = $"{res[..4]}{split}{res.Substring(4, 4)}{split}{res.Substring(8, 4)}{split}{res.Substring(12, 4)}";
         }
 
         return res;

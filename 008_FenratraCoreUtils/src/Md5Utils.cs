@@ -36,7 +36,7 @@ namespace Fenratra.Core.Utils
                     using (var stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         byte[] data = md5.ComputeHash(stream);
-                        checksums.Add(file, ByteArrayToHexString(data) ?? "");
+                        checksums.Add(file, ByteArrayToHexString(data).Replace(" ", ""));
                     }
                 }
             }

@@ -94,7 +94,7 @@ public static class NumberUtils
 
         if (type.Name == NumberType18)
         {
-            if (!Regex.IsMatch(strNo.ToUpper(), "[A-Z]+"))
+            if (!Regex.IsMatch(strNo.ToUpper(), "^[A-Z]+$"))
             {
                 return strNo;
             }
@@ -117,7 +117,7 @@ public static class NumberUtils
             return ExcelUtils.IndexToColumn(no);
         }
 
-        if (!type.IsFullReplace && type.Value.Length > no)
+        if (!type.IsFullReplace && no >= 0 && type.Value.Length > no)
         {
             return type.Value[no].ToString();
         }
@@ -127,8 +127,8 @@ public static class NumberUtils
             var sb = new StringBuilder();
             for (int i = 0; i < strNo.Length; i++)
             {
-                int num = int.Parse(strNo[i].ToString());
-                sb.Append(type.Value[num]);
+                // TryParse also takes a sign and surrounding spaces, which stay as they are.
+                sb.Append(char.IsDigit(strNo[i]) ? type.Value[strNo[i] - '0'] : strNo[i]);
             }
 
             return sb.ToString();

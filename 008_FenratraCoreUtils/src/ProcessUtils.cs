@@ -48,6 +48,8 @@ public static class ProcessUtils
         try
         {
             p.Start();
+            // The error stream is drained too, so a child that writes much there does not block.
+            p.BeginErrorReadLine();
             foreach (string commandText in commandTexts)
             {
                 p.StandardInput.WriteLine(commandText);

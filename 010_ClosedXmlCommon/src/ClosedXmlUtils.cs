@@ -212,8 +212,9 @@ namespace ClosedXmlCommon
         public static XLWorkbook OpenExcelFileForRead(string excelFile)
         {
             // FileShare.ReadWrite lets a file that another program holds open still be read. The
-            // stream is handed to the workbook and is not closed here.
-            return new XLWorkbook(new FileStream(excelFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
+            // workbook reads the whole stream, which is closed again here.
+            using var stream = new FileStream(excelFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            return new XLWorkbook(stream);
         }
 
         /// <summary>

@@ -31,9 +31,9 @@ namespace ClosedXmlCommon
             }
             string newSheetName = sheetName;
             int i = 1;
-            // Duplicate names get "_1", "_2" and so on until the name is unique, e.g. "Data", then
-            // "Data_1".
-            while (_workbook.Worksheets.Any(x => x.Name == newSheetName))
+            // Duplicate names, compared ignoring case as Excel does, get "_1", "_2" and so on until
+            // the name is unique, e.g. "Data", then "Data_1".
+            while (_workbook.Worksheets.Any(x => string.Equals(x.Name, newSheetName, StringComparison.OrdinalIgnoreCase)))
             {
                 newSheetName = $"{sheetName}_{i++}";
             }
@@ -56,8 +56,11 @@ namespace ClosedXmlCommon
 
             var row = WriteRow(headers);
 
-            // When every header is empty, FirstCellUsed returns null and building this range
-            // fails.
+            // When every header is empty, no cell is used and there is nothing to style.
+            if (row.FirstCellUsed() == null)
+            {
+                return row;
+            }
             var headerRowCells = _worksheet.Range(row.FirstCellUsed(), row.LastCellUsed()).Cells();
             headerRowCells.Style.Font.Bold = true;
             headerRowCells.Style.Fill.BackgroundColor = XLColor.LightYellow;
@@ -103,9 +106,9 @@ namespace ClosedXmlCommon
                 }
                 else
                 {
-                    // Types with no case above, such as decimal or long, are stored as text and so
-                    // will not sort as numbers.
-                    result.Cell(index + 1).Value = value.ToString();
+                    // Other types, such as decimal, long or bool, keep their kind: numbers stay
+                    // numbers. Types Excel has no kind for are stored as text.
+                    result.Cell(index + 1).Value = XLCellValue.FromObject(value);
                 }
             }
             return result;

@@ -588,6 +588,9 @@ namespace PictureOcrCore
                 //识别出文本结果
                 var ocrText = string.Empty;
                 var isSuccess = true;
+                // As in DetectTextAsync, no blocks are left over from an earlier image: the text
+                // modes that read no blocks leave the area cells empty.
+                _lastOcrResult = new OCRResult();
                 if (this.cboDetectType.Text == ImageDetectType.OcrTrainTicket)
                 {
                     await TrainTicketExtractor.ExtractAsync(OcrFile.OriginalFile, detectResult);
@@ -660,7 +663,7 @@ namespace PictureOcrCore
                             var i = 0;
                             foreach (var nameRect in _detectAreas.Blocks)
                             {
-                                row[nameRect.Key] = _lastOcrResult?.TextBlocks[i++].Text;
+                                row[nameRect.Key] = _lastOcrResult?.TextBlocks.ElementAtOrDefault(i++)?.Text;
                             }
                         }
                         else
@@ -1188,7 +1191,10 @@ namespace PictureOcrCore
             try
             {
                 using FileStream fileStream = new FileStream(imgFile, FileMode.Open, FileAccess.Read);
-                var img = System.Drawing.Image.FromStream(fileStream);
+                // The image keeps reading its stream, so it gets a copy in memory that stays open.
+                var memoryStream = new MemoryStream();
+                fileStream.CopyTo(memoryStream);
+                var img = System.Drawing.Image.FromStream(memoryStream);
                 pictureBoxForOCR.Image = img;
 
                 ChangeZoom();
@@ -1520,6 +1526,7 @@ namespace PictureOcrCore
             if (ScreenCaptureForm.ShowCapture(this.FindForm()) == DialogResult.OK)
             {
                 this.pictureBoxForOCR.Image = ScreenCaptureForm.CapturedImage;
+                this.openedFile = string.Empty;
                 await DetecImageAsync();
             }
             else

@@ -72,8 +72,8 @@ namespace BatchFileRenameCore
                         newFileName = Path.Combine(Path.GetDirectoryName(originFileName), newFileName);
                         // Existing targets are skipped rather than overwritten; File.Move without
                         // the overwrite flag would throw anyway, but this gives a clearer per-row
-                        // message.
-                        if (File.Exists(newFileName))
+                        // message. A name that differs only in letter case is the file itself.
+                        if (File.Exists(newFileName) && !string.Equals(originFileName, newFileName, StringComparison.OrdinalIgnoreCase))
                         {
                             string msg = $"新文件名已经存在，不能覆盖。";
                             errorCount++;
@@ -129,8 +129,7 @@ namespace BatchFileRenameCore
 
         private void ReadDefFile(string defFile)
         {
-            string defFileExt = Path.GetExtension(defFile);
-            // The extension compare is case-sensitive, so ".XLSX" is rejected.
+            string defFileExt = Path.GetExtension(defFile).ToLowerInvariant();
             if (defFileExt != ".xlsx" && defFileExt != ".xlsm")
             {
                 MessageBox.Show(this, "文件格式不正确，请选择Excel文件", SoftwareName);

@@ -198,17 +198,42 @@ namespace BatchFileRenameCore
                     listNeedRenames.Add((dir, name1, name2, r));
                 }
                 //按所在目录倒序改名，先改子文件夹，防止父文件夹改名后子文件夹找不到
+                int errorCount = 0;
                 foreach (var (dir, from, to, r) in listNeedRenames
                     .Where(x => x.from != x.to)
                     .OrderByDescending(x => x.dir))
                 {
-                    Microsoft.VisualBasic.FileIO.FileSystem.RenameDirectory(Path.Combine(dir, from), to);
+                    try
+                    {
+                        Microsoft.VisualBasic.FileIO.FileSystem.RenameDirectory(Path.Combine(dir, from), to);
+                    }
+                    catch (Exception ex)
+                    {
+                        // The batch goes on; the row shows the reason.
+                        errorCount++;
+                        r.Cells[this.colFolderNameNew.Name].Style.BackColor = Color.Red;
+                        r.Cells[this.colFolderNameNew.Name].ToolTipText = ex.Message;
+                        continue;
+                    }
                     // The current name is updated so the grid matches disk, and pressing the
                     // button again skips rows already renamed.
                     r.Cells[this.colFolderNameNow.Name].Value = to;
+                    // The renamed folder's row and the rows under it get their new paths.
+                    string oldPath = Path.Combine(dir, from);
+                    string newPath = Path.Combine(dir, to);
+                    foreach (DataGridViewRow row in this.dgvFolderList.Rows)
+                    {
+                        string path = row.Cells[this.colFolderNameNow.Name].ToolTipText;
+                        if (path == oldPath || path.StartsWith(oldPath + Path.DirectorySeparatorChar))
+                        {
+                            path = newPath + path.Substring(oldPath.Length);
+                            row.Cells[this.colFolderNameNow.Name].ToolTipText = path;
+                            row.Cells[this.colFolderDirectory.Name].Value = Path.GetDirectoryName(path);
+                        }
+                    }
                 }
 
-                MessageBox.Show("文件夹已经全部改名成功。", SoftwareName);
+                MessageBox.Show(errorCount == 0 ? "文件夹已经全部改名成功。" : $"有{errorCount}个文件夹改名失败，请查看改名结果。", SoftwareName);
             }
         }
 
@@ -339,6 +364,11 @@ namespace BatchFileRenameCore
         private void AddFoldersToListView(string folder, bool userAdded)
         {
             DirectoryInfo directoryInfo = new DirectoryInfo(folder);
+            // A drive root has no parent folder and cannot be renamed.
+            if (directoryInfo.Parent == null)
+            {
+                return;
+            }
             // The row values follow the column order: current name, an empty new name, parent
             // directory, and the user-added flag.
             int rowIndex = this.dgvFolderList.Rows.Add(directoryInfo.Name, string.Empty, directoryInfo.Parent!.FullName, userAdded);

@@ -142,7 +142,7 @@ namespace ReceiptExtractor
             dr["备注"] = invoice.EInvoiceData?.AdditionalInformation?.Remark;
             // Each item becomes one line, "name,amount", for example "Service,106.00", and the
             // lines are joined with the platform newline.
-            dr["商品信息"] = string.Join(Environment.NewLine, invoice.EInvoiceData?.IssuItemInformation?.Select(x => $"{x.ItemName},{x.TotaltaxIncludedAmount}"));
+            dr["商品信息"] = string.Join(Environment.NewLine, invoice.EInvoiceData?.IssuItemInformation?.Select(x => $"{x.ItemName},{x.TotaltaxIncludedAmount}") ?? Enumerable.Empty<string>());
         }
     }
 }

@@ -129,8 +129,7 @@ public class ImageUtils
                     newSize.Width = option.WaterImageWidth;
                     newSize.Height = Convert.ToInt32(newSize.Height / compareQuilty);
 
-                    // Only the scaled size from here feeds the position; the drawn rectangle still
-                    // uses the width-based size from above.
+                    // The size scaled to the image feeds both the position and the drawn rectangle.
                     var (compareQuilty1, newSize1) = ComputeWaterMarkSize(fromImage, option, newSize);
                     var position1 = ComputeWaterMarkPosition(fromImage, option, newSize1);
 
@@ -142,7 +141,7 @@ public class ImageUtils
                         g.SmoothingMode = SmoothingMode.HighQuality;
                         g.DrawImage(waterImage,
                             new Rectangle(new Point(Convert.ToInt32(position1.X), Convert.ToInt32(position1.Y)),
-                                newSize));
+                                newSize1));
                     }
                 }
             }
@@ -298,12 +297,14 @@ public class ImageUtils
                             option.PictureFileSaveToDir);
                         targetFn = Path.Combine(Path.GetDirectoryName(targetFn),
                             $"{Path.GetFileNameWithoutExtension(targetFn)}_{imgNO}{Path.GetExtension(targetFn)}");
-                        // The tile is saved through an HBITMAP copy; the format follows the target
-                        // file's extension.
-                        using (var bb = Image.FromHbitmap(bitmap.GetHbitmap()))
+                        // The tile is saved through an HBITMAP copy, whose handle is released
+                        // afterwards; the format follows the target file's extension.
+                        var hbitmap = bitmap.GetHbitmap();
+                        using (var bb = Image.FromHbitmap(hbitmap))
                         {
-                            bb.Save(targetFn);
+                            ImageFileUtils.SaveImageWithHighQuality(bb, targetFn);
                         }
+                        Fenratra.Winform.Com.Utils.Win32Utils.DeleteGdiObject(hbitmap);
 
                         resultLst.Add(targetFn);
                     }

@@ -30,6 +30,9 @@ public class PhotoFileUtils : RenameBaseUtil
     {
         bool ok = false;
         DateTime result = DateTime.MinValue;
+        //计算文件上次修改日期非拍摄日期（在写入标记前读取，写入会改变修改日期）
+        FileInfo fileInfo = new FileInfo(srcFile);
+        fileInfo.Refresh();
         try
         {
             using (var shell = ShellObject.FromParsingName(srcFile))
@@ -63,8 +66,6 @@ public class PhotoFileUtils : RenameBaseUtil
         }
 
 
-        //计算文件上次修改日期非拍摄日期
-        FileInfo fileInfo = new FileInfo(srcFile);
         //包括 lastWriteTime creationTime比较 取最小
         if (!ok)
         {

@@ -22,9 +22,12 @@ namespace ExcelCompareCore.Report
                 foreach (var rsheet in opt.Sheets)
                 {
                     // The sheet name is cut to 30 characters to stay under Excel's 31-character
-                    // limit. Two pairs whose first 30 characters are the same would give the same
-                    // name.
+                    // limit. A name already used gets "_1", "_2" and so on.
                     string sheetName = StringUtils.Left(rsheet.LeftSheet + "-" + rsheet.RightSheet, 30);
+                    for (var n = 1; workbook.GetSheet(sheetName) != null; n++)
+                    {
+                        sheetName = StringUtils.Left(rsheet.LeftSheet + "-" + rsheet.RightSheet, 28) + "_" + n;
+                    }
 
                     //创建新Sheet
                     ISheet sheet = workbook.CreateSheet(sheetName);

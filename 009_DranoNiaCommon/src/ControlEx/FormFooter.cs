@@ -174,7 +174,7 @@ namespace DranoNiaCommon.ControlEx
         public void ShowAboutForm(DisplayMode mode)
         {
             if (_softwareInfo is null) return;
-            AboutForm form = new AboutForm(FindForm()!, _softwareInfo)
+            using AboutForm form = new AboutForm(FindForm()!, _softwareInfo)
             {
                 DisplayMode = mode,
                 Icon = FindForm()!.Icon

@@ -190,13 +190,13 @@ namespace DranoNiaCommon.Extensions
                         break;
                     }
 
-                    // j only advances on writable columns, so a value meant for a read-only column
-                    // is dropped and the next value is tried against that same column.
+                    // A value meant for a read-only column is dropped; the next value goes to the
+                    // next column.
                     if (!dgv.Columns[j].ReadOnly)
                     {
                         dgv[j, startRowIdx].Value = item_data;
-                        j++;
                     }
+                    j++;
                 }
 
                 startRowIdx++;
@@ -326,7 +326,7 @@ namespace DranoNiaCommon.Extensions
             // Clamped to the visible control size, plus one pixel so the right and bottom grid
             // line is kept.
             h = Math.Min(h, dgv.Height) + 1;
-            int w = dgv.Columns.GetColumnsWidth(DataGridViewElementStates.Visible);
+            int w = dgv.Columns.GetColumnsWidth(DataGridViewElementStates.Visible) + (dgv.RowHeadersVisible ? dgv.RowHeadersWidth : 0);
             w = Math.Min(w, dgv.Width) + 1;
 
             // create bitmap
@@ -391,7 +391,8 @@ namespace DranoNiaCommon.Extensions
                         else if (e.ColumnIndex > -1 && e.RowIndex == -1)    //选中了某列表头
                         {
                             DataGridViewColumn col = dgv.Columns[e.ColumnIndex];
-                            if (col.Selected)
+                            // Whole columns can only be selected while no column sorts itself.
+                            if (col.Selected || dgv.Columns.Cast<DataGridViewColumn>().Any(x => x.SortMode == DataGridViewColumnSortMode.Automatic))
                             {
                                 return;
                             }

@@ -325,11 +325,13 @@ namespace DranoNiaCommon.Forms
                     c = Color.Blue;
                 }
 
-                e.Graphics.DrawRectangle(new Pen(c, 2), ToCurrentRateRectangle(b.Value));
+                using var pen = new Pen(c, 2);
+                e.Graphics.DrawRectangle(pen, ToCurrentRateRectangle(b.Value));
             }
             if (isDrawing && currentRect != Rectangle.Empty)
             {
-                e.Graphics.DrawRectangle(new Pen(Color.Blue, 2), ToCurrentRateRectangle(currentRect));
+                using var pen = new Pen(Color.Blue, 2);
+                e.Graphics.DrawRectangle(pen, ToCurrentRateRectangle(currentRect));
             }
         }
 
@@ -351,10 +353,11 @@ namespace DranoNiaCommon.Forms
             foreach (DataGridViewRow row in dgvAreas.Rows)
             {
                 string? name = row.Cells[colName.Index].Value?.ToString();
-                if (string.IsNullOrEmpty(name))
+                if (string.IsNullOrEmpty(name) || PictureBlocks.Blocks.ContainsKey(name))
                 {
-                    // GetNewAreaName counts the partly rebuilt Blocks, and the loop keeps the
-                    // result unique among the entries added so far.
+                    // An empty or repeated name gets a new one. GetNewAreaName counts the partly
+                    // rebuilt Blocks, and the loop keeps the result unique among the entries
+                    // added so far.
                     name = GetNewAreaName();
                 }
                 PictureBlocks.Blocks.Add(name, (Rectangle)row.Cells[colArea.Index].Value);

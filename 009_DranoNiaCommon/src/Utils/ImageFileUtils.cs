@@ -11,7 +11,8 @@ namespace DranoNiaCommon.Utils
             {
                 return null;
             }
-            var bitmap = source as Bitmap ?? new Bitmap(source);
+            using var copy = source is Bitmap ? null : new Bitmap(source);
+            var bitmap = source as Bitmap ?? copy;
             var area = cropArea;
             if (area.X < 0)
             {
@@ -144,7 +145,17 @@ namespace DranoNiaCommon.Utils
             }
             else
             {
-                img.Save(saveFilePath);
+                // An image made in memory has no format of its own, so the extension chooses it.
+                var extension = "*" + Path.GetExtension(saveFilePath).ToUpperInvariant();
+                var encoder = ImageCodecInfo.GetImageEncoders().FirstOrDefault(x => x.FilenameExtension.Split(';').Contains(extension));
+                if (encoder != null)
+                {
+                    img.Save(saveFilePath, encoder, null);
+                }
+                else
+                {
+                    img.Save(saveFilePath);
+                }
             }
         }
 

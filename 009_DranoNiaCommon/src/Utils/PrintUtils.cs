@@ -50,8 +50,8 @@ namespace DranoNiaCommon.Utils
             var printProcessInfo = new ProcessStartInfo
             {
                 FileName = filePath,
-                Verb = "print",
-                Arguments = $"/d:\"{printerName}\"",
+                Verb = "printto",
+                Arguments = $"\"{printerName}\"",
                 WindowStyle = ProcessWindowStyle.Hidden,
                 CreateNoWindow = true,
                 UseShellExecute = true
@@ -65,8 +65,8 @@ namespace DranoNiaCommon.Utils
                     {
                         return false;
                     }
-                    printProcess.WaitForExit(10000);
-                    return printProcess.ExitCode == 0;
+                    // A handler still running after ten seconds has taken the job.
+                    return !printProcess.WaitForExit(10000) || printProcess.ExitCode == 0;
                 }
             }
             catch

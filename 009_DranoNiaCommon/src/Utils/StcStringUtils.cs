@@ -151,7 +151,7 @@ namespace DranoNiaCommon.Utils
             // 有换行符或者制表符
             if (txt.Contains("\n") || txt.Contains("\t"))
             {
-                return "\"" + txt + "\"";
+                return "\"" + txt.Replace("\"", "\"\"") + "\"";
             }
             return txt;
         }

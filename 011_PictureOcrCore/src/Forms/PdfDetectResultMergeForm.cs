@@ -247,10 +247,10 @@ public partial class PdfDetectResultMergeForm : Form
                 foreach (DataRow dr in dt.Rows)
                 {
                     DataRow? all_sheet_dr = null;
-                    foreach (DataColumn c in dt.Columns)
+                    // Other columns are written into the row picked here, so the 文件名 column is
+                    // taken first; a sheet without it has nothing to join on.
+                    foreach (DataColumn c in dt.Columns.Cast<DataColumn>().OrderBy(x => x.ColumnName != "文件名"))
                     {
-                        // Other columns are written into the row picked here, so the 文件名 column
-                        // must come before them in each sheet.
                         if (c.ColumnName == "文件名")
                         {
                             var value1 = dr[c.ColumnName]?.ToString();
@@ -278,7 +278,7 @@ public partial class PdfDetectResultMergeForm : Form
                                 all_sheet_dr = drs[0];
                             }
                         }
-                        else
+                        else if (all_sheet_dr != null)
                         {
                             all_sheet_dr[c.ColumnName] = dr[c];
                         }

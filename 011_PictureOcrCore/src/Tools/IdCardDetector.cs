@@ -298,7 +298,7 @@ namespace PictureOcrCore.Tools
                 else if (text.StartsWith("签发机关") || text.Contains("公安局"))
                 {
                     field = "签发机关";
-                    dr["签发机关"] = text.Substring(4);
+                    dr["签发机关"] = text.StartsWith("签发机关") ? text.Substring(4) : text;
                     valuesStatus["签发机关"] = true;
                 }
                 else if (text.StartsWith("有效期限"))

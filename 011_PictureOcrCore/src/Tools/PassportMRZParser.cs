@@ -65,14 +65,14 @@ namespace PictureOcrCore.Tools
             if (format == MRZFormat.TD3 || format == MRZFormat.TD2)
             {
                 // Line 1: positions 0-1 are the type, 2-4 the issuing code, then the name with "<"
-                // as separators; a line shorter than five characters throws.
-                result.DocumentType = mrzLine1.Substring(0, 2).TrimEnd('<');
-                result.CountryCode = MrzUtils.ReplaceNumberToLetter(mrzLine1.Substring(2, 3));
+                // as separators; a shorter line leaves the missing fields empty.
+                result.DocumentType = MrzUtils.ExtractField(mrzLine1, 0, 2).TrimEnd('<');
+                result.CountryCode = MrzUtils.ReplaceNumberToLetter(MrzUtils.ExtractField(mrzLine1, 2, 3));
                 result.CountryName = MrzUtils.GetCountryName(result.CountryCode);
 
                 // AUTHORITY<<SURNAME<GIVENNAMES<<
 
-                string[] nameParts = mrzLine1.Substring(5).Split(new[] { "<" }, StringSplitOptions.None).Select(x => x.Trim()).Where(x => x.Length > 0).ToArray();
+                string[] nameParts = mrzLine1.Substring(Math.Min(5, mrzLine1.Length)).Split(new[] { "<" }, StringSplitOptions.None).Select(x => x.Trim()).Where(x => x.Length > 0).ToArray();
                 result.Name = string.Join(" ", nameParts);
             }
 
@@ -111,8 +111,8 @@ namespace PictureOcrCore.Tools
 
                 result.PersonalNumber = MrzUtils.ExtractField(mrzLine2, 28, 14).TrimEnd('<');
 
-                // Line 2 must reach index 27 for the check-digit reads, otherwise this throws.
-                result.IsValid = CheckDigitValid(mrzLine2, 0, 9, mrzLine2[9]) &&
+                // A line 2 too short for the check digits is not valid.
+                result.IsValid = mrzLine2.Length > 27 && CheckDigitValid(mrzLine2, 0, 9, mrzLine2[9]) &&
                                 CheckDigitValid(mrzLine2, 13, 6, mrzLine2[19]) &&
                                 CheckDigitValid(mrzLine2, 21, 6, mrzLine2[27]);
             }

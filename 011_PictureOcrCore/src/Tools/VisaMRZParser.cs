@@ -72,7 +72,7 @@ namespace PictureOcrCore.Tools
         }
 
         /// <summary>
-        /// Substring on line 1 needs at least 5 characters. The fields are read at fixed positions:
+        /// A line 1 shorter than 5 characters leaves the missing fields empty. The fields are read at fixed positions:
         /// number 0–8, nationality 10–12, birth 13–18, sex 20, expiry 21–26, personal number 28–41.
         /// </summary>
         public static VisaMrzData Parse(string mrzLine1, string mrzLine2)
@@ -83,17 +83,17 @@ namespace PictureOcrCore.Tools
 
             var visaData = new VisaMrzData();
 
-            visaData.DocumentType = mrzLine1.Substring(0, 2).TrimEnd('<');
+            visaData.DocumentType = MrzUtils.ExtractField(mrzLine1, 0, 2).TrimEnd('<');
 
             // Digits in the country code are mapped back to letters, since OCR confuses characters
             // like 0 and O.
-            visaData.VisaCountryCode = MrzUtils.ReplaceNumberToLetter(mrzLine1.Substring(2, 3));
+            visaData.VisaCountryCode = MrzUtils.ReplaceNumberToLetter(MrzUtils.ExtractField(mrzLine1, 2, 3));
 
             visaData.VisaCountryName = MrzUtils.GetCountryName(visaData.VisaCountryCode);
 
             // Every "<" run is taken as a separator, so surname and given names are joined by
             // single spaces.
-            var parts = mrzLine1.Substring(5).Split(new string[] { "<" }, StringSplitOptions.None).Select(x => x.Trim()).Where(x => x.Length > 0).ToArray();
+            var parts = mrzLine1.Substring(Math.Min(5, mrzLine1.Length)).Split(new string[] { "<" }, StringSplitOptions.None).Select(x => x.Trim()).Where(x => x.Length > 0).ToArray();
 
 
             visaData.Name = string.Join(" ", parts);

@@ -62,7 +62,7 @@ public static class PaddleOcrUtils
             OCRResult ocrResult = new();
             foreach (var detectArea in detectAreas)
             {
-                var newImg = ImageFileUtils.CopyImage(img, detectArea);
+                using var newImg = ImageFileUtils.CopyImage(img, detectArea);
                 // When CopyImage returns null, the area still yields a block, built from an empty
                 // result.
                 var ocrResult1 = newImg is null

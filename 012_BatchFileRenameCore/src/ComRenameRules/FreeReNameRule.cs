@@ -31,9 +31,9 @@ namespace BatchFileRenameCore.ComRenameRules {
             // with the file list.
             var lines = this.txtNewName.Text.Split(splitter, StringSplitOptions.None);
 
-            // Files without a matching line keep their full original name, whatever the extension
-            // option says.
-            if (fileIdx < lines.Length) {
+            // Files without a matching line, or whose line is blank, keep their full original name,
+            // whatever the extension option says.
+            if (fileIdx < lines.Length && !string.IsNullOrWhiteSpace(lines[fileIdx])) {
                 return lines[fileIdx] + ext; ;
             }
 

@@ -26,14 +26,14 @@ namespace ReceiptExtractor.Model
 
         /// <summary>
         /// This returns null when the XML cannot be deserialized. An I/O error while opening the
-        /// file is not caught.
+        /// file is not caught; a read-only file or one another program holds open is read.
         /// </summary>
         public static EInvoice FromXmlFile(string xmlFilePath)
         {
             var serializer = new XmlSerializer(typeof(EInvoice));
 
             // FileMode.Open throws if the file does not exist.
-            using (var reader = new FileStream(xmlFilePath, FileMode.Open))
+            using (var reader = new FileStream(xmlFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             using (var xmlReader = XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
             {
                 try
@@ -44,7 +44,7 @@ namespace ReceiptExtractor.Model
                 }
                 catch (Exception ex)
                 {
-                    Console.WriteLine("XML反序列化失败，可能是格式不正确。", ex);
+                    Console.WriteLine("XML反序列化失败，可能是格式不正确。" + ex.Message);
                     return null;
                 }
             }

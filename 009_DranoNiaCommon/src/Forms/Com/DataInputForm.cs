@@ -43,7 +43,7 @@ namespace DranoNiaCommon.Forms.Com
         /// </summary>
         public static DialogResult ShowDialog(IWin32Window owner, string title, string placeHolderText = "")
         {
-            DataInputForm form = new DataInputForm() { Text = title };
+            using DataInputForm form = new DataInputForm() { Text = title };
             form.pageHeader1.Text = title;
             form.txtInput.PlaceholderText = placeHolderText;
             form.txtInput.Focus();

@@ -59,6 +59,7 @@ namespace DranoNiaCommon.Forms.DesktopClock {
                 // change nothing until a mode is picked again.
                 if (currentDateTime > _countdownToDateTime) {
                     this.lblDate.Text = "倒计时结束";
+                    this.lblDate.Visible = true;
                     this.lblTime.Text = "00" + ":" + "00";
                     _displayMode = DisplayMode.None;
                     return;

@@ -47,6 +47,7 @@ namespace DranoNiaCommon.Forms.ScreenCaptureTool
         {
             // The image is cleared first so CaptureScreen copies the live screen rather than
             // cropping the previous frozen frame.
+            pictureBoxMain.Image?.Dispose();
             pictureBoxMain.Image = null;
             pictureBoxMain.Image = CaptureScreen(Screen.PrimaryScreen.Bounds);
         }
