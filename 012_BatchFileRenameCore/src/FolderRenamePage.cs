@@ -203,9 +203,10 @@ namespace BatchFileRenameCore
                     .Where(x => x.from != x.to)
                     .OrderByDescending(x => x.dir))
                 {
+                    string oldPath = Path.Combine(dir, from);
                     try
                     {
-                        Microsoft.VisualBasic.FileIO.FileSystem.RenameDirectory(Path.Combine(dir, from), to);
+                        Microsoft.VisualBasic.FileIO.FileSystem.RenameDirectory(oldPath, to);
                     }
                     catch (Exception ex)
                     {
@@ -219,7 +220,6 @@ namespace BatchFileRenameCore
                     // button again skips rows already renamed.
                     r.Cells[this.colFolderNameNow.Name].Value = to;
                     // The renamed folder's row and the rows under it get their new paths.
-                    string oldPath = Path.Combine(dir, from);
                     string newPath = Path.Combine(dir, to);
                     foreach (DataGridViewRow row in this.dgvFolderList.Rows)
                     {
