@@ -103,8 +103,8 @@ namespace DranoNia.NpoiCommon
         /// </summary>
         public static ICell GetOrCreateCell(this ISheet sheet, string cellAddress)
         {
-            Fenratra.Core.Utils.CellAddress cellAddress2 = ExcelUtils.ConvertToCellAddress(cellAddress);
-            return sheet.GetOrCreateCell(cellAddress2.Row - 1, cellAddress2.Column - 1);
+            Fenratra.Core.Utils.CellAddress address = ExcelUtils.ConvertToCellAddress(cellAddress);
+            return sheet.GetOrCreateCell(address.Row - 1, address.Column - 1);
         }
 
         public static ICell GetOrCreateCell(this ISheet sheet, int rowNum, int colNum)
@@ -170,12 +170,12 @@ namespace DranoNia.NpoiCommon
 
         public static IEnumerable<XSSFSimpleShape> GetAllSimpleShapes(this IWorkbook workbook)
         {
-            return workbook.GetAllShapes().Where(x => x is XSSFSimpleShape).Select(x => (XSSFSimpleShape)x);
+            return workbook.GetAllShapes().OfType<XSSFSimpleShape>();
         }
 
         public static IEnumerable<XSSFSimpleShape> GetAllSimpleShapes(this ISheet sheet)
         {
-            return sheet.GetAllShapes().Where(x => x is XSSFSimpleShape).Select(x => (XSSFSimpleShape)x);
+            return sheet.GetAllShapes().OfType<XSSFSimpleShape>();
         }
 
         public static IEnumerable<IComment> GetAllCellComments(this IWorkbook workbook)
@@ -273,10 +273,10 @@ namespace DranoNia.NpoiCommon
         /// empty list, not a table with no rows. The workbook is closed before returning, but not
         /// when reading throws.
         /// </summary>
-        public static List<DataTable> ReadAllCellData(this string@file, string sheetName = null, bool formulaResult = false)
+        public static List<DataTable> ReadAllCellData(this string excelFile, string sheetName = null, bool formulaResult = false)
         {
             var dataTables = new List<DataTable>();
-            IWorkbook workbook = NPoiUtils.OpenExcelFileForRead(@file);
+            IWorkbook workbook = NPoiUtils.OpenExcelFileForRead(excelFile);
             if (!string.IsNullOrEmpty(sheetName))
             {
                 var res = ReadSheetAllCellData(workbook, sheetName, formulaResult);
@@ -368,19 +368,12 @@ namespace DranoNia.NpoiCommon
                     }
                     catch (InvalidOperationException) // 触发这个异常时说明出错的可能是单元格里存的一个HSSFError值，目前无法处理这种情形
                     {
-                        try
+                        var xssfCell = cell as XSSFCell;
+                        if (!string.IsNullOrEmpty(xssfCell?.ErrorCellString))
                         {
-                            var xssfCell = cell as XSSFCell;
-                            if (!string.IsNullOrEmpty(xssfCell?.ErrorCellString))
-                            {
-                                row[j] = xssfCell.ErrorCellString;
-                            }
-                            else
-                            {
-                                throw;
-                            }
+                            row[j] = xssfCell.ErrorCellString;
                         }
-                        catch
+                        else
                         {
                             throw;
                         }
