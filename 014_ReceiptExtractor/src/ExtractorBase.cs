@@ -36,7 +36,7 @@ namespace ReceiptExtractor
         /// </summary>
         public static string ExtractPdfToText(string pdfFile, List<int> pageNos = null)
         {
-            var strategy = new StringBuilder();
+            var text = new StringBuilder();
             // FileShare.ReadWrite lets the file be read while another process still holds it open
             // for writing.
             using (var fs = new FileStream(pdfFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
@@ -54,13 +54,13 @@ namespace ReceiptExtractor
                     }
                     var currentPage = pdfDocument.GetPage(i);
                     // A fresh location strategy per page keeps text from one page out of the next.
-                    var locationTextExtractionStrategy = new LocationTextExtractionStrategy();
+                    var strategy = new LocationTextExtractionStrategy();
                     // Each page's text is trimmed and ends with a newline, so pages are separated
                     // by line breaks in the result.
-                    strategy.AppendLine(PdfTextExtractor.GetTextFromPage(currentPage, locationTextExtractionStrategy).Trim());
+                    text.AppendLine(PdfTextExtractor.GetTextFromPage(currentPage, strategy).Trim());
                 }
             }
-            return strategy.ToString();
+            return text.ToString();
         }
 
         public static List<byte[]> ExtractImagesFromPdf(string pdfPath)

@@ -86,7 +86,7 @@ namespace ReceiptExtractor
             detectResult.Rows.Add(dr);
 
             var cmd = string.Empty;
-            var lastValueType = string.Empty;
+            var previousLineData = string.Empty;
 
             var beginProcess = false;
             var i = -1;
@@ -156,7 +156,7 @@ namespace ReceiptExtractor
                     {
                         // When the buyer label has no inline value, the token just before the
                         // label is used as the buyer name.
-                        dr["购买方名称"] = lastValueType;
+                        dr["购买方名称"] = previousLineData;
                     }
                     cmd = "购买方名称";
                 }
@@ -241,7 +241,7 @@ namespace ReceiptExtractor
                     }
                 }
                 // The previous token is remembered for labels whose value comes before them.
-                lastValueType = lineData;
+                previousLineData = lineData;
             }
         }
 
