@@ -30,7 +30,7 @@ namespace PhotoFileRenameCore
             rdoSubDirectoryDatePatternYYYYMMDD = new RadioButton();
             rdoSubDirectoryDatePatternYYYYMM = new RadioButton();
             panel1 = new Panel();
-            rdoSubDirectoryDatePattern9 = new RadioButton();
+            rdoSubDirectoryDatePatternNone = new RadioButton();
             rdoSubDirectoryDatePatternYYYY = new RadioButton();
             label4 = new Label();
             chkDeleteOriginalDirectory = new CheckBox();
@@ -163,7 +163,7 @@ namespace PhotoFileRenameCore
             // 
             // panel1
             // 
-            panel1.Controls.Add(rdoSubDirectoryDatePattern9);
+            panel1.Controls.Add(rdoSubDirectoryDatePatternNone);
             panel1.Controls.Add(rdoSubDirectoryDatePatternYYYY);
             panel1.Controls.Add(rdoSubDirectoryDatePatternYYYYMM);
             panel1.Controls.Add(rdoSubDirectoryDatePatternYYYYMMDD);
@@ -172,12 +172,12 @@ namespace PhotoFileRenameCore
             resources.ApplyResources(panel1, "panel1");
             panel1.Name = "panel1";
             // 
-            // rdoSubDirectoryDatePattern9
+            // rdoSubDirectoryDatePatternNone
             // 
-            resources.ApplyResources(rdoSubDirectoryDatePattern9, "rdoSubDirectoryDatePattern9");
-            rdoSubDirectoryDatePattern9.Name = "rdoSubDirectoryDatePattern9";
-            rdoSubDirectoryDatePattern9.UseVisualStyleBackColor = true;
-            rdoSubDirectoryDatePattern9.CheckedChanged += fileNameSetting_Changed;
+            resources.ApplyResources(rdoSubDirectoryDatePatternNone, "rdoSubDirectoryDatePatternNone");
+            rdoSubDirectoryDatePatternNone.Name = "rdoSubDirectoryDatePatternNone";
+            rdoSubDirectoryDatePatternNone.UseVisualStyleBackColor = true;
+            rdoSubDirectoryDatePatternNone.CheckedChanged += fileNameSetting_Changed;
             // 
             // rdoSubDirectoryDatePatternYYYY
             // 
@@ -418,7 +418,7 @@ namespace PhotoFileRenameCore
         private RadioButton rdoSubDirectoryDatePatternYYYYMMDD;
         private RadioButton rdoSubDirectoryDatePatternYYYYMM;
         private Panel panel1;
-        private RadioButton rdoSubDirectoryDatePattern9;
+        private RadioButton rdoSubDirectoryDatePatternNone;
         private Button btnBrowser;
         private FolderBrowserDialog fbdSelectFolder;
         private RadioButton rdoFileNameDateTimePattern3;

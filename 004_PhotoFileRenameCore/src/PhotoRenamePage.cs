@@ -7,7 +7,7 @@ namespace PhotoFileRenameCore
         private CancellationTokenSource tokenSource;
         private CancellationToken token;
         // PhotoFileUtils
-        private PhotoFileUtils phtotUtils;
+        private PhotoFileUtils photoUtils;
         // VideoFileUtils
         private VideoFileUtils videoUtils;
 
@@ -38,25 +38,25 @@ namespace PhotoFileRenameCore
             // 设置改名选项
             var sett = InitRenameSettings();
             // 照片改名工具
-            phtotUtils = new PhotoFileUtils(sett);
+            photoUtils = new PhotoFileUtils(sett);
             // 视频改名工具
             videoUtils = new VideoFileUtils(sett);
             // 初始化进度条
-            int maximum = phtotUtils.PhotoFileList.Count + videoUtils.VideoFileList.Count;
+            int maximum = photoUtils.PhotoFileList.Count + videoUtils.VideoFileList.Count;
             // The range is photos plus videos because each FileRenamed call advances the bar by
             // one. For example, 120 photos and 30 videos give a maximum of 150.
             InitProgressBar(maximum);
             progressBarMain.Visible = true;
             // Handlers are attached to the instances created just above, so each run subscribes
             // once to fresh objects.
-            phtotUtils.FileRenamed += FileRenamed;
+            photoUtils.FileRenamed += FileRenamed;
             videoUtils.FileRenamed += FileRenamed;
             tokenSource = new CancellationTokenSource();
             token = tokenSource.Token;
             var action = new Action(() =>
             {
                 // 改名照片文件.
-                phtotUtils.RenamePhotoFiles();
+                photoUtils.RenamePhotoFiles();
                 // 改名视频文件.
                 videoUtils.RenameVideoFiles();
             });
@@ -214,10 +214,10 @@ namespace PhotoFileRenameCore
                 // 设置改名选项
                 var sett = InitRenameSettings();
                 // 照片改名工具
-                phtotUtils = new PhotoFileUtils(sett);
+                photoUtils = new PhotoFileUtils(sett);
                 // 视频改名工具
                 videoUtils = new VideoFileUtils(sett);
-                int maximum = phtotUtils.PhotoFileList.Count + videoUtils.VideoFileList.Count;
+                int maximum = photoUtils.PhotoFileList.Count + videoUtils.VideoFileList.Count;
                 // 初始化进度条
                 InitProgressBar(maximum);
             }
