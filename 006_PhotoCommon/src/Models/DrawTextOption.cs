@@ -23,7 +23,7 @@ namespace PhotoCommon.Models
         /// <summary>
         /// Text pairs for the caller to replace in the watermark text; the list starts empty.
         /// </summary>
-        public List<KeyValuePair<string, string>> RelacePairs { get; set; }= new List<KeyValuePair<string, string>>();
+        public List<KeyValuePair<string, string>> ReplacePairs { get; set; }= new List<KeyValuePair<string, string>>();
 
         /// <summary>
         /// Distance defaults to 10 and Alpha to 160, the latter presumably on the 0–255 colour

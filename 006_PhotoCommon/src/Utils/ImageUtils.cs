@@ -49,7 +49,7 @@ public class ImageUtils
             // while the returned image is still in use by the caller.
             Image fromImage = ImageFileUtils.LoadImageWithOrientation(fs);
             Color foreColor = Color.FromArgb(option.Alpha, option.ForeColor);
-            Brush whiteBrush = new SolidBrush(foreColor);
+            Brush brush = new SolidBrush(foreColor);
             // Non-empty text means a text watermark; the picture watermark is used only when there
             // is no text and the picture file exists.
             if (!string.IsNullOrEmpty(option.Text))
@@ -100,7 +100,7 @@ public class ImageUtils
 
                 // Replacement pairs run in dictionary order after the text source is chosen, so
                 // they also apply to file names, dates and CSV values.
-                foreach (var item in option.RelacePairs)
+                foreach (var item in option.ReplacePairs)
                 {
                     drawString = drawString.Replace(item.Key, item.Value);
                 }
@@ -115,7 +115,7 @@ public class ImageUtils
                 {
                     // GIF files get no text watermark; every other format is drawn on in place on
                     // the loaded image.
-                    DrawTextWaterMark(fromImage, drawString, whiteBrush, option);
+                    DrawTextWaterMark(fromImage, drawString, brush, option);
                 }
             }
             else if (File.Exists(option.WaterImageFile))
@@ -125,12 +125,12 @@ public class ImageUtils
                     var newSize = waterImage.Size;
                     // First scales the picture to the configured width, keeping its aspect ratio:
                     // a 400x200 picture with width 100 gives a ratio of 4 and a size of 100x50.
-                    double compareQuilty = Convert.ToDouble(newSize.Width) / option.WaterImageWidth;
+                    double scale = Convert.ToDouble(newSize.Width) / option.WaterImageWidth;
                     newSize.Width = option.WaterImageWidth;
-                    newSize.Height = Convert.ToInt32(newSize.Height / compareQuilty);
+                    newSize.Height = Convert.ToInt32(newSize.Height / scale);
 
                     // The size scaled to the image feeds both the position and the drawn rectangle.
-                    var (compareQuilty1, newSize1) = ComputeWaterMarkSize(fromImage, option, newSize);
+                    var (_, newSize1) = ComputeWaterMarkSize(fromImage, option, newSize);
                     var position1 = ComputeWaterMarkPosition(fromImage, option, newSize1);
 
                     using (var g = Graphics.FromImage(fromImage))
@@ -150,7 +150,7 @@ public class ImageUtils
         }
     }
 
-    static void DrawTextWaterMark(Image image, string text, Brush whiteBrush, DrawTextOption option)
+    static void DrawTextWaterMark(Image image, string text, Brush brush, DrawTextOption option)
     {
         //尺寸暂时使用图片的尺寸来算，以后有可能是使用图片中间的某个区域，水印水印宽高也会变化
         using (var g = Graphics.FromImage(image))
@@ -159,13 +159,13 @@ public class ImageUtils
             // applies to both the box and the font size.
             var originalWaterMarkSize = g.MeasureString(text, option.Font);
 
-            var (compareQuilty, waterMarkSize) = ComputeWaterMarkSize(image, option, originalWaterMarkSize);
+            var (scale, waterMarkSize) = ComputeWaterMarkSize(image, option, originalWaterMarkSize);
 
             //fix-重新计算ima width size的水印字大小 取缓 上面只是计算difference而已
-            var emSizeNew = option.Font.Size * compareQuilty;
+            var emSizeNew = option.Font.Size * scale;
             // Font size scales by the same image-to-sample width ratio: size 20 on a 2000 px image
             // with sample width 1000 becomes 40.
-            var fontNew = CopyFont(option.Font, float.Parse(emSizeNew.ToString()));
+            var fontNew = CopyFont(option.Font, (float)emSizeNew);
             var waterPos = ComputeWaterMarkPosition(image, option, waterMarkSize);
             //rotate around text rect center point 需要 在重新获取 matrix应用基础matrix之间 不能直接这样 先把原来的resetTransform了开启阿
             var matrix = g.Transform;
@@ -174,7 +174,7 @@ public class ImageUtils
             matrix.RotateAt(Convert.ToSingle(option.RotateAngle),
                 new PointF(waterPos.X + waterMarkSize.Width / 2, waterPos.Y + waterMarkSize.Height / 2));
             g.Transform = matrix;
-            g.DrawString(text, fontNew, whiteBrush, waterPos);
+            g.DrawString(text, fontNew, brush, waterPos);
         }
     }
 
@@ -202,7 +202,7 @@ public class ImageUtils
         using (var oldImg = ImageFileUtils.LoadImageWithOrientation(imgFile))
         {
             //切割后 每张小图片的尺寸，就是右键点击图片显示的尺寸 右键图片属性获取的尺寸
-            int spliteWidth, spliteHeight;
+            int splitWidth, splitHeight;
 
             //按比率方式
             if (option.PhotoResizeType == PhotoResizeType.Rate)
@@ -213,21 +213,21 @@ public class ImageUtils
                 option.Height = Math.Min(100, option.Height);
                 if (option.Width == 0)
                 {
-                    spliteWidth = oldImg.Width;
+                    splitWidth = oldImg.Width;
                 }
                 else
                 {
                     // Example: a 1000 px wide image at 30 percent gives 300 px tiles.
-                    spliteWidth = (int)(oldImg.Width * option.Width * 0.01);
+                    splitWidth = (int)(oldImg.Width * option.Width * 0.01);
                 }
 
                 if (option.Height == 0)
                 {
-                    spliteHeight = oldImg.Height;
+                    splitHeight = oldImg.Height;
                 }
                 else
                 {
-                    spliteHeight = (int)(oldImg.Height * option.Height * 0.01);
+                    splitHeight = (int)(oldImg.Height * option.Height * 0.01);
                 }
             }
             //按尺寸大小方式
@@ -235,17 +235,17 @@ public class ImageUtils
             {
                 // In size mode the values are pixels; zero here would make the tile counts below
                 // divide by zero.
-                spliteWidth = option.Width;
-                spliteHeight = option.Height;
+                splitWidth = option.Width;
+                splitHeight = option.Height;
             }
 
             //横向切割数
-            int widthCount = Convert.ToInt32(Math.Ceiling(Math.Round(oldImg.Width * 1.0 / spliteWidth, 1)));
+            int widthCount = Convert.ToInt32(Math.Ceiling(Math.Round(oldImg.Width * 1.0 / splitWidth, 1)));
             //纵向切割数
-            int heightCount = Convert.ToInt32(Math.Ceiling(Math.Round(oldImg.Height * 1.0 / spliteHeight, 1)));
+            int heightCount = Convert.ToInt32(Math.Ceiling(Math.Round(oldImg.Height * 1.0 / splitHeight, 1)));
 
             //切割好图片的保存路径
-            int imgNO = 0;
+            int imgNo = 0;
             for (int i = 0; i < heightCount; i++)
             {
                 //自动计算高度
@@ -255,11 +255,11 @@ public class ImageUtils
                 {
                     // The last row takes the remaining height, which is larger than a normal tile
                     // when a small remainder was merged in.
-                    tmpHeight = oldImg.Height - spliteHeight * i;
+                    tmpHeight = oldImg.Height - splitHeight * i;
                 }
                 else
                 {
-                    tmpHeight = spliteHeight;
+                    tmpHeight = splitHeight;
                 }
 
                 for (int j = 0; j < widthCount; j++)
@@ -267,11 +267,11 @@ public class ImageUtils
                     var tmpWidth = 0;
                     if (j == widthCount - 1)
                     {
-                        tmpWidth = oldImg.Width - spliteWidth * j;
+                        tmpWidth = oldImg.Width - splitWidth * j;
                     }
                     else
                     {
-                        tmpWidth = spliteWidth;
+                        tmpWidth = splitWidth;
                     }
 
                     //创建每张小图片
@@ -283,26 +283,26 @@ public class ImageUtils
                         using (Graphics g = Graphics.FromImage(bitmap))
                         {
                             //copy我的图片某部分区域到指定 位图 和 对应尺寸上
-                            g.DrawImage(oldImg, 0, 0, new Rectangle(spliteWidth * j, spliteHeight * i, tmpWidth, tmpHeight),
+                            g.DrawImage(oldImg, 0, 0, new Rectangle(splitWidth * j, splitHeight * i, tmpWidth, tmpHeight),
                                 GraphicsUnit.Pixel);
                         }
 
                         // Numbering starts at 1 and runs row by row, left to right, across the
                         // whole image.
-                        imgNO++;
+                        imgNo++;
 
 
                         //保存小图片，名称加序号
                         var targetFn = Fenratra.Core.Utils.PathUtils.GetNewFilePath(option.PictureFileDir, imgFile,
                             option.PictureFileSaveToDir);
                         targetFn = Path.Combine(Path.GetDirectoryName(targetFn),
-                            $"{Path.GetFileNameWithoutExtension(targetFn)}_{imgNO}{Path.GetExtension(targetFn)}");
+                            $"{Path.GetFileNameWithoutExtension(targetFn)}_{imgNo}{Path.GetExtension(targetFn)}");
                         // The tile is saved through an HBITMAP copy, whose handle is released
                         // afterwards; the format follows the target file's extension.
                         var hbitmap = bitmap.GetHbitmap();
-                        using (var bb = Image.FromHbitmap(hbitmap))
+                        using (var tileImage = Image.FromHbitmap(hbitmap))
                         {
-                            ImageFileUtils.SaveImageWithHighQuality(bb, targetFn);
+                            ImageFileUtils.SaveImageWithHighQuality(tileImage, targetFn);
                         }
                         Fenratra.Winform.Com.Utils.Win32Utils.DeleteGdiObject(hbitmap);
 
@@ -423,7 +423,7 @@ public class ImageUtils
                 newSize = new Size(longSize, shortSize);
             }
 
-            using (Image newImage = resizeImage(img, newSize, option))
+            using (Image newImage = ResizeImage(img, newSize, option))
             {
                 var targetFn = Fenratra.Core.Utils.PathUtils.GetNewFilePath(option.PictureFileDir, imgFile,
                     option.PictureFileSaveToDir);
@@ -500,7 +500,7 @@ public class ImageUtils
     /// Draws the source into a new bitmap of the target size by stretching, cropping, or fitting
     /// with margins.
     /// </summary>
-    private static Image resizeImage(Image imgToResize, Size newSize, PhotoReSizeOption option)
+    private static Image ResizeImage(Image imgToResize, Size newSize, PhotoReSizeOption option)
     {
         var width = imgToResize.Width;
         var height = imgToResize.Height;
@@ -517,19 +517,19 @@ public class ImageUtils
             {
                 // Scale factors for each side; comparing them picks the side that fills the target
                 // exactly.
-                var ratio = (float)newSize.Width / width;
-                var ratio1 = (float)newSize.Height / height;
+                var widthRatio = (float)newSize.Width / width;
+                var heightRatio = (float)newSize.Height / height;
 
                 if (option.PhotoResizeMethod == PhotoResizeMethod.Cut)
                 {
                     //如果是裁切
-                    if (ratio >= ratio1)
+                    if (widthRatio >= heightRatio)
                     {
                         //横向压缩 新位图高度等于原图 宽度等比例缩放
                         Size newSize1 = newSize;
                         // Scaling by the larger ratio makes the image overflow vertically; the
                         // margin chooses which part is cut off.
-                        newSize1.Height = Convert.ToInt32(height * ratio);
+                        newSize1.Height = Convert.ToInt32(height * widthRatio);
                         var heightMargin = 0;
                         if (option.CutTopBottom == CutTopBottom.Top)
                         {
@@ -554,7 +554,7 @@ public class ImageUtils
                         Size newSize1 = newSize;
                         // The image overflows horizontally; the margin chooses which side is cut
                         // off.
-                        newSize1.Width = Convert.ToInt32(width * ratio1);
+                        newSize1.Width = Convert.ToInt32(width * heightRatio);
                         var widthMargin = 0;
                         if (option.CutLeftRight == CutLeftRight.Left)
                         {
@@ -584,7 +584,7 @@ public class ImageUtils
                     else
                     {
                         //没有设置背景色 则使用图片背景来填充
-                        using (Image backGImage = Image.FromFile(option.BackGroundImageFile))
+                        using (Image backgroundImage = Image.FromFile(option.BackGroundImageFile))
                         {
                             Point copyPoint = new Point();
                             while (copyPoint.X < newSize.Width)
@@ -592,20 +592,20 @@ public class ImageUtils
                                 copyPoint.Y = 0;
                                 while (copyPoint.Y < newSize.Height)
                                 {
-                                    g.DrawImage(backGImage, copyPoint);
-                                    copyPoint.Y = copyPoint.Y + backGImage.Height;
+                                    g.DrawImage(backgroundImage, copyPoint);
+                                    copyPoint.Y = copyPoint.Y + backgroundImage.Height;
                                 }
 
-                                copyPoint.X = copyPoint.X + backGImage.Width;
+                                copyPoint.X = copyPoint.X + backgroundImage.Width;
                             }
                         }
                     }
 
                     //横向压缩 新位图高度等于原图 宽度等比例缩放 为了多增加空白，比值忽略不计，不然比值2或3将你是图大小不会缩放近60-90
-                    if (ratio >= ratio1)
+                    if (widthRatio >= heightRatio)
                     {
                         Size newSize1 = newSize;
-                        newSize1.Width = Convert.ToInt32(width * ratio1);
+                        newSize1.Width = Convert.ToInt32(width * heightRatio);
                         g.DrawImage(imgToResize, (newSize.Width - newSize1.Width) / 2, 0, newSize1.Width,
                             newSize1.Height);
                     }
@@ -615,7 +615,7 @@ public class ImageUtils
                         Size newSize1 = newSize;
                         // The image is fitted to the width, and the spare height is split above
                         // and below.
-                        newSize1.Height = Convert.ToInt32(height * ratio);
+                        newSize1.Height = Convert.ToInt32(height * widthRatio);
                         g.DrawImage(imgToResize, 0, (newSize.Height - newSize1.Height) / 2, newSize1.Width,
                             newSize1.Height);
                     }
@@ -675,22 +675,22 @@ public class ImageUtils
             officeFileList = officeFileList.Take(GlobalData.SoftwareInfo.FreeUseCount);
         }
 
-        foreach (var offFn in officeFileList)
+        foreach (var officeFn in officeFileList)
         {
             // Office files are zip packages; their embedded images are watermarked in the unpacked
             // folder and then packed again.
-            var unzipDir = ZipFileUtils.UnZipFile(offFn);
+            var unzipDir = ZipFileUtils.UnZipFile(officeFn);
             //offic不一样 需要解压 到目录 然后 读取文件修改保存回去 xlsx为例子 \xl\media
             var imgDir = string.Empty;
-            if (OfficeFileUtils.IsNewWordFile(offFn))
+            if (OfficeFileUtils.IsNewWordFile(officeFn))
             {
                 imgDir = Path.Combine(unzipDir, "word", "media");
             }
-            else if (OfficeFileUtils.IsNewExcelFile(offFn))
+            else if (OfficeFileUtils.IsNewExcelFile(officeFn))
             {
                 imgDir = Path.Combine(unzipDir, "xl", "media");
             }
-            else if (OfficeFileUtils.IsNewPowerPointFile(offFn))
+            else if (OfficeFileUtils.IsNewPowerPointFile(officeFn))
             {
                 imgDir = Path.Combine(unzipDir, "ppt", "media");
             }
@@ -714,7 +714,7 @@ public class ImageUtils
                 }
             }
 
-            var tmpTargetOfficeFn = Fenratra.Core.Utils.PathUtils.GetNewFilePath(option.PictureFileDir, offFn,
+            var tmpTargetOfficeFn = Fenratra.Core.Utils.PathUtils.GetNewFilePath(option.PictureFileDir, officeFn,
                 option.PictureFileSaveToDir);
             //fix-水印 文件名可能重复 必须进行按序号追加判断
             tmpTargetOfficeFn = FileUtils.FileNameAddNoIfExists(tmpTargetOfficeFn);
@@ -729,12 +729,12 @@ public class ImageUtils
     /// </summary>
     public static IEnumerable<string> GetImageFiles(string imageDirectory, bool containsSubDirectory)
     {
-        var so = containsSubDirectory ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly;
+        var searchOption = containsSubDirectory ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly;
         string[] imgTypes = ["*.jpg", "*.jpeg", "*.jpe", "*.png", "*.bmp", "*.gif"];
 
         foreach (var imgType in imgTypes)
         {
-            var files = Directory.EnumerateFiles(imageDirectory, imgType, so);
+            var files = Directory.EnumerateFiles(imageDirectory, imgType, searchOption);
             foreach (var f in files)
             {
                 yield return f;
@@ -749,10 +749,10 @@ public class ImageUtils
         var newWaterMarkSize = originalWaterMarkSize;
         // Scale is image width over sample image width, so a watermark keeps the same share of the
         // width on every image.
-        var compareQuilty = Convert.ToDouble(image.Width) / option.SampleImageWidth;
-        newWaterMarkSize.Width = Convert.ToInt32(newWaterMarkSize.Width * compareQuilty);
-        newWaterMarkSize.Height = Convert.ToInt32(newWaterMarkSize.Height * compareQuilty);
-        return (compareQuilty,
+        var scale = Convert.ToDouble(image.Width) / option.SampleImageWidth;
+        newWaterMarkSize.Width = Convert.ToInt32(newWaterMarkSize.Width * scale);
+        newWaterMarkSize.Height = Convert.ToInt32(newWaterMarkSize.Height * scale);
+        return (scale,
             new Size(Convert.ToInt32(newWaterMarkSize.Width), Convert.ToInt32(newWaterMarkSize.Height)));
     }
 

@@ -107,8 +107,8 @@ public class PhotoFileUtils : RenameBaseUtil
             }
         }
 
-        string sampleFileName = GetNewFileName(fileInfo, photoTime, setting);
-        FileUtils.Move(srcFile, directory, sampleFileName);
+        string newFileName = GetNewFileName(fileInfo, photoTime, setting);
+        FileUtils.Move(srcFile, directory, newFileName);
     }
 
     /// <summary>
@@ -170,24 +170,24 @@ public class PhotoFileUtils : RenameBaseUtil
     /// </summary>
     private void InitFileList(string srcDir)
     {
-        SearchOption so = setting.ContainsSubFolder ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly;
+        SearchOption searchOption = setting.ContainsSubFolder ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly;
         //jpg file - 标准化
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.jpg", so));
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.jpeg", so));
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.jpe", so));
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.heic", so));
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.png", so));
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.bmp", so));
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.gif", so));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.jpg", searchOption));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.jpeg", searchOption));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.jpe", searchOption));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.heic", searchOption));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.png", searchOption));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.bmp", searchOption));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.gif", searchOption));
         //相机原始文件 未经压缩的文件
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.nef", so));
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.arw", so));
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.cr2", so));
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.cr3", so));
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.rw2", so));
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.raf", so));
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.pef", so));
-        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.dng", so));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.nef", searchOption));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.arw", searchOption));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.cr2", searchOption));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.cr3", searchOption));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.rw2", searchOption));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.raf", searchOption));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.pef", searchOption));
+        PhotoFileList.AddRange(Directory.GetFiles(srcDir, "*.dng", searchOption));
     }
 
     public void RenamePhotoFiles()

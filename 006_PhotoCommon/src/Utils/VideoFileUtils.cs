@@ -36,19 +36,19 @@ namespace PhotoCommon.Utils
             FileInfo fi = new FileInfo(srcFile);
             string srcFileName = fi.Name;
 
-            DateTime? img_lastTime = null;
+            DateTime? videoTime = null;
 
             // The date is read from the shell ItemDate property; when it is null, the earlier of
             // the file's write and creation times is used instead.
             using (ShellObject shellObj = ShellObject.FromParsingName(srcFile))
             {
-                img_lastTime = shellObj.Properties.System.ItemDate.Value;
-                if (img_lastTime == null)
+                videoTime = shellObj.Properties.System.ItemDate.Value;
+                if (videoTime == null)
                 {
-                    img_lastTime = fi.LastWriteTime;
-                    if (fi.CreationTime.CompareTo(img_lastTime) < 0)
+                    videoTime = fi.LastWriteTime;
+                    if (fi.CreationTime.CompareTo(videoTime) < 0)
                     {
-                        img_lastTime = fi.CreationTime;
+                        videoTime = fi.CreationTime;
                     }
                 }
 
@@ -69,7 +69,7 @@ namespace PhotoCommon.Utils
             // kept.
             if (setting.VideoFileRename && !string.IsNullOrEmpty(setting.FileNameDateTimePattern))
             {
-                string fileNewName = img_lastTime.Value.ToString(setting.FileNameDateTimePattern);
+                string fileNewName = videoTime.Value.ToString(setting.FileNameDateTimePattern);
                 srcFileName = $"{setting.Prefix}{fileNewName}{setting.Suffix}{fi.Extension}";
             }
 
@@ -97,7 +97,7 @@ namespace PhotoCommon.Utils
                 if (!string.IsNullOrEmpty(setting.SubDirectoryDatePattern))
                 {
                     //不支持照片动作时，才会使用子目录保存
-                    string subDir = img_lastTime.Value.ToString(setting.SubDirectoryDatePattern);
+                    string subDir = videoTime.Value.ToString(setting.SubDirectoryDatePattern);
                     //检验一下 如果目标目录已经是了 子目录，那么就不再使用了
                     if (!dir.EndsWith($"\\{subDir}"))
                         dir = dir + $"\\{subDir}";
