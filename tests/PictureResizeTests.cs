@@ -247,7 +247,7 @@ public sealed class PictureResizeTests : IDisposable
             Call("ShowFileByIndex", 1);
 
             // The group name is typed into the prompt and confirmed with its OK button.
-            Ui.Modal(() => Call("showNewGroupForm"), prompt =>
+            Ui.Modal(() => Call("ShowNewGroupForm"), prompt =>
             {
                 Ui.Field<AntdUI.Input>(prompt, "txtInput").Text = "家人";
                 Ui.Click(Ui.Field<AntdUI.Button>(prompt, "btnOK"));
@@ -261,7 +261,7 @@ public sealed class PictureResizeTests : IDisposable
 
             // The group is exported (copied) into a folder of its name under the folder typed in.
             var export = Path.Combine(_out, "export");
-            void Export() => Ui.Modal(() => Call("exportPicturesByGroup"), form =>
+            void Export() => Ui.Modal(() => Call("ExportPicturesByGroup"), form =>
             {
                 // A folder that cannot be made is marked, and the window stays open.
                 var path = Ui.Field<AntdUI.Input>(form, "txtSaveToPath");

@@ -36,8 +36,8 @@ public class PictureViewerPage : UserControl
         InitializeComponent();
 
         var dropdownHelper = new DropdownHelper(dropdownGroup);
-        dropdownHelper.AddItem("创建分组", (key) => { showNewGroupForm(); });
-        dropdownHelper.AddItem("按照分组导出图片", key => { exportPicturesByGroup(); });
+        dropdownHelper.AddItem("创建分组", (key) => { ShowNewGroupForm(); });
+        dropdownHelper.AddItem("按照分组导出图片", key => { ExportPicturesByGroup(); });
     }
 
     /// <summary>
@@ -112,7 +112,7 @@ public class PictureViewerPage : UserControl
 
     private void txtPageNo_ValueChanged(object sender, DecimalEventArgs e)
     {
-        ShowFileByIndex(Convert.ToInt32(((VEventArgs<decimal>)e).Value));
+        ShowFileByIndex(Convert.ToInt32(e.Value));
     }
 
     private void ShowFileByIndex(int index)
@@ -333,7 +333,7 @@ public class PictureViewerPage : UserControl
         this.FindForm().FormClosing += (s, x) => { SavePictureGroupInfo(); };
     }
 
-    private void showNewGroupForm()
+    private void ShowNewGroupForm()
     {
         var dr = DataInputForm.ShowDialog(this.FindForm(), "请输入分组名称");
         if (dr == DialogResult.OK)
@@ -370,7 +370,7 @@ public class PictureViewerPage : UserControl
     /// <summary>
     /// 按照分组导出所有图片
     /// </summary>
-    private void exportPicturesByGroup()
+    private void ExportPicturesByGroup()
     {
         if (_pictureGroup.Count == 0)
             return;
