@@ -155,7 +155,7 @@ public sealed class DataConverterTests : IDisposable
             var rule = Add<InsertStringRule>("插入字符");
             Set<ComboBox>(rule, "cbInsertPosition", x => x.SelectedItem = "自定义");
             Set<RadioButton>(rule, "rdoPositionByIndex", x => x.Checked = true);
-            Set<CheckBox>(rule, "chkFormRightToLeft", x => x.Checked = true);
+            Set<CheckBox>(rule, "chkFromRightToLeft", x => x.Checked = true);
             Set<NumericUpDown>(rule, "nudIndex", x => x.Value = 2);
             Set<TextBox>(rule, "txtInsertString", x => x.Text = "-");
             Assert.Equal("abc-de", Convert("abcde"));

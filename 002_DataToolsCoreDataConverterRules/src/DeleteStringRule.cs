@@ -61,29 +61,29 @@ namespace DataToolsCore.DataConverter.Rules
 				{
 					str = str.Replace(c.ToString(), "");
 				}
-				for (char c2 = 'A'; c2 <= 'Z'; c2++)
+				for (char c = 'A'; c <= 'Z'; c++)
 				{
-					str = str.Replace(c2.ToString(), "");
+					str = str.Replace(c.ToString(), "");
 				}
 			}
 			if (chkDeleteChinese.Checked)
 			{
 				// foreach walks the string it started with, so reassigning str inside the loop is
 				// allowed. Every char above 127 is removed, whatever its script.
-				foreach (char item2 in str)
+				foreach (char item in str)
 				{
-					if (item2 > 127)
+					if (item > 127)
 					{
-						str = str.Replace(item2.ToString(), "");
+						str = str.Replace(item.ToString(), "");
 					}
 				}
 			}
-			string text = txtDeleteString.Text;
-			if (chkDeleteString.Checked && !string.IsNullOrEmpty(text))
+			string deleteChars = txtDeleteString.Text;
+			if (chkDeleteString.Checked && !string.IsNullOrEmpty(deleteChars))
 			{
-				foreach (char item3 in text)
+				foreach (char item in deleteChars)
 				{
-					str = str.Replace(item3.ToString(), "");
+					str = str.Replace(item.ToString(), "");
 				}
 			}
 			// The cut runs after all deletions, so the count applies to the already-filtered text.
@@ -122,7 +122,7 @@ namespace DataToolsCore.DataConverter.Rules
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void DoRenameAllFiles(object sender, EventArgs e)
+		private void DoConvertAllDatas(object sender, EventArgs e)
 		{
 			DoConvertAllDatas();
 		}
@@ -178,7 +178,7 @@ namespace DataToolsCore.DataConverter.Rules
 			this.chkDeleteLetter.TabIndex = 2;
 			this.chkDeleteLetter.Text = "所有英文字母";
 			this.chkDeleteLetter.UseVisualStyleBackColor = true;
-			this.chkDeleteLetter.CheckStateChanged += new System.EventHandler(this.DoRenameAllFiles);
+			this.chkDeleteLetter.CheckStateChanged += new System.EventHandler(this.DoConvertAllDatas);
 			// 
 			// chkDeleteNumber
 			// 
@@ -190,7 +190,7 @@ namespace DataToolsCore.DataConverter.Rules
 			this.chkDeleteNumber.TabIndex = 2;
 			this.chkDeleteNumber.Text = "所有数字";
 			this.chkDeleteNumber.UseVisualStyleBackColor = true;
-			this.chkDeleteNumber.CheckStateChanged += new System.EventHandler(this.DoRenameAllFiles);
+			this.chkDeleteNumber.CheckStateChanged += new System.EventHandler(this.DoConvertAllDatas);
 			// 
 			// chkDeleteMark
 			// 
@@ -202,7 +202,7 @@ namespace DataToolsCore.DataConverter.Rules
 			this.chkDeleteMark.TabIndex = 2;
 			this.chkDeleteMark.Text = "所有符号";
 			this.chkDeleteMark.UseVisualStyleBackColor = true;
-			this.chkDeleteMark.CheckStateChanged += new System.EventHandler(this.DoRenameAllFiles);
+			this.chkDeleteMark.CheckStateChanged += new System.EventHandler(this.DoConvertAllDatas);
 			// 
 			// chkDeleteChinese
 			// 
@@ -214,7 +214,7 @@ namespace DataToolsCore.DataConverter.Rules
 			this.chkDeleteChinese.TabIndex = 2;
 			this.chkDeleteChinese.Text = "所有中文字符";
 			this.chkDeleteChinese.UseVisualStyleBackColor = true;
-			this.chkDeleteChinese.CheckStateChanged += new System.EventHandler(this.DoRenameAllFiles);
+			this.chkDeleteChinese.CheckStateChanged += new System.EventHandler(this.DoConvertAllDatas);
 			// 
 			// chkDeleteString
 			// 
@@ -238,7 +238,7 @@ namespace DataToolsCore.DataConverter.Rules
 			this.txtDeleteString.Name = "txtDeleteString";
 			this.txtDeleteString.Size = new System.Drawing.Size(325, 31);
 			this.txtDeleteString.TabIndex = 3;
-			this.txtDeleteString.TextChanged += new System.EventHandler(this.DoRenameAllFiles);
+			this.txtDeleteString.TextChanged += new System.EventHandler(this.DoConvertAllDatas);
 			// 
 			// chkStartOrEnd
 			// 
@@ -250,7 +250,7 @@ namespace DataToolsCore.DataConverter.Rules
 			this.chkStartOrEnd.TabIndex = 2;
 			this.chkStartOrEnd.Text = "删除";
 			this.chkStartOrEnd.UseVisualStyleBackColor = true;
-			this.chkStartOrEnd.CheckedChanged += new System.EventHandler(this.DoRenameAllFiles);
+			this.chkStartOrEnd.CheckedChanged += new System.EventHandler(this.DoConvertAllDatas);
 			// 
 			// nudCharNumbers
 			// 
@@ -264,7 +264,7 @@ namespace DataToolsCore.DataConverter.Rules
 			this.nudCharNumbers.Name = "nudCharNumbers";
 			this.nudCharNumbers.Size = new System.Drawing.Size(128, 31);
 			this.nudCharNumbers.TabIndex = 4;
-			this.nudCharNumbers.ValueChanged += new System.EventHandler(this.DoRenameAllFiles);
+			this.nudCharNumbers.ValueChanged += new System.EventHandler(this.DoConvertAllDatas);
 			// 
 			// label1
 			// 
@@ -288,7 +288,7 @@ namespace DataToolsCore.DataConverter.Rules
 			this.cboPosition.Name = "cboPosition";
 			this.cboPosition.Size = new System.Drawing.Size(111, 32);
 			this.cboPosition.TabIndex = 6;
-			this.cboPosition.SelectedIndexChanged += new System.EventHandler(this.DoRenameAllFiles);
+			this.cboPosition.SelectedIndexChanged += new System.EventHandler(this.DoConvertAllDatas);
 			// 
 			// DeleteStringRule
 			// 

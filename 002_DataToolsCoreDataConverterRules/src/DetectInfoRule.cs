@@ -42,16 +42,15 @@ namespace DataToolsCore.DataConverter.Rules
 		{
 			List<string> list = new List<string>();
 			// With no selection, no branch matches and the result is an empty string.
-			if (cboInfoType.SelectedItem is 提取信息种类 and 提取信息种类.手机号)
+			if (cboInfoType.SelectedItem is 提取信息种类.手机号)
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				// Removing spaces and hyphens first lets "138-1234-5678" form one digit run.
 				originalData = originalData.Replace(" ", "").Replace("-", "");
 
-				string text = originalData;
-				for (int i = 0; i < text.Length; i++)
+				for (int i = 0; i < originalData.Length; i++)
 				{
-					char item = text[i];
+					char item = originalData[i];
 					if (item >= '0' && item <= '9')
 					{
 						stringBuilder.Append(item);
@@ -77,48 +76,48 @@ namespace DataToolsCore.DataConverter.Rules
 					}
 				}
 			}
-			else if (cboInfoType.SelectedItem is 提取信息种类 and 提取信息种类.车牌号)
+			else if (cboInfoType.SelectedItem is 提取信息种类.车牌号)
 			{
-				string text2 = "京沪津渝鲁冀晋蒙辽吉黑苏浙皖闽赣豫湘鄂粤桂琼川贵云藏陕甘青宁新港澳台";//中中间字符后面有一个点号，要去掉
-				string text3 = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
-				string text4 = "0123456789";
-				foreach (char item2 in text2)
+				string provinces = "京沪津渝鲁冀晋蒙辽吉黑苏浙皖闽赣豫湘鄂粤桂琼川贵云藏陕甘青宁新港澳台";//中中间字符后面有一个点号，要去掉
+				string letters = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
+				string digits = "0123456789";
+				foreach (char province in provinces)
 				{
 					// Dropping the dot after the province char makes the separator check at j+2
 					// hold for "沪A·12345".
-					originalData = originalData.Replace($"{item2}·", $"{item2}");
+					originalData = originalData.Replace($"{province}·", $"{province}");
 				}
 				originalData = originalData.Replace("\r", "").Replace("\n", "");
 				for (int j = 0; j < originalData.Length; j++)
 				{
 					char c = originalData[j];
 					// j + 6 < Length guarantees that indices j+1 and j+2 exist.
-					if (text2.Contains(c.ToString()) && j + 6 < originalData.Length && text3.Contains(originalData[j + 1].ToString()))
+					if (provinces.Contains(c.ToString()) && j + 6 < originalData.Length && letters.Contains(originalData[j + 1].ToString()))
 					{
 						if (originalData[j + 2] == '·' || originalData[j + 2] == '-')
 						{
-							StringBuilder stringBuilder2 = new StringBuilder();
-							stringBuilder2.Append(c);
-							stringBuilder2.Append(originalData[j + 1]);
-							stringBuilder2.Append('·');
+							StringBuilder plate = new StringBuilder();
+							plate.Append(c);
+							plate.Append(originalData[j + 1]);
+							plate.Append('·');
 							// Copies at most six letters or digits (j+3 to j+8) and stops at the
 							// first other char. A "-" separator is written out as "·".
 							for (int k = j + 3; k < originalData.Length && k < j + 9; k++)
 							{
-								string item3 = originalData[k].ToString();
-								if (!text3.Contains(item3) && !text4.Contains(item3))
+								string ch = originalData[k].ToString();
+								if (!letters.Contains(ch) && !digits.Contains(ch))
 								{
 									break;
 								}
-								stringBuilder2.Append(item3);
+								plate.Append(ch);
 							}
 
-							list.Add(stringBuilder2.ToString());
+							list.Add(plate.ToString());
 						}
 					}
 				}
 			}
-			else if (cboInfoType.SelectedItem is 提取信息种类 and 提取信息种类.邮箱地址)
+			else if (cboInfoType.SelectedItem is 提取信息种类.邮箱地址)
 			{
 				// "@", ".", "-" and "_" are not separators, so addresses stay whole. Tokens
 				// containing "@" are trimmed, and empty ones are dropped.

@@ -30,27 +30,27 @@ namespace DataToolsCore.DataConverter.Rules
 			var lines = StcStringUtils.GetLines(originalData);
 			var arr = lines.lines;
 			// Any other selection leaves every line unchanged.
-			string vilter = cboCaseType.SelectedItem as string;
+			string caseType = cboCaseType.SelectedItem as string;
 
 			for (int i = 0; i < arr.Length; i++)
 			{
-				if (vilter == "删除行首空白")
+				if (caseType == "删除行首空白")
 				{
 					arr[i] = arr[i].TrimStart();
 				}
-				else if (vilter == "删除行尾空白")
+				else if (caseType == "删除行尾空白")
 				{
 					arr[i] = arr[i].TrimEnd();
 				}
-				else if (vilter == "删除行首尾空白")
+				else if (caseType == "删除行首尾空白")
 				{
 					arr[i] = arr[i].Trim();
 				}
-				else if (vilter == "TAB转空格")
+				else if (caseType == "TAB转空格")
 				{
 					arr[i] = arr[i].Replace("\t", "    ");
 				}
-				else if (vilter == "空格转TAB")
+				else if (caseType == "空格转TAB")
 				{
 					// Each group of exactly four spaces becomes one tab. Five spaces give a tab
 					// followed by one space.

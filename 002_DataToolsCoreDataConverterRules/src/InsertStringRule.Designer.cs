@@ -31,7 +31,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.ruleHeadBar1 = new DataToolsCore.DataConverter.Rules.RuleHeadBar();
             this.txtBeforeString = new System.Windows.Forms.TextBox();
             this.txtAfterString = new System.Windows.Forms.TextBox();
-            this.chkFormRightToLeft = new System.Windows.Forms.CheckBox();
+            this.chkFromRightToLeft = new System.Windows.Forms.CheckBox();
             this.nudIndex = new System.Windows.Forms.NumericUpDown();
             this.rdoBeforeString = new System.Windows.Forms.RadioButton();
             this.rdoAfterString = new System.Windows.Forms.RadioButton();
@@ -69,7 +69,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.txtBeforeString.Name = "txtBeforeString";
             this.txtBeforeString.Size = new System.Drawing.Size(351, 31);
             this.txtBeforeString.TabIndex = 19;
-            this.txtBeforeString.TextChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.txtBeforeString.TextChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // txtAfterString
             // 
@@ -80,19 +80,19 @@ namespace DataToolsCore.DataConverter.Rules
             this.txtAfterString.Name = "txtAfterString";
             this.txtAfterString.Size = new System.Drawing.Size(351, 31);
             this.txtAfterString.TabIndex = 20;
-            this.txtAfterString.TextChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.txtAfterString.TextChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
-            // chkFormRightToLeft
+            // chkFromRightToLeft
             // 
-            this.chkFormRightToLeft.AutoSize = true;
-            this.chkFormRightToLeft.Location = new System.Drawing.Point(446, 140);
-            this.chkFormRightToLeft.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.chkFormRightToLeft.Name = "chkFormRightToLeft";
-            this.chkFormRightToLeft.Size = new System.Drawing.Size(104, 28);
-            this.chkFormRightToLeft.TabIndex = 18;
-            this.chkFormRightToLeft.Text = "从右往左";
-            this.chkFormRightToLeft.UseVisualStyleBackColor = true;
-            this.chkFormRightToLeft.CheckedChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.chkFromRightToLeft.AutoSize = true;
+            this.chkFromRightToLeft.Location = new System.Drawing.Point(446, 140);
+            this.chkFromRightToLeft.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.chkFromRightToLeft.Name = "chkFromRightToLeft";
+            this.chkFromRightToLeft.Size = new System.Drawing.Size(104, 28);
+            this.chkFromRightToLeft.TabIndex = 18;
+            this.chkFromRightToLeft.Text = "从右往左";
+            this.chkFromRightToLeft.UseVisualStyleBackColor = true;
+            this.chkFromRightToLeft.CheckedChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // nudIndex
             // 
@@ -106,7 +106,7 @@ namespace DataToolsCore.DataConverter.Rules
             0,
             0,
             0});
-            this.nudIndex.ValueChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.nudIndex.ValueChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // rdoBeforeString
             // 
@@ -118,7 +118,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.rdoBeforeString.TabIndex = 14;
             this.rdoBeforeString.Text = "指定字符前：字符";
             this.rdoBeforeString.UseVisualStyleBackColor = true;
-            this.rdoBeforeString.CheckedChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.rdoBeforeString.CheckedChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // rdoAfterString
             // 
@@ -130,7 +130,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.rdoAfterString.TabIndex = 15;
             this.rdoAfterString.Text = "指定字符后：字符";
             this.rdoAfterString.UseVisualStyleBackColor = true;
-            this.rdoAfterString.CheckedChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.rdoAfterString.CheckedChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // rdoPositionByIndex
             // 
@@ -144,7 +144,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.rdoPositionByIndex.TabStop = true;
             this.rdoPositionByIndex.Text = "指定位置后：第";
             this.rdoPositionByIndex.UseVisualStyleBackColor = true;
-            this.rdoPositionByIndex.CheckedChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.rdoPositionByIndex.CheckedChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // cbInsertPosition
             // 
@@ -157,7 +157,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.cbInsertPosition.Name = "cbInsertPosition";
             this.cbInsertPosition.Size = new System.Drawing.Size(452, 32);
             this.cbInsertPosition.TabIndex = 12;
-            this.cbInsertPosition.SelectedIndexChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.cbInsertPosition.SelectedIndexChanged += new System.EventHandler(this.DoConvertAllDatas);
             this.cbInsertPosition.SelectedValueChanged += new System.EventHandler(this.cbInsertPosition_SelectedValueChanged);
             // 
             // label4
@@ -199,7 +199,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.txtInsertString.Name = "txtInsertString";
             this.txtInsertString.Size = new System.Drawing.Size(452, 31);
             this.txtInsertString.TabIndex = 21;
-            this.txtInsertString.TextChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.txtInsertString.TextChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // InsertStringRule
             // 
@@ -208,7 +208,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.Controls.Add(this.txtInsertString);
             this.Controls.Add(this.txtBeforeString);
             this.Controls.Add(this.txtAfterString);
-            this.Controls.Add(this.chkFormRightToLeft);
+            this.Controls.Add(this.chkFromRightToLeft);
             this.Controls.Add(this.nudIndex);
             this.Controls.Add(this.rdoBeforeString);
             this.Controls.Add(this.rdoAfterString);
@@ -233,7 +233,7 @@ namespace DataToolsCore.DataConverter.Rules
         private RuleHeadBar ruleHeadBar1;
         private System.Windows.Forms.TextBox txtBeforeString;
         private System.Windows.Forms.TextBox txtAfterString;
-        private System.Windows.Forms.CheckBox chkFormRightToLeft;
+        private System.Windows.Forms.CheckBox chkFromRightToLeft;
         private System.Windows.Forms.NumericUpDown nudIndex;
         private System.Windows.Forms.RadioButton rdoBeforeString;
         private System.Windows.Forms.RadioButton rdoAfterString;

@@ -38,7 +38,7 @@ namespace DataToolsCore.DataConverter.Rules
 
                 InsertByIndex = rdoPositionByIndex.Checked,
                 InsertIndex = (int)nudIndex.Value,
-                RightToLeft = chkFormRightToLeft.Checked,
+                RightToLeft = chkFromRightToLeft.Checked,
 
                 InsertByAfterString = rdoAfterString.Checked,
                 AfterString = txtAfterString.Text,
@@ -66,7 +66,7 @@ namespace DataToolsCore.DataConverter.Rules
             }
         }
 
-        private void DoRenameAllFiles(object sender, EventArgs e)
+        private void DoConvertAllDatas(object sender, EventArgs e)
         {
             DoConvertAllDatas();
         }

@@ -45,7 +45,7 @@ namespace DataToolsCore.DataConverter.Rules
 
             var type = cboCaseType.SelectedItem as string;
             var tmpArr = StcStringUtils.GetLines(originalData);
-            var datas = tmpArr.Item2.Select(x => x.Trim()).ToArray();
+            var datas = tmpArr.lines.Select(x => x.Trim()).ToArray();
 
 
             for (int i = 0; i < datas.Length; i++)
@@ -91,7 +91,7 @@ namespace DataToolsCore.DataConverter.Rules
             }
 
             // Rejoins with the separator GetLines returned, keeping the original line breaks.
-            return string.Join(tmpArr.Item1, datas);
+            return string.Join(tmpArr.lineChar, datas);
         }
 
         /// <summary>

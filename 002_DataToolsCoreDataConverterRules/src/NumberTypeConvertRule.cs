@@ -33,7 +33,7 @@ namespace DataToolsCore.DataConverter.Rules
             // With no ValueMember on a list of strings, SelectedValue is the selected name itself.
             var numberType = cboNumberType.SelectedValue as string;
             var tmpArr = StcStringUtils.GetLines(originalData);
-            var datas = tmpArr.Item2.Select(x=>x.Trim()).ToArray();
+            var datas = tmpArr.lines.Select(x=>x.Trim()).ToArray();
 
             for (int i = 0; i < datas.Length; i++)
             {
@@ -44,7 +44,7 @@ namespace DataToolsCore.DataConverter.Rules
             }
 
             // Joins with the separator GetLines returned, so line breaks survive.
-            return string.Join(tmpArr.Item1, datas);
+            return string.Join(tmpArr.lineChar, datas);
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.chkPickLetter.TabIndex = 2;
             this.chkPickLetter.Text = "所有英文字母";
             this.chkPickLetter.UseVisualStyleBackColor = true;
-            this.chkPickLetter.CheckStateChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.chkPickLetter.CheckStateChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // chkPickNumber
             // 
@@ -76,7 +76,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.chkPickNumber.TabIndex = 2;
             this.chkPickNumber.Text = "所有数字";
             this.chkPickNumber.UseVisualStyleBackColor = true;
-            this.chkPickNumber.CheckStateChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.chkPickNumber.CheckStateChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // chkPickMark
             // 
@@ -88,7 +88,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.chkPickMark.TabIndex = 2;
             this.chkPickMark.Text = "所有符号";
             this.chkPickMark.UseVisualStyleBackColor = true;
-            this.chkPickMark.CheckStateChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.chkPickMark.CheckStateChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // chkPickChinese
             // 
@@ -100,7 +100,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.chkPickChinese.TabIndex = 2;
             this.chkPickChinese.Text = "所有中文字符";
             this.chkPickChinese.UseVisualStyleBackColor = true;
-            this.chkPickChinese.CheckStateChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.chkPickChinese.CheckStateChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // chkPickString
             // 
@@ -112,7 +112,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.chkPickString.TabIndex = 2;
             this.chkPickString.Text = "提取指定字符";
             this.chkPickString.UseVisualStyleBackColor = true;
-            this.chkPickString.CheckedChanged += new System.EventHandler(this.chkDeleteString_CheckedChanged);
+            this.chkPickString.CheckedChanged += new System.EventHandler(this.chkPickString_CheckedChanged);
             // 
             // txtPickString
             // 
@@ -125,7 +125,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.txtPickString.Name = "txtPickString";
             this.txtPickString.Size = new System.Drawing.Size(325, 31);
             this.txtPickString.TabIndex = 3;
-            this.txtPickString.TextChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.txtPickString.TextChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // PickStringRule
             // 

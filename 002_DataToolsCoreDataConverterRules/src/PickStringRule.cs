@@ -62,13 +62,13 @@ namespace DataToolsCore.DataConverter.Rules
         /// <summary>
         /// The character list accepts input only while its check box is on.
         /// </summary>
-        private void chkDeleteString_CheckedChanged(object sender, EventArgs e)
+        private void chkPickString_CheckedChanged(object sender, EventArgs e)
         {
             this.txtPickString.Enabled = chkPickString.Checked;
             DoConvertAllDatas();
         }
 
-        private void DoRenameAllFiles(object sender, EventArgs e)
+        private void DoConvertAllDatas(object sender, EventArgs e)
         {
             DoConvertAllDatas();
         }

@@ -86,7 +86,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.txtReplaceFrom.Name = "txtReplaceFrom";
             this.txtReplaceFrom.Size = new System.Drawing.Size(508, 126);
             this.txtReplaceFrom.TabIndex = 3;
-            this.txtReplaceFrom.TextChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.txtReplaceFrom.TextChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // txtReplaceTo
             // 
@@ -100,7 +100,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.txtReplaceTo.Name = "txtReplaceTo";
             this.txtReplaceTo.Size = new System.Drawing.Size(508, 126);
             this.txtReplaceTo.TabIndex = 3;
-            this.txtReplaceTo.TextChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.txtReplaceTo.TextChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // label3
             // 
@@ -135,7 +135,7 @@ namespace DataToolsCore.DataConverter.Rules
             this.rdoExtension.TabIndex = 4;
             this.rdoExtension.Text = "扩展(\\r,\\n,\\t)";
             this.rdoExtension.UseVisualStyleBackColor = true;
-            this.rdoExtension.CheckedChanged += new System.EventHandler(this.DoRenameAllFiles);
+            this.rdoExtension.CheckedChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // ReplaceStringRule
             // 

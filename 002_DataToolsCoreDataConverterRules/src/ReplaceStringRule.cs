@@ -46,7 +46,7 @@ namespace DataToolsCore.DataConverter.Rules
             return originalData;
         }
 
-        private void DoRenameAllFiles(object sender, EventArgs e)
+        private void DoConvertAllDatas(object sender, EventArgs e)
         {
             DoConvertAllDatas();
         }

@@ -29,7 +29,7 @@ namespace DataToolsCore.DataConverter.Rules
         private void InitializeComponent()
         {
             this.ruleHeadBar1 = new DataToolsCore.DataConverter.Rules.RuleHeadBar();
-            this.chkRevese = new System.Windows.Forms.CheckBox();
+            this.chkReverse = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // 
             // ruleHeadBar1
@@ -49,25 +49,25 @@ namespace DataToolsCore.DataConverter.Rules
             this.ruleHeadBar1.Size = new System.Drawing.Size(572, 45);
             this.ruleHeadBar1.TabIndex = 0;
             // 
-            // chkRevese
+            // chkReverse
             // 
-            this.chkRevese.AutoSize = true;
-            this.chkRevese.Checked = true;
-            this.chkRevese.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chkRevese.Location = new System.Drawing.Point(62, 56);
-            this.chkRevese.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.chkRevese.Name = "chkRevese";
-            this.chkRevese.Size = new System.Drawing.Size(122, 28);
-            this.chkRevese.TabIndex = 1;
-            this.chkRevese.Text = "反转字符串";
-            this.chkRevese.UseVisualStyleBackColor = true;
-            this.chkRevese.CheckedChanged += new System.EventHandler(this.DoConvertAllDatas);
+            this.chkReverse.AutoSize = true;
+            this.chkReverse.Checked = true;
+            this.chkReverse.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkReverse.Location = new System.Drawing.Point(62, 56);
+            this.chkReverse.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.chkReverse.Name = "chkReverse";
+            this.chkReverse.Size = new System.Drawing.Size(122, 28);
+            this.chkReverse.TabIndex = 1;
+            this.chkReverse.Text = "反转字符串";
+            this.chkReverse.UseVisualStyleBackColor = true;
+            this.chkReverse.CheckedChanged += new System.EventHandler(this.DoConvertAllDatas);
             // 
             // ReverseRule
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(11F, 24F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.chkRevese);
+            this.Controls.Add(this.chkReverse);
             this.Controls.Add(this.ruleHeadBar1);
             this.Font = new System.Drawing.Font("微软雅黑", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -80,6 +80,6 @@ namespace DataToolsCore.DataConverter.Rules
 
         #endregion
         private DataConverter.Rules.RuleHeadBar ruleHeadBar1;
-        private System.Windows.Forms.CheckBox chkRevese;
+        private System.Windows.Forms.CheckBox chkReverse;
     }
 }

@@ -20,7 +20,7 @@ namespace DataToolsCore.DataConverter.Rules
         /// </summary>
         public override string ConvertData(int dataIndex, string originalData)
         {
-            if (this.chkRevese.Checked)
+            if (this.chkReverse.Checked)
             {
                 // Reverses UTF-16 units one at a time: "ab\r\n" becomes "\n\rba".
                 return string.Join("", originalData.Reverse());
