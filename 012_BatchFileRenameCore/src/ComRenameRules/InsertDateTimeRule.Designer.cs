@@ -25,7 +25,7 @@ namespace BatchFileRenameCore.ComRenameRules
             rdoPositionByIndex = new System.Windows.Forms.RadioButton();
             nudIndex = new System.Windows.Forms.NumericUpDown();
             label4 = new System.Windows.Forms.Label();
-            chkFormRightToLeft = new System.Windows.Forms.CheckBox();
+            chkFromRightToLeft = new System.Windows.Forms.CheckBox();
             rdoAfterString = new System.Windows.Forms.RadioButton();
             rdoBeforeString = new System.Windows.Forms.RadioButton();
             txtAfterString = new System.Windows.Forms.TextBox();
@@ -151,17 +151,17 @@ namespace BatchFileRenameCore.ComRenameRules
             label4.TabIndex = 2;
             label4.Text = "个字符后";
             // 
-            // chkFormRightToLeft
+            // chkFromRightToLeft
             // 
-            chkFormRightToLeft.AutoSize = true;
-            chkFormRightToLeft.Location = new System.Drawing.Point(410, 173);
-            chkFormRightToLeft.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            chkFormRightToLeft.Name = "chkFormRightToLeft";
-            chkFormRightToLeft.Size = new System.Drawing.Size(104, 28);
-            chkFormRightToLeft.TabIndex = 7;
-            chkFormRightToLeft.Text = "从右往左";
-            chkFormRightToLeft.UseVisualStyleBackColor = true;
-            chkFormRightToLeft.CheckedChanged += DoRenameAllFiles;
+            chkFromRightToLeft.AutoSize = true;
+            chkFromRightToLeft.Location = new System.Drawing.Point(410, 173);
+            chkFromRightToLeft.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            chkFromRightToLeft.Name = "chkFromRightToLeft";
+            chkFromRightToLeft.Size = new System.Drawing.Size(104, 28);
+            chkFromRightToLeft.TabIndex = 7;
+            chkFromRightToLeft.Text = "从右往左";
+            chkFromRightToLeft.UseVisualStyleBackColor = true;
+            chkFromRightToLeft.CheckedChanged += DoRenameAllFiles;
             // 
             // rdoAfterString
             // 
@@ -213,7 +213,7 @@ namespace BatchFileRenameCore.ComRenameRules
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             Controls.Add(txtBeforeString);
             Controls.Add(txtAfterString);
-            Controls.Add(chkFormRightToLeft);
+            Controls.Add(chkFromRightToLeft);
             Controls.Add(nudIndex);
             Controls.Add(rdoBeforeString);
             Controls.Add(rdoAfterString);
@@ -245,7 +245,7 @@ namespace BatchFileRenameCore.ComRenameRules
         private System.Windows.Forms.RadioButton rdoPositionByIndex;
         private System.Windows.Forms.NumericUpDown nudIndex;
         private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.CheckBox chkFormRightToLeft;
+        private System.Windows.Forms.CheckBox chkFromRightToLeft;
         private System.Windows.Forms.RadioButton rdoAfterString;
         private System.Windows.Forms.RadioButton rdoBeforeString;
         private System.Windows.Forms.TextBox txtAfterString;

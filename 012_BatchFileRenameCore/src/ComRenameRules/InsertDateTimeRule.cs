@@ -49,7 +49,7 @@ namespace BatchFileRenameCore.ComRenameRules
                 InsertPositionCtgr = cbInsertPosition.SelectedItem as string,
                 InsertByIndex = rdoPositionByIndex.Checked,
                 InsertIndex = (int)nudIndex.Value,
-                RightToLeft = chkFormRightToLeft.Checked,
+                RightToLeft = chkFromRightToLeft.Checked,
                 InsertByAfterString = rdoAfterString.Checked,
                 AfterString = txtAfterString.Text,
                 InsertByBeforeString = rdoBeforeString.Checked,

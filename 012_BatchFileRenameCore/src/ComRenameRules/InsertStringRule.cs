@@ -13,7 +13,7 @@ namespace BatchFileRenameCore.ComRenameRules
         private ComboBox cbInsertPosition;
         private RadioButton rdoPositionByIndex;
         private NumericUpDown nudIndex;
-        private CheckBox chkFormRightToLeft;
+        private CheckBox chkFromRightToLeft;
         private RadioButton rdoAfterString;
         private TextBox txtAfterString;
         private RadioButton rdoBeforeString;
@@ -36,7 +36,7 @@ namespace BatchFileRenameCore.ComRenameRules
                 InsertPositionCtgr = cbInsertPosition.SelectedItem as string,
                 InsertByIndex = rdoPositionByIndex.Checked,
                 InsertIndex = (int)nudIndex.Value,
-                RightToLeft = chkFormRightToLeft.Checked,
+                RightToLeft = chkFromRightToLeft.Checked,
                 InsertByAfterString = rdoAfterString.Checked,
                 AfterString = txtAfterString.Text,
                 InsertByBeforeString = rdoBeforeString.Checked,
@@ -58,7 +58,7 @@ namespace BatchFileRenameCore.ComRenameRules
             this.cbInsertPosition = new ComboBox();
             this.rdoPositionByIndex = new RadioButton();
             this.nudIndex = new NumericUpDown();
-            this.chkFormRightToLeft = new CheckBox();
+            this.chkFromRightToLeft = new CheckBox();
             this.rdoAfterString = new RadioButton();
             this.txtAfterString = new TextBox();
             this.rdoBeforeString = new RadioButton();
@@ -74,8 +74,8 @@ namespace BatchFileRenameCore.ComRenameRules
             this.rdoPositionByIndex.AutoSize = true;
             this.rdoPositionByIndex.Checked = true;
             this.rdoPositionByIndex.Text = "第几个字符后";
-            this.chkFormRightToLeft.AutoSize = true;
-            this.chkFormRightToLeft.Text = "从右向左";
+            this.chkFromRightToLeft.AutoSize = true;
+            this.chkFromRightToLeft.Text = "从右向左";
             this.rdoAfterString.AutoSize = true;
             this.rdoAfterString.Text = "文字之后";
             this.rdoBeforeString.AutoSize = true;
@@ -84,14 +84,14 @@ namespace BatchFileRenameCore.ComRenameRules
             {
                 new System.Windows.Forms.Label { Text = "插入文字", AutoSize = true }, this.txtInsertString,
                 new System.Windows.Forms.Label { Text = "插入位置", AutoSize = true }, this.cbInsertPosition,
-                this.rdoPositionByIndex, this.nudIndex, this.chkFormRightToLeft,
+                this.rdoPositionByIndex, this.nudIndex, this.chkFromRightToLeft,
                 this.rdoAfterString, this.txtAfterString, this.rdoBeforeString, this.txtBeforeString,
             });
             this.txtInsertString.TextChanged += new EventHandler(this.DoRenameAllFiles);
             this.cbInsertPosition.SelectedIndexChanged += new EventHandler(this.DoRenameAllFiles);
             this.rdoPositionByIndex.CheckedChanged += new EventHandler(this.DoRenameAllFiles);
             this.nudIndex.ValueChanged += new EventHandler(this.DoRenameAllFiles);
-            this.chkFormRightToLeft.CheckedChanged += new EventHandler(this.DoRenameAllFiles);
+            this.chkFromRightToLeft.CheckedChanged += new EventHandler(this.DoRenameAllFiles);
             this.rdoAfterString.CheckedChanged += new EventHandler(this.DoRenameAllFiles);
             this.txtAfterString.TextChanged += new EventHandler(this.DoRenameAllFiles);
             this.rdoBeforeString.CheckedChanged += new EventHandler(this.DoRenameAllFiles);
