@@ -33,7 +33,7 @@ namespace ExcelCompareCore
         }
 
         private IEnumerable<string> _keys;
-        private bool _byKeyModeOnly { get;set; } = false;
+        private bool _byKeyModeOnly;
 
         /// <summary>
         /// Locks the control to key-based matching. The order and full-row menu items are hidden,

@@ -22,7 +22,7 @@ namespace ExcelCompareCore
         private Panel panel6;
         private Label label4;
         private TextBox txtSplitString;
-        private CheckBox chkCanNewLineInQuator;
+        private CheckBox chkCanNewLineInQuotes;
         private ComboBox cboEncRight;
         private SplitContainer splitContainer1;
         private Panel panel3;
@@ -142,7 +142,7 @@ namespace ExcelCompareCore
             string? fn = ((Array)e.Data.GetData(DataFormats.FileDrop, false)).GetValue(0).ToString();
             if (sender is TextBoxBase txt)
             {
-                ((TextBoxBase)sender).Text = fn;
+                txt.Text = fn;
             }
             else if (sender is DataGridView dgv)
             {
@@ -181,12 +181,12 @@ namespace ExcelCompareCore
             // itself.
             using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(txt)))
             {
-                readDataToGrid(dgv, ms, GetDelimiters(txt), this.chkCanNewLineInQuator.Checked, Encoding.UTF8);
+                ReadDataToGrid(dgv, ms, GetDelimiters(txt), this.chkCanNewLineInQuotes.Checked, Encoding.UTF8);
             }
         }
 
         /// <summary>   读取文本内容并写dgv    </summary>
-        private void readDataToGrid(DataGridView dgv, Stream dataStream, string delimiters, bool hasFieldsEnclosedInQuotes, Encoding defaultEncoding)
+        private void ReadDataToGrid(DataGridView dgv, Stream dataStream, string delimiters, bool hasFieldsEnclosedInQuotes, Encoding defaultEncoding)
         {
             var lstData = CsvUtils.ReadCsvFile(dataStream, delimiters, hasFieldsEnclosedInQuotes, defaultEncoding);
             if (lstData.Any())
@@ -226,7 +226,7 @@ namespace ExcelCompareCore
             if(cboSplitString.SelectedValue as string == SplitStrings.Auto)
             {
                 // In Auto mode the whole file is read once here only to count delimiters, then
-                // read again as a stream by readDataToGrid. Both reads use the encoding chosen for
+                // read again as a stream by ReadDataToGrid. Both reads use the encoding chosen for
                 // that side, and both let another program keep the file open for writing.
                 using var reader = new StreamReader(new FileStream(file.FullName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), enc);
                 return GetDelimiters(reader.ReadToEnd());
@@ -322,7 +322,7 @@ namespace ExcelCompareCore
             {
                 try
                 {
-                    readDataToGrid(dgv, fs, GetDelimiters(new FileInfo(compFile), enc), this.chkCanNewLineInQuator.Checked, enc);
+                    ReadDataToGrid(dgv, fs, GetDelimiters(new FileInfo(compFile), enc), this.chkCanNewLineInQuotes.Checked, enc);
                 }
                 catch (Exception ex)
                 {
@@ -504,7 +504,7 @@ namespace ExcelCompareCore
             cboEncRight = new ComboBox();
             panel6 = new Panel();
             cboSplitString = new ComboBox();
-            chkCanNewLineInQuator = new CheckBox();
+            chkCanNewLineInQuotes = new CheckBox();
             txtSplitString = new TextBox();
             label4 = new Label();
             splitContainer1 = new SplitContainer();
@@ -623,7 +623,7 @@ namespace ExcelCompareCore
             panel6.BackColor = Color.Beige;
             panel6.Controls.Add(cboSplitString);
             panel6.Controls.Add(label1);
-            panel6.Controls.Add(chkCanNewLineInQuator);
+            panel6.Controls.Add(chkCanNewLineInQuotes);
             panel6.Controls.Add(txtSplitString);
             panel6.Controls.Add(label4);
             panel6.Dock = DockStyle.Top;
@@ -642,18 +642,18 @@ namespace ExcelCompareCore
             cboSplitString.TabIndex = 7;
             cboSplitString.SelectedIndexChanged += cboSplitString_SelectedIndexChanged;
             // 
-            // chkCanNewLineInQuator
+            // chkCanNewLineInQuotes
             // 
-            chkCanNewLineInQuator.AutoSize = true;
-            chkCanNewLineInQuator.Checked = true;
-            chkCanNewLineInQuator.CheckState = CheckState.Checked;
-            chkCanNewLineInQuator.Location = new Point(340, 10);
-            chkCanNewLineInQuator.Name = "chkCanNewLineInQuator";
-            chkCanNewLineInQuator.Size = new Size(158, 28);
-            chkCanNewLineInQuator.TabIndex = 6;
-            chkCanNewLineInQuator.Text = "允许引号内换行";
-            chkCanNewLineInQuator.UseVisualStyleBackColor = true;
-            chkCanNewLineInQuator.CheckStateChanged += CompareConditionChanged;
+            chkCanNewLineInQuotes.AutoSize = true;
+            chkCanNewLineInQuotes.Checked = true;
+            chkCanNewLineInQuotes.CheckState = CheckState.Checked;
+            chkCanNewLineInQuotes.Location = new Point(340, 10);
+            chkCanNewLineInQuotes.Name = "chkCanNewLineInQuotes";
+            chkCanNewLineInQuotes.Size = new Size(158, 28);
+            chkCanNewLineInQuotes.TabIndex = 6;
+            chkCanNewLineInQuotes.Text = "允许引号内换行";
+            chkCanNewLineInQuotes.UseVisualStyleBackColor = true;
+            chkCanNewLineInQuotes.CheckStateChanged += CompareConditionChanged;
             // 
             // txtSplitString
             // 

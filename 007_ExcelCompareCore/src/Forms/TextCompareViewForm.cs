@@ -16,7 +16,7 @@ namespace ExcelCompareCore.Forms
         private System.ComponentModel.IContainer components;
         private ToolStrip toolStrip1;
         private ToolStripDropDownButton toolStripDropDownButton1;
-        private ToolStripMenuItem tsmiSideBySite;
+        private ToolStripMenuItem tsmiSideBySide;
         private ToolStripMenuItem tsmiInline;
         private Panel panelViewer;
         private ToolStripButton tsbHideUnChangedRows;
@@ -40,7 +40,7 @@ namespace ExcelCompareCore.Forms
             this.panelViewer.Controls.Add(diffViewer);
         }
 
-        private void tsmiSideBySite_Click(object sender, EventArgs e)
+        private void tsmiSideBySide_Click(object sender, EventArgs e)
         {
             diffViewer.IsSideBySide = true;
         }
@@ -71,7 +71,7 @@ namespace ExcelCompareCore.Forms
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TextCompareViewForm));
             this.toolStrip1 = new ToolStrip();
             this.toolStripDropDownButton1 = new ToolStripDropDownButton();
-            this.tsmiSideBySite = new ToolStripMenuItem();
+            this.tsmiSideBySide = new ToolStripMenuItem();
             this.tsmiInline = new ToolStripMenuItem();
             this.panelViewer = new Panel();
             this.tsbHideUnChangedRows = new ToolStripButton();
@@ -95,7 +95,7 @@ namespace ExcelCompareCore.Forms
             // 
             this.toolStripDropDownButton1.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.toolStripDropDownButton1.DropDownItems.AddRange(new ToolStripItem[] {
-            this.tsmiSideBySite,
+            this.tsmiSideBySide,
             this.tsmiInline});
             this.toolStripDropDownButton1.Image = ((Image)(resources.GetObject("toolStripDropDownButton1.Image")));
             this.toolStripDropDownButton1.ImageTransparentColor = Color.Magenta;
@@ -103,12 +103,12 @@ namespace ExcelCompareCore.Forms
             this.toolStripDropDownButton1.Size = new Size(60, 28);
             this.toolStripDropDownButton1.Text = "布局";
             // 
-            // tsmiSideBySite
+            // tsmiSideBySide
             // 
-            this.tsmiSideBySite.Name = "tsmiSideBySite";
-            this.tsmiSideBySite.Size = new Size(166, 28);
-            this.tsmiSideBySite.Text = "左右显示";
-            this.tsmiSideBySite.Click += new EventHandler(this.tsmiSideBySite_Click);
+            this.tsmiSideBySide.Name = "tsmiSideBySide";
+            this.tsmiSideBySide.Size = new Size(166, 28);
+            this.tsmiSideBySide.Text = "左右显示";
+            this.tsmiSideBySide.Click += new EventHandler(this.tsmiSideBySide_Click);
             // 
             // tsmiInline
             // 

@@ -19,14 +19,14 @@ namespace ExcelCompareCore.Report
         {
             using (var workbook = NPoiUtils.NewWorkbook())
             {
-                foreach (var rsheet in opt.Sheets)
+                foreach (var reportSheet in opt.Sheets)
                 {
                     // The sheet name is cut to 30 characters to stay under Excel's 31-character
                     // limit. A name already used gets "_1", "_2" and so on.
-                    string sheetName = StringUtils.Left(rsheet.LeftSheet + "-" + rsheet.RightSheet, 30);
+                    string sheetName = StringUtils.Left(reportSheet.LeftSheet + "-" + reportSheet.RightSheet, 30);
                     for (var n = 1; workbook.GetSheet(sheetName) != null; n++)
                     {
-                        sheetName = StringUtils.Left(rsheet.LeftSheet + "-" + rsheet.RightSheet, 28) + "_" + n;
+                        sheetName = StringUtils.Left(reportSheet.LeftSheet + "-" + reportSheet.RightSheet, 28) + "_" + n;
                     }
 
                     //创建新Sheet
@@ -43,26 +43,26 @@ namespace ExcelCompareCore.Report
                     int sheetRowIndex = 0;
                     var sheetRow = sheet.GetOrCreateRow(sheetRowIndex++);
                     sheetRow.GetOrCreateCell(0).SetCellValue(opt.LeftFile);
-                    int ncol = rsheet.LeftGrid.Columns.Count;
+                    int leftColumnCount = reportSheet.LeftGrid.Columns.Count;
                     // The right-side heading goes at column ncol+1, just past the divider.
                     // Example: 4 left columns gives divider column 4 and right heading at column
                     // 5.
-                    if (ncol == 0) ncol = 1;//防止没有找到列的情况下，只有一列
-                    sheetRow.GetOrCreateCell(ncol + 1).SetCellValue(opt.RightFile);
+                    if (leftColumnCount == 0) leftColumnCount = 1;//防止没有找到列的情况下，只有一列
+                    sheetRow.GetOrCreateCell(leftColumnCount + 1).SetCellValue(opt.RightFile);
 
                     //写入Sheet标题
                     if (opt.IsExcel)
                     {
                         sheetRow = sheet.GetOrCreateRow(sheetRowIndex++);
-                        sheetRow.GetOrCreateCell(0).SetCellValue(rsheet.LeftSheet);
-                        sheetRow.GetOrCreateCell(ncol + 1).SetCellValue(rsheet.RightSheet);
+                        sheetRow.GetOrCreateCell(0).SetCellValue(reportSheet.LeftSheet);
+                        sheetRow.GetOrCreateCell(leftColumnCount + 1).SetCellValue(reportSheet.RightSheet);
                     }
 
                     //写入批注行标题
                     sheetRow = sheet.GetOrCreateRow(sheetRowIndex++);
                     int startSheetCol = 0;
-                    if (rsheet.LeftGrid.Columns.Count > 0)
-                        SetSheetDataTitle(rsheet.LeftGrid, sheetRow, ref startSheetCol);
+                    if (reportSheet.LeftGrid.Columns.Count > 0)
+                        SetSheetDataTitle(reportSheet.LeftGrid, sheetRow, ref startSheetCol);
                     else
                         startSheetCol = 1; //防止没有比较结果时，只有一列无标题
 
@@ -76,26 +76,26 @@ namespace ExcelCompareCore.Report
                     // column, including rows beyond the data.
                     sheet.SetDefaultColumnStyle(startSheetCol, blackBorderCellStyle);
                     startSheetCol++;
-                    SetSheetDataTitle(rsheet.RightGrid, sheetRow, ref startSheetCol);
+                    SetSheetDataTitle(reportSheet.RightGrid, sheetRow, ref startSheetCol);
                     //写入数据
-                    for (int iRow = 0; iRow < Math.Max(rsheet.LeftGrid.Rows.Count, rsheet.RightGrid.Rows.Count); iRow++)
+                    for (int iRow = 0; iRow < Math.Max(reportSheet.LeftGrid.Rows.Count, reportSheet.RightGrid.Rows.Count); iRow++)
                     {
                         sheetRow = sheet.GetOrCreateRow(sheetRowIndex++);
                         startSheetCol = 0;
-                        if (rsheet.LeftGrid.Columns.Count == 0)
+                        if (reportSheet.LeftGrid.Columns.Count == 0)
                         {
                             startSheetCol = 1; //防止没有比较结果时，只有一列无标题
                         }
                         else
                         {
-                            if (iRow < rsheet.LeftGrid.Rows.Count)
-                                SetSheetRowValue(rsheet.LeftGrid.Rows[iRow], sheetRow, ref startSheetCol, errorCellStyle);
+                            if (iRow < reportSheet.LeftGrid.Rows.Count)
+                                SetSheetRowValue(reportSheet.LeftGrid.Rows[iRow], sheetRow, ref startSheetCol, errorCellStyle);
                             else
-                                startSheetCol += rsheet.LeftGrid.Columns.Count;
+                                startSheetCol += reportSheet.LeftGrid.Columns.Count;
                         }
                         startSheetCol++;
-                        if (iRow < rsheet.RightGrid.Rows.Count)
-                            SetSheetRowValue(rsheet.RightGrid.Rows[iRow], sheetRow, ref startSheetCol, errorCellStyle);
+                        if (iRow < reportSheet.RightGrid.Rows.Count)
+                            SetSheetRowValue(reportSheet.RightGrid.Rows[iRow], sheetRow, ref startSheetCol, errorCellStyle);
                     }
                 }
                 // Saving happens only once every sheet has been written; an error part way through
