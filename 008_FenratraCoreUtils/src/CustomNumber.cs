@@ -28,8 +28,8 @@ public class CustomNumber
         string res = String.Empty;
         while (data > 0)
         {
-            var ys = data % _baseChar.Length;//求余
-            res = $"{_baseChar[(int)ys]}{res}";
+            var remainder = data % _baseChar.Length;//求余
+            res = $"{_baseChar[(int)remainder]}{res}";
             data /= _baseChar.Length;
         }
 

@@ -47,21 +47,21 @@ public static class ExcelUtils
     {
         cellAddress = cellAddress.ToUpper();
 
-        var r1 = new System.Text.RegularExpressions.Regex("^(?<Column>[A-Z]+)(?<Row>[0-9]+)$");
-        var m1 = r1.Match(cellAddress);
+        var a1Pattern = new System.Text.RegularExpressions.Regex("^(?<Column>[A-Z]+)(?<Row>[0-9]+)$");
+        var a1Match = a1Pattern.Match(cellAddress);
 
-        if (m1.Success)
+        if (a1Match.Success)
         {
             return new CellAddress
             {
-                Row = int.Parse(m1.Groups["Row"].Value),
-                Column = ExcelUtils.ColumnToIndex(m1.Groups["Column"].Value),
+                Row = int.Parse(a1Match.Groups["Row"].Value),
+                Column = ExcelUtils.ColumnToIndex(a1Match.Groups["Column"].Value),
             };
         }
         else
         {
-            var r2 = new System.Text.RegularExpressions.Regex(@"^R(?<Row>\d+)C(?<Column>\d+)$");
-            var match = r2.Match(cellAddress);
+            var r1c1Pattern = new System.Text.RegularExpressions.Regex(@"^R(?<Row>\d+)C(?<Column>\d+)$");
+            var match = r1c1Pattern.Match(cellAddress);
             return new CellAddress
             {
                 Row = int.Parse(match.Groups["Row"].Value),

@@ -234,8 +234,8 @@ public static class FileUtils
                     if (opt.NotOverwriteNewerFiles && File.Exists(desFile))
                     {
                         // 如果目标文件存在，且比源文件新，则不复制
-                        var desFileInfo = File.GetLastWriteTime(desFile);
-                        if (desFileInfo >= fileInfo.LastWriteTime)
+                        var desFileTime = File.GetLastWriteTime(desFile);
+                        if (desFileTime >= fileInfo.LastWriteTime)
                         {
                             continue;
                         }

@@ -53,7 +53,7 @@ public static class NumberUtils
 
     public static readonly IReadOnlyList<NumberType> NumberTypes = new List<NumberType>
     {
-        new NumberType("阿拉伯数字","0123456789",isAlaboNum:true),
+        new NumberType("阿拉伯数字","0123456789",isArabicNumber:true),
         new NumberType("单圈数字⓪-㊿", "⓪①②③④⑤⑥⑦⑧⑨⑩⑪⑫⑬⑭⑮⑯⑰⑱⑲⑳㉑㉒㉓㉔㉕㉖㉗㉘㉙㉚㉛㉜㉝㉞㉟㊱㊲㊳㊴㊵㊶㊷㊸㊹㊺㊻㊼㊽㊾㊿"),
         new NumberType("双圈数字⓵-⓾", "0⓵⓶⓷⓸⓹⓺⓻⓼⓽⓾"),
         new NumberType("实心圆圈数字⓿-⓴", "⓿❶❷❸❹❺❻❼❽❾❿⓫⓬⓭⓮⓯⓰⓱⓲⓳⓴"),
@@ -169,12 +169,12 @@ public static class NumberUtils
 
 public class NumberType
 {
-    public NumberType(string name, string value, bool isFullReplace = false, bool isAlaboNum = false)
+    public NumberType(string name, string value, bool isFullReplace = false, bool isArabicNumber = false)
     {
         Name = name;
         Value = value;
         IsFullReplace = isFullReplace;
-        IsAlaboNum = isAlaboNum;
+        IsArabicNumber = isArabicNumber;
     }
 
     public string Name { get; set; }
@@ -190,5 +190,5 @@ public class NumberType
     /// <summary>
     /// 是否为阿拉伯数字
     /// </summary>
-    public bool IsAlaboNum { get; set; }
+    public bool IsArabicNumber { get; set; }
 }

@@ -124,8 +124,8 @@ public class Paging<T> : List<T>
     public static Paging<T> GetPage(IEnumerable<T> dataList, int pageSize, int pageNo)
     {
         Paging<T> page = new Paging<T>();
-        IEnumerable<T> pageEmployees = dataList.Skip((pageNo - 1) * pageSize).Take(pageSize);
-        page.AddRange(pageEmployees);
+        IEnumerable<T> pageItems = dataList.Skip((pageNo - 1) * pageSize).Take(pageSize);
+        page.AddRange(pageItems);
         page.PageNo = pageNo;
         page.TotalRecordCount = dataList.LongCount();
         page.TotalPageCount = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(page.TotalRecordCount) / Convert.ToDouble(pageSize)));

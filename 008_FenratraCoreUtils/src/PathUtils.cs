@@ -28,24 +28,24 @@ namespace Fenratra.Core.Utils
         /// <returns></returns>
         public static string RemoveInvalidFileNameChars(string filename)
         {
-            var reobj = filename;
+            var result = filename;
             foreach (char invalidChar in Path.GetInvalidFileNameChars())
             {
-                reobj = reobj.Replace(invalidChar.ToString(), "");
+                result = result.Replace(invalidChar.ToString(), "");
             }
 
-            return reobj;
+            return result;
         }
 
         public static string RemoveInvalidPathChars(string path)
         {
-            var reobj = path;
+            var result = path;
             foreach (char invalidChar in Path.GetInvalidPathChars())
             {
-                reobj = reobj.Replace(invalidChar.ToString(), "");
+                result = result.Replace(invalidChar.ToString(), "");
             }
 
-            return reobj;
+            return result;
         }
 
         public static bool IsSamePath(this string path1, string path2)
