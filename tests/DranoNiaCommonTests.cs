@@ -114,7 +114,7 @@ public sealed class DranoNiaCommonTests : IDisposable
         {
             using var clock = new DranoNiaCommon.Forms.DesktopClock.DesktopTimeForm();
             clock.Show();
-            var set = Ui.Field<DranoNiaCommon.Forms.DesktopClock.CountdownSetForm>(clock, "_cdfm");
+            var set = Ui.Field<DranoNiaCommon.Forms.DesktopClock.CountdownSetForm>(clock, "_countdownSetForm");
             Ui.Field<AntdUI.InputNumber>(set, "txtCountDownMinutes").Value = 2;
             Ui.Field<AntdUI.InputNumber>(set, "txtCountDownSeconds").Value = 5;
 

@@ -76,7 +76,7 @@ namespace PictureOcrCore
             cboSaveType.SelectedIndex = 0;
 
             //设置文本框成为控制台输出
-            Console.SetOut(new FenratraLogBoxWiter(fenratraLogBox));
+            Console.SetOut(new FenratraLogBoxWriter(fenratraLogBox));
 
             txtOcrResult.Dock = System.Windows.Forms.DockStyle.Fill;
 

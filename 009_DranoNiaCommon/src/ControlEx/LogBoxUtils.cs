@@ -23,7 +23,7 @@ namespace DranoNiaCommon.ControlEx
         {
             // Clears earlier text so the box shows only output written after the redirect.
             logBox.Clear();
-            System.Console.SetOut(new FenratraLogBoxWiter(logBox));
+            System.Console.SetOut(new FenratraLogBoxWriter(logBox));
         }
 
     }

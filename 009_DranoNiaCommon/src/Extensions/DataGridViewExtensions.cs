@@ -136,20 +136,20 @@ namespace DranoNiaCommon.Extensions
             // The target range is the larger of the selection and the pasted block. For example, a
             // 2-row clip on a 6-row selection starting at row 0 fills rows 0 to 5 by repeating the
             // block.
-            int end_row = Math.Max(lastRowIndex, firstRowIndex + gridData.Count - 1);   //避免ctrl+a全选后粘贴出错
+            int endRow = Math.Max(lastRowIndex, firstRowIndex + gridData.Count - 1);   //避免ctrl+a全选后粘贴出错
             if (!extendRows)            //如果行不允许扩展
             {
-                end_row = Math.Min(end_row, dgv.RowCount - 1);      //结尾行 = MIN(结尾行,最大行数)
+                endRow = Math.Min(endRow, dgv.RowCount - 1);      //结尾行 = MIN(结尾行,最大行数)
             }
 
-            int end_column = Math.Max(lastColumnIndex, firstColumnIndex + gridData[0].Length - 1);  //避免ctrl+a全选后粘贴出错
-            end_column = Math.Min(end_column, dgv.ColumnCount - 1);      //结尾列 = MIN(结尾列,最大列数)
+            int endColumn = Math.Max(lastColumnIndex, firstColumnIndex + gridData[0].Length - 1);  //避免ctrl+a全选后粘贴出错
+            endColumn = Math.Min(endColumn, dgv.ColumnCount - 1);      //结尾列 = MIN(结尾列,最大列数)
 
             // Steps by the block size so the clipboard block is tiled across the range; the last
-            // tile may run past end_row and is cut only at the grid edge.
-            for (int k = firstRowIndex; k <= end_row; k += gridData.Count)
+            // tile may run past endRow and is cut only at the grid edge.
+            for (int k = firstRowIndex; k <= endRow; k += gridData.Count)
             {
-                for (int j = firstColumnIndex; j <= end_column; j += gridData[0].Length)
+                for (int j = firstColumnIndex; j <= endColumn; j += gridData[0].Length)
                 {
                     SetDataToDataGridView(dgv, gridData, k, j, extendRows);
                 }
@@ -183,7 +183,7 @@ namespace DranoNiaCommon.Extensions
                 }
 
                 int j = startColIdx;
-                foreach (string item_data in rowData)
+                foreach (string itemData in rowData)
                 {
                     if (j >= dgv.Columns.Count)
                     {
@@ -194,7 +194,7 @@ namespace DranoNiaCommon.Extensions
                     // next column.
                     if (!dgv.Columns[j].ReadOnly)
                     {
-                        dgv[j, startRowIdx].Value = item_data;
+                        dgv[j, startRowIdx].Value = itemData;
                     }
                     j++;
                 }

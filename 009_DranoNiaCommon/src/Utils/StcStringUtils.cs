@@ -57,10 +57,10 @@ namespace DranoNiaCommon.Utils
             {
                 if (!string.IsNullOrEmpty(option.AfterString))
                 {
-                    int dpIndex = txt.IndexOf(option.AfterString);
-                    if (dpIndex != -1)
+                    int foundIndex = txt.IndexOf(option.AfterString);
+                    if (foundIndex != -1)
                     {
-                        return txt.Insert(dpIndex + option.AfterString.Length, option.InsertString);
+                        return txt.Insert(foundIndex + option.AfterString.Length, option.InsertString);
                     }
                 }
             }
@@ -69,10 +69,10 @@ namespace DranoNiaCommon.Utils
             {
                 if (!string.IsNullOrEmpty(option.BeforeString))
                 {
-                    int dpIndex = txt.IndexOf(option.BeforeString);
-                    if (dpIndex != -1)
+                    int foundIndex = txt.IndexOf(option.BeforeString);
+                    if (foundIndex != -1)
                     {
-                        return txt.Insert(dpIndex, option.InsertString);
+                        return txt.Insert(foundIndex, option.InsertString);
                     }
                 }
             }

@@ -12,7 +12,7 @@ namespace DranoNiaCommon.Forms.DesktopClock {
         /// </summary>
         public double CountdownHours =>
             Convert.ToDouble(txtCountDownHours.Value);
-        public double CountdownMiniutes =>
+        public double CountdownMinutes =>
             Convert.ToDouble(txtCountDownMinutes.Value);
         public double CountdownSeconds =>
             Convert.ToDouble(txtCountDownSeconds.Value);

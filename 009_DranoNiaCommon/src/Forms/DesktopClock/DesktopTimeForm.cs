@@ -17,7 +17,7 @@ namespace DranoNiaCommon.Forms.DesktopClock {
         /// One dialog instance is kept for the form's lifetime so the last entered countdown is
         /// offered again.
         /// </summary>
-        private CountdownSetForm _cdfm = new CountdownSetForm();
+        private CountdownSetForm _countdownSetForm = new CountdownSetForm();
         private System.ComponentModel.IContainer components = null;
         private AntdUI.Panel panelMain;
         private AntdUI.Label lblTime;
@@ -49,10 +49,10 @@ namespace DranoNiaCommon.Forms.DesktopClock {
         }
         private void timerMain_Tick(object sender, EventArgs e) {
             if (_displayMode == DisplayMode.SystemDateTime) {
-                var ndt = DateTime.Now;
-                this.lblDate.Text = ndt.ToString("yyyy-MM-dd")
-                    + " " + ConstBase<WeekDay, DayOfWeek>.GetByValue(ndt.DayOfWeek).Label1;
-                this.lblTime.Text = ndt.ToString(_timeFormat);
+                var now = DateTime.Now;
+                this.lblDate.Text = now.ToString("yyyy-MM-dd")
+                    + " " + ConstBase<WeekDay, DayOfWeek>.GetByValue(now.DayOfWeek).Label1;
+                this.lblTime.Text = now.ToString(_timeFormat);
             } else {
                 var currentDateTime = DateTime.Now;
                 // Once past the target, show the finished text and switch to None, so later ticks
@@ -101,22 +101,22 @@ namespace DranoNiaCommon.Forms.DesktopClock {
         /// The dialog opens on the current colour; on cancel nothing changes.
         /// </summary>
         private void tsmiSetBgColor_Click(object sender, EventArgs e) {
-            var cd = new ColorDialog() {
+            var colorDialog = new ColorDialog() {
                 Color = this.panelMain.BackColor,
                 FullOpen = true,
             };
-            if (cd.ShowDialog() == DialogResult.OK) {
-                this.panelMain.BackColor = cd.Color;
+            if (colorDialog.ShowDialog() == DialogResult.OK) {
+                this.panelMain.BackColor = colorDialog.Color;
             };
         }
         private void tsmiForeColor_Click(object sender, EventArgs e) {
-            var cd = new ColorDialog() {
+            var colorDialog = new ColorDialog() {
                 Color = this.lblTime.ForeColor ?? this.ForeColor,
                 FullOpen = true,
             };
-            if (cd.ShowDialog() == DialogResult.OK) {
-                this.lblTime.ForeColor = cd.Color;
-                this.lblDate.ForeColor = cd.Color;
+            if (colorDialog.ShowDialog() == DialogResult.OK) {
+                this.lblTime.ForeColor = colorDialog.Color;
+                this.lblDate.ForeColor = colorDialog.Color;
             };
         }
         private void tsmiClose_Click(object sender, EventArgs e) {
@@ -147,16 +147,15 @@ namespace DranoNiaCommon.Forms.DesktopClock {
             // Drop TopMost while the modal dialog is up so the widget does not cover it; it is
             // restored whatever the result.
             base.TopMost = false;
-            var fm = _cdfm;
-            if (fm.ShowDialog() == DialogResult.OK) {
+            if (_countdownSetForm.ShowDialog() == DialogResult.OK) {
                 // 倒计时
                 _countdownToDateTime = DateTime.Now
-                    .AddHours(fm.CountdownHours)
-                    .AddMinutes(fm.CountdownMiniutes)
-                    .AddSeconds(fm.CountdownSeconds)
+                    .AddHours(_countdownSetForm.CountdownHours)
+                    .AddMinutes(_countdownSetForm.CountdownMinutes)
+                    .AddSeconds(_countdownSetForm.CountdownSeconds)
                     .AddSeconds(1);
                 _displayMode = DisplayMode.Countdown;
-                this.lblDate.Visible = fm.ShowSystemTime;
+                this.lblDate.Visible = _countdownSetForm.ShowSystemTime;
             }
             base.TopMost = true;
         }

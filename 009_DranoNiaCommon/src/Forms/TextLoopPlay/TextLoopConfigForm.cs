@@ -15,7 +15,7 @@ namespace DranoNiaCommon.Forms.TextLoopPlay
         private AntdUI.Label label1;
         private AntdUI.Panel panel1;
         private AntdUI.Panel panel2;
-        private ColorPicker cbBackColor;
+        private ColorPicker cpBackColor;
         private AntdUI.Label label2;
         private Select cboFontName;
         private InputNumber txtFontSize;
@@ -80,11 +80,11 @@ namespace DranoNiaCommon.Forms.TextLoopPlay
         {
             get
             {
-                return cbBackColor.Value;
+                return cpBackColor.Value;
             }
             set
             {
-                cbBackColor.Value = value;
+                cpBackColor.Value = value;
             }
         }
 
@@ -178,7 +178,7 @@ namespace DranoNiaCommon.Forms.TextLoopPlay
             ExecUpdateLoop();
         }
 
-        private void cbBackColor_ValueChanged(object sender, ColorEventArgs e)
+        private void cpBackColor_ValueChanged(object sender, ColorEventArgs e)
         {
             ExecUpdateLoop();
         }
@@ -204,19 +204,19 @@ namespace DranoNiaCommon.Forms.TextLoopPlay
             Func<string> randomAction = () => InnerStyle.Keys.ToList()[_random.Next(0, InnerStyle.Count)];
 
 
-            var n = string.Empty;
+            var randomName = string.Empty;
             do
             {
-                n = randomAction();
-            } while (n == _oldRandomName && InnerStyle.Count > 1);
+                randomName = randomAction();
+            } while (randomName == _oldRandomName && InnerStyle.Count > 1);
 
-            var kvp = InnerStyle[n];
+            var kvp = InnerStyle[randomName];
             // Setting the colour pickers raises their ValueChanged handlers, so the banner may be
             // updated more than once per tick.
             TextForeColor = kvp.Key;
             TextBackColor = kvp.Value;
 
-            _oldRandomName = n;
+            _oldRandomName = randomName;
 
             ExecUpdateLoop();
 
@@ -248,7 +248,7 @@ namespace DranoNiaCommon.Forms.TextLoopPlay
             label1 = new AntdUI.Label();
             panel1 = new AntdUI.Panel();
             panel2 = new AntdUI.Panel();
-            cbBackColor = new ColorPicker();
+            cpBackColor = new ColorPicker();
             label2 = new AntdUI.Label();
             cboFontName = new Select();
             txtFontSize = new InputNumber();
@@ -322,7 +322,7 @@ namespace DranoNiaCommon.Forms.TextLoopPlay
             // panel2
             // 
             panel2.BorderWidth = 1F;
-            panel2.Controls.Add(cbBackColor);
+            panel2.Controls.Add(cpBackColor);
             panel2.Controls.Add(label2);
             panel2.Location = new Point(253, 314);
             panel2.Name = "panel2";
@@ -331,18 +331,18 @@ namespace DranoNiaCommon.Forms.TextLoopPlay
             panel2.TabIndex = 4;
             panel2.Text = "panel1";
             // 
-            // cbBackColor
+            // cpBackColor
             // 
-            cbBackColor.BorderWidth = 0F;
-            cbBackColor.Dock = DockStyle.Fill;
-            cbBackColor.Location = new Point(79, 7);
-            cbBackColor.Name = "cbBackColor";
-            cbBackColor.Size = new Size(160, 45);
-            cbBackColor.TabIndex = 2;
-            cbBackColor.Text = "col";
-            cbBackColor.Value = Color.White;
-            cbBackColor.WaveSize = 0;
-            cbBackColor.ValueChanged += cbBackColor_ValueChanged;
+            cpBackColor.BorderWidth = 0F;
+            cpBackColor.Dock = DockStyle.Fill;
+            cpBackColor.Location = new Point(79, 7);
+            cpBackColor.Name = "cpBackColor";
+            cpBackColor.Size = new Size(160, 45);
+            cpBackColor.TabIndex = 2;
+            cpBackColor.Text = "col";
+            cpBackColor.Value = Color.White;
+            cpBackColor.WaveSize = 0;
+            cpBackColor.ValueChanged += cpBackColor_ValueChanged;
             // 
             // label2
             // 

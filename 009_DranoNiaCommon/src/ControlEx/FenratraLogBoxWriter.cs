@@ -7,10 +7,10 @@ namespace DranoNiaCommon.ControlEx
     /// TextWriter that appends everything written to a text box, marshalling calls from other
     /// threads onto the UI thread of the box's parent.
     /// </summary>
-    public class FenratraLogBoxWiter : TextWriter
+    public class FenratraLogBoxWriter : TextWriter
     {
         readonly TextBoxBase _textBox;
-        public FenratraLogBoxWiter(TextBoxBase richTextBox)
+        public FenratraLogBoxWriter(TextBoxBase richTextBox)
         {
             _textBox = richTextBox;
         }
