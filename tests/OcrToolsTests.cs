@@ -218,7 +218,7 @@ public class OcrToolsTests
     [Fact]
     public void VehicleLicence_ElectronicCard_ReadsLabels_AndAMisreadOwnerLabelBesideTheMass()
     {
-        // The reader is internal to the page's project: made as the page's CreateeInstance makes it.
+        // The reader is internal to the page's project: made as the page's CreateInstance makes it.
         var reader = (CSharpScriptExecuteInstance)Activator.CreateInstance(typeof(CSharpScriptExecuteInstance).Assembly.GetType("PictureOcrCore.Tools.VehicleRegistrationCertificateExtractor")!)!;
         var row = Run(reader, ("机动车电子行驶证", 10, 10), ("号牌号码", 10, 60), ("沪A12345", 120, 60),
             ("车辆类型小型轿车", 300, 60), ("所有入王五", 10, 110), ("整备质量1500kg", 300, 110), ("外廓尺寸4800×1800×1500nn", 10, 160));

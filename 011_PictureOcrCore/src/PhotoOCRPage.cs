@@ -54,7 +54,7 @@ namespace PictureOcrCore
 
         int _totalFileCount = 0;
 
-        int _continusDetectNo = 0;
+        int _continuousDetectNo = 0;
 
         public PhotoOCRPage()
         {
@@ -221,7 +221,7 @@ namespace PictureOcrCore
         #region 点击识别按钮+OCR图片识别
 
         // 统一的处理方法：无论是单图还是批量，最终都调用统一的检测逻辑
-        private async Task DetecImageAsync()
+        private async Task DetectImageAsync()
         {
             try
             {
@@ -260,47 +260,47 @@ namespace PictureOcrCore
         {
             if (this.cboDetectType.Text == ImageDetectType.OcrElectronicInvoice)
             {
-                var t = CreateeInstance<NormalReceiptExtractor>(ocrFile, detectText, batchId);
+                var t = CreateInstance<NormalReceiptExtractor>(ocrFile, detectText, batchId);
                 t.Extract();
             }
             else if (this.cboDetectType.Text == ImageDetectType.OcrPassportOfChina)
             {
-                var t = CreateeInstance<PassportOfChinaExtractor>(ocrFile, detectText, batchId);
+                var t = CreateInstance<PassportOfChinaExtractor>(ocrFile, detectText, batchId);
                 t.Extract();
             }
             else if (this.cboDetectType.Text == ImageDetectType.OcrPassportOfChinaHY)
             {
-                var t = CreateeInstance<PassportOfChinaHYExtractor>(ocrFile, detectText, batchId);
+                var t = CreateInstance<PassportOfChinaHYExtractor>(ocrFile, detectText, batchId);
                 t.Extract();
             }
             else if (this.cboDetectType.Text == ImageDetectType.OcrPassportMRZ)
             {
-                var t = CreateeInstance<PassportMrzExtractor>(ocrFile, detectText, batchId);
+                var t = CreateInstance<PassportMrzExtractor>(ocrFile, detectText, batchId);
                 t.Extract();
             }
             else if (this.cboDetectType.Text == ImageDetectType.OcrVisaMRZ)
             {
-                var t = CreateeInstance<VisaMrzExtractor>(ocrFile, detectText, batchId);
+                var t = CreateInstance<VisaMrzExtractor>(ocrFile, detectText, batchId);
                 t.Extract();
             }
             else if (this.cboDetectType.Text == ImageDetectType.OcrIdCard)
             {
-                var t = CreateeInstance<IdCardDetector>(ocrFile, detectText, batchId);
+                var t = CreateInstance<IdCardDetector>(ocrFile, detectText, batchId);
                 t.Extract();
             }
             else if (this.cboDetectType.Text == ImageDetectType.OcrDrivingLicense)
             {
-                var t = CreateeInstance<DrivingLicenseDetector>(ocrFile, detectText, batchId);
+                var t = CreateInstance<DrivingLicenseDetector>(ocrFile, detectText, batchId);
                 t.Extract();
             }
             else if (this.cboDetectType.Text == ImageDetectType.OcrVehicleRegistrationCertificate)
             {
-                var t = CreateeInstance<VehicleRegistrationCertificateExtractor>(ocrFile, detectText, batchId);
+                var t = CreateInstance<VehicleRegistrationCertificateExtractor>(ocrFile, detectText, batchId);
                 t.Extract();
             }
             else if (this.cboDetectType.Text == ImageDetectType.OcrTwPassCard)
             {
-                var t = CreateeInstance<TwIdPassCardDetector>(ocrFile, detectText, batchId);
+                var t = CreateInstance<TwIdPassCardDetector>(ocrFile, detectText, batchId);
                 t.Extract();
             }
             else if (this.cboDetectType.Text == ImageDetectType.OcrText)
@@ -552,7 +552,7 @@ namespace PictureOcrCore
             // All results go into one sheet with one row per file only for the plain-text modes,
             // only when saving to a single Excel file, and only when no plugin is chosen. In every
             // other case the extractors or the plugin fill detectResult themselves.
-            var isSingleTextExcel = (this.cboDetectType.Text == ImageDetectType.OcrText || this.cboDetectType.Text == ImageDetectType.OcrPdfText || this.cboDetectType.Text == ImageDetectType.OcrOfdText || this.cboDetectType.Text == ImageDetectType.OcrRawResultWithPostion) && this.cboSaveType.Text == ResultSaveType.ToSingleExcel && string.IsNullOrEmpty(this._resultEditRuleScript);
+            var isSingleTextExcel = (this.cboDetectType.Text == ImageDetectType.OcrText || this.cboDetectType.Text == ImageDetectType.OcrPdfText || this.cboDetectType.Text == ImageDetectType.OcrOfdText || this.cboDetectType.Text == ImageDetectType.OcrRawResultWithPosition) && this.cboSaveType.Text == ResultSaveType.ToSingleExcel && string.IsNullOrEmpty(this._resultEditRuleScript);
             // The timestamp is fixed once per run, so every AppendAllText in ToSingleFile mode
             // writes to the same file. Example: source folder "Scans" gives
             // "Scans-识别结果_2024-01-31.09.05.00.txt".
@@ -577,13 +577,13 @@ namespace PictureOcrCore
                 }
             }
 
-            var photoIndx = 0;
-            foreach (var OcrFile in filesInfo)
+            var photoIndex = 0;
+            foreach (var ocrFile in filesInfo)
             {
-                photoIndx++;
+                photoIndex++;
 
-                Console.Write($"【{photoIndx}/{_totalFileCount}】分析文件：{OcrFile.CurrentPageFile}");
-                GlobalData.ShowStatusText($"【{photoIndx}/{_totalFileCount}】{Path.GetFileName(OcrFile.CurrentPageFile)}");
+                Console.Write($"【{photoIndex}/{_totalFileCount}】分析文件：{ocrFile.CurrentPageFile}");
+                GlobalData.ShowStatusText($"【{photoIndex}/{_totalFileCount}】{Path.GetFileName(ocrFile.CurrentPageFile)}");
 
                 //识别出文本结果
                 var ocrText = string.Empty;
@@ -593,30 +593,30 @@ namespace PictureOcrCore
                 _lastOcrResult = new OCRResult();
                 if (this.cboDetectType.Text == ImageDetectType.OcrTrainTicket)
                 {
-                    await TrainTicketExtractor.ExtractAsync(OcrFile.OriginalFile, detectResult);
+                    await TrainTicketExtractor.ExtractAsync(ocrFile.OriginalFile, detectResult);
                 }
                 else if (this.cboDetectType.Text == ImageDetectType.OcrPdfText)
                 {
                     var pageNos = PageUtils.GetPageRange(this.txtPdfPageRange.Text);
-                    ocrText = ExtractorBase.ExtractPdfToText(OcrFile.OriginalFile, pageNos);
-                    await this.ExecuteExtensionScriptAsync(OcrFile, ocrText, batchId);
+                    ocrText = ExtractorBase.ExtractPdfToText(ocrFile.OriginalFile, pageNos);
+                    await this.ExecuteExtensionScriptAsync(ocrFile, ocrText, batchId);
                 }
                 else if (this.cboDetectType.Text == ImageDetectType.OcrOfdText)
                 {
                     var pageNos = PageUtils.GetPageRange(this.txtPdfPageRange.Text);
-                    ocrText = string.Join(Environment.NewLine, Fenratra.Core.Utils.OfdFileUtils.Extract(OcrFile.OriginalFile, pageNos));
-                    await this.ExecuteExtensionScriptAsync(OcrFile, ocrText, batchId);
+                    ocrText = string.Join(Environment.NewLine, Fenratra.Core.Utils.OfdFileUtils.Extract(ocrFile.OriginalFile, pageNos));
+                    await this.ExecuteExtensionScriptAsync(ocrFile, ocrText, batchId);
                 }
                 else
                 {
                     try
                     {
                         //使用PaddlecR 识别图片里的文字
-                        using Bitmap bitmap = new(OcrFile.CurrentPageFile);
-                        OcrFile.ImageSize = bitmap.Size;
-                        ocrText = await this.DetectTextAsync(bitmap, true, Path.GetFileName(OcrFile.CurrentPageFile));
+                        using Bitmap bitmap = new(ocrFile.CurrentPageFile);
+                        ocrFile.ImageSize = bitmap.Size;
+                        ocrText = await this.DetectTextAsync(bitmap, true, Path.GetFileName(ocrFile.CurrentPageFile));
 
-                        await DetectByFileType(OcrFile, ocrText, batchId);
+                        await DetectByFileType(ocrFile, ocrText, batchId);
                     }
                     catch (DllNotFoundException ex)
                     {
@@ -635,7 +635,7 @@ namespace PictureOcrCore
                         // The failure message takes the place of the OCR text. The per-file text
                         // output therefore still records which file failed, while the Excel row
                         // for it keeps only the file name.
-                        ocrText = $"文件【{OcrFile.OriginalFile}】解析失败：{ex.Message}";
+                        ocrText = $"文件【{ocrFile.OriginalFile}】解析失败：{ex.Message}";
                         isSuccess = false;
                         Console.WriteLine(ex.Message);
                         Console.WriteLine(ex.StackTrace);
@@ -645,9 +645,9 @@ namespace PictureOcrCore
                 // A page image taken from the temp folder is removed as soon as it has been used.
                 // The original file is never deleted here, because the path must differ from
                 // OriginalFile.
-                if (OcrFile.OriginalFile != OcrFile.CurrentPageFile && OcrFile.CurrentPageFile.StartsWith(Path.GetTempPath()) && File.Exists(OcrFile.CurrentPageFile))
+                if (ocrFile.OriginalFile != ocrFile.CurrentPageFile && ocrFile.CurrentPageFile.StartsWith(Path.GetTempPath()) && File.Exists(ocrFile.CurrentPageFile))
                 {
-                    File.Delete(OcrFile.CurrentPageFile);
+                    File.Delete(ocrFile.CurrentPageFile);
                 }
 
                 //自动创建文本文件并保存到输出目录
@@ -655,7 +655,7 @@ namespace PictureOcrCore
                 if (isSingleTextExcel)
                 {
                     var row = detectResult.NewRow();
-                    row["文件名"] = OcrFile.OriginalFile;
+                    row["文件名"] = ocrFile.OriginalFile;
                     if (isSuccess)
                     {
                         if (_detectAreas.Blocks.Any())
@@ -676,13 +676,13 @@ namespace PictureOcrCore
                 else if (this.cboSaveType.Text == ResultSaveType.ToEveryTextFile)
                 {
                     //生成或补充文件名
-                    outputFilePath = PathUtils.GetNewFilePath(srcDir, OcrFile.CurrentPageFile, desDir); //实际输出的文件
+                    outputFilePath = PathUtils.GetNewFilePath(srcDir, ocrFile.CurrentPageFile, desDir); //实际输出的文件
                     // When the helper returns a relative path, the output falls back to the bare
                     // page file name directly under the target folder. A table result is saved
                     // with an .html extension because its text is HTML.
                     if (!Path.IsPathRooted(outputFilePath))
                     {
-                        outputFilePath = Path.Combine(desDir, Path.GetFileName(OcrFile.CurrentPageFile));
+                        outputFilePath = Path.Combine(desDir, Path.GetFileName(ocrFile.CurrentPageFile));
                     }
                     if (this.cboDetectType.Text == ImageDetectType.OcrTable)
                     {
@@ -697,7 +697,7 @@ namespace PictureOcrCore
                 else if (this.cboSaveType.Text == ResultSaveType.ToSingleFile)
                 {
                     var txt = new StringBuilder();
-                    txt.AppendLine($"------------{Path.GetFileName(OcrFile.CurrentPageFile)}------------");
+                    txt.AppendLine($"------------{Path.GetFileName(ocrFile.CurrentPageFile)}------------");
                     txt.AppendLine(ocrText);
                     txt.AppendLine();
 
@@ -731,12 +731,12 @@ namespace PictureOcrCore
                             }
                             tmp = PathUtils.RemoveInvalidFileNameChars(tmp);
 
-                            var newFile = Path.Combine(Path.GetDirectoryName(OcrFile.OriginalFile), tmp + Path.GetExtension(OcrFile.OriginalFile));
+                            var newFile = Path.Combine(Path.GetDirectoryName(ocrFile.OriginalFile), tmp + Path.GetExtension(ocrFile.OriginalFile));
                             newFile = FileUtils.FileNameAddNoIfExists(newFile);
 
                             try
                             {
-                                File.Move(OcrFile.OriginalFile, newFile);
+                                File.Move(ocrFile.OriginalFile, newFile);
                             }
                             catch (Exception ex)
                             {
@@ -753,12 +753,12 @@ namespace PictureOcrCore
                             fileName = fileName.Substring(0, 200);
                         }
 
-                        var newFile = Path.Combine(Path.GetDirectoryName(OcrFile.OriginalFile), fileName + Path.GetExtension(OcrFile.OriginalFile));
+                        var newFile = Path.Combine(Path.GetDirectoryName(ocrFile.OriginalFile), fileName + Path.GetExtension(ocrFile.OriginalFile));
                         newFile = FileUtils.FileNameAddNoIfExists(newFile);
 
                         try
                         {
-                            File.Move(OcrFile.OriginalFile, newFile);
+                            File.Move(ocrFile.OriginalFile, newFile);
                         }
                         catch (Exception ex)
                         {
@@ -787,7 +787,7 @@ namespace PictureOcrCore
 
         private IEnumerable<OcrFile> GetBatchDetectFiles(System.IO.DirectoryInfo srcDirInfo, string detectType, string fileNameFilter)
         {
-            Func<string, bool> isMath = (filePath) =>
+            Func<string, bool> isMatch = (filePath) =>
             {
                 if (string.IsNullOrWhiteSpace(fileNameFilter))
                 {
@@ -858,7 +858,7 @@ namespace PictureOcrCore
                 // "img2" comes before "img10"; a plain ordinal sort would put "img10" first. The
                 // filter is split on '|', and each part is a case-insensitive wildcard matched
                 // against the file name only, not the folder.
-                files = files.Where(x => isMath(x.OriginalFile)).OrderBy(x => x.OriginalFile, StringComparison.OrdinalIgnoreCase.WithNaturalSort()).ToList();
+                files = files.Where(x => isMatch(x.OriginalFile)).OrderBy(x => x.OriginalFile, StringComparison.OrdinalIgnoreCase.WithNaturalSort()).ToList();
 
                 _totalFileCount = files.Count;
 
@@ -916,7 +916,7 @@ namespace PictureOcrCore
             // this does nothing.
             if (File.Exists(this._resultEditRuleScript))
             {
-                await CSharpScriptExecuter.ExecuteAsync(CreateeInstance<CSharpScriptExecuteInstance>(ocrFile, detectResultText, batchId));
+                await CSharpScriptExecuter.ExecuteAsync(CreateInstance<CSharpScriptExecuteInstance>(ocrFile, detectResultText, batchId));
             }
         }
 
@@ -925,7 +925,7 @@ namespace PictureOcrCore
         /// the OCR result, the result table and the output folder. BatchId stays at its default
         /// when no ID is given.
         /// </summary>
-        private CSharpScriptExecuteInstance CreateeInstance<T>(OcrFile ocrFile, string detectResultText, Guid? batchId) where T : CSharpScriptExecuteInstance, new()
+        private CSharpScriptExecuteInstance CreateInstance<T>(OcrFile ocrFile, string detectResultText, Guid? batchId) where T : CSharpScriptExecuteInstance, new()
         {
             var instance = new T()
             {
@@ -950,23 +950,22 @@ namespace PictureOcrCore
         /// </summary>
         private async Task<string> DetectTextAsync(Bitmap bitmap, bool isBatch, string? imageFileName = null)
         {
-            Bitmap res = bitmap;
 
             _lastOcrResult = new OCRResult();
 
             if (this.cboDetectType.Text == ImageDetectType.OcrText || this.cboDetectType.Text == ImageDetectType.OcrElectronicInvoice || this.cboDetectType.Text == ImageDetectType.OcrPassportOfChina || this.cboDetectType.Text == ImageDetectType.OcrPassportOfChinaHY
                 || this.cboDetectType.Text == ImageDetectType.OcrPassportMRZ || this.cboDetectType.Text == ImageDetectType.OcrVisaMRZ || this.cboDetectType.Text == ImageDetectType.OcrIdCard || this.cboDetectType.Text == ImageDetectType.OcrDrivingLicense || this.cboDetectType.Text == ImageDetectType.OcrVehicleRegistrationCertificate || this.cboDetectType.Text == ImageDetectType.OcrTwPassCard)
             {
-                var ret = await PaddleOcrUtils.DetectTextAsync(res, _detectAreas.GetBlocksByRate(res.Size).Select(x => x.Value).ToList());
+                var ret = await PaddleOcrUtils.DetectTextAsync(bitmap, _detectAreas.GetBlocksByRate(bitmap.Size).Select(x => x.Value).ToList());
 
                 _lastOcrResult = ret;
 
                 string plainText = PaddleOcrUtils.ConvertToPlainText(_lastOcrResult.TextBlocks, "\t");
                 return plainText;
             }
-            else if (this.cboDetectType.Text == ImageDetectType.OcrRawResultWithPostion)
+            else if (this.cboDetectType.Text == ImageDetectType.OcrRawResultWithPosition)
             {
-                var ret = await PaddleOcrUtils.DetectTextAsync(res, _detectAreas.GetBlocksByRate(res.Size).Select(x => x.Value).ToList());
+                var ret = await PaddleOcrUtils.DetectTextAsync(bitmap, _detectAreas.GetBlocksByRate(bitmap.Size).Select(x => x.Value).ToList());
 
                 _lastOcrResult = ret;
 
@@ -983,7 +982,7 @@ namespace PictureOcrCore
             }
             else if (this.cboDetectType.Text == ImageDetectType.OcrTable)
             {
-                var ret = await PaddleOcrUtils.StructureDetectAsync(res, false);
+                var ret = await PaddleOcrUtils.StructureDetectAsync(bitmap, false);
                 return ret;
             }
 
@@ -1052,7 +1051,7 @@ namespace PictureOcrCore
 
         private async void tsbDetectText_Click(object sender, EventArgs e)
         {
-            await DetecImageAsync();
+            await DetectImageAsync();
         }
 
         private void cboDetectType_SelectedIndexChanged(object sender, EventArgs e)
@@ -1237,20 +1236,20 @@ namespace PictureOcrCore
                 }
                 else
                 {
-                    this._continusDetectNo = 0;
+                    this._continuousDetectNo = 0;
                 }
 
-                this._continusDetectNo++;
+                this._continuousDetectNo++;
                 // In continuous capture mode, each captured result gets a running number at the
                 // start of every line. Example: the second capture, with lines "a" and "b",
                 // appends "2\ta" and "2\tb". Numbering starts again at 1 once the box is empty.
                 var lines = detectResult.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
                 if (lines.Length > 1)
                 {
-                    detectResult = string.Join($"{Environment.NewLine}{this._continusDetectNo}\t", lines);
+                    detectResult = string.Join($"{Environment.NewLine}{this._continuousDetectNo}\t", lines);
                 }
 
-                txtOcrResult.AppendText($"{this._continusDetectNo}\t{detectResult}");
+                txtOcrResult.AppendText($"{this._continuousDetectNo}\t{detectResult}");
             }
             else
             {
@@ -1527,7 +1526,7 @@ namespace PictureOcrCore
             {
                 this.pictureBoxForOCR.Image = ScreenCaptureForm.CapturedImage;
                 this.openedFile = string.Empty;
-                await DetecImageAsync();
+                await DetectImageAsync();
             }
             else
             {

@@ -79,8 +79,8 @@ namespace PictureOcrCore
         public const string OcrPassportOfChinaHY = "中国海员证";
         public const string OcrPassportChinaHY = OcrPassportOfChinaHY;
 
-        public const string OcrRawResultWithPostion = "原始结果(带坐标)";
-        public const string OcrOriginal = OcrRawResultWithPostion;
+        public const string OcrRawResultWithPosition = "原始结果(带坐标)";
+        public const string OcrOriginal = OcrRawResultWithPosition;
         public const string OcrTwPassCard = "台湾居民来往大陆通行证";
         public const string TaiwanPassId = OcrTwPassCard;
 

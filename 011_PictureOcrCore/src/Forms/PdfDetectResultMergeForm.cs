@@ -246,7 +246,7 @@ public partial class PdfDetectResultMergeForm : Form
                 }
                 foreach (DataRow dr in dt.Rows)
                 {
-                    DataRow? all_sheet_dr = null;
+                    DataRow? allSheetRow = null;
                     // Other columns are written into the row picked here, so the 文件名 column is
                     // taken first; a sheet without it has nothing to join on.
                     foreach (DataColumn c in dt.Columns.Cast<DataColumn>().OrderBy(x => x.ColumnName != "文件名"))
@@ -266,21 +266,21 @@ public partial class PdfDetectResultMergeForm : Form
                             var drs = excelAllDt.Select($"文件名='{value1.Replace("'", "''")}'");
                             if (drs.Length == 0)
                             {
-                                all_sheet_dr = excelAllDt.NewRow();
-                                all_sheet_dr["文件名"] = value1;
-                                excelAllDt.Rows.Add(all_sheet_dr);
+                                allSheetRow = excelAllDt.NewRow();
+                                allSheetRow["文件名"] = value1;
+                                excelAllDt.Rows.Add(allSheetRow);
                             }
                             else
                             {
                                 // Rows are joined by file name. When a row with the same name
                                 // already exists, its cells are filled in, and later files
                                 // overwrite values in columns they share.
-                                all_sheet_dr = drs[0];
+                                allSheetRow = drs[0];
                             }
                         }
-                        else if (all_sheet_dr != null)
+                        else if (allSheetRow != null)
                         {
-                            all_sheet_dr[c.ColumnName] = dr[c];
+                            allSheetRow[c.ColumnName] = dr[c];
                         }
                     }
                 }

@@ -334,20 +334,20 @@ public class CSharpScriptExecuteInstance
         // Each block that satisfies grpFunc closes its group, so it ends the group rather than
         // starting the next one. A trailing empty group is left when the last block closes a group
         // or when blocks is empty.
-        List<List<TextBlock>> grpedBlocks = new();
+        List<List<TextBlock>> groupedBlocks = new();
         List<TextBlock> curBlocks = new List<TextBlock>();
-        grpedBlocks.Add(curBlocks);
+        groupedBlocks.Add(curBlocks);
         foreach (TextBlock block in blocks)
         {
             curBlocks.Add(block);
             if (grpFunc(block))
             {
                 curBlocks = new List<TextBlock>();
-                grpedBlocks.Add(curBlocks);
+                groupedBlocks.Add(curBlocks);
             }
         }
 
-        return grpedBlocks;
+        return groupedBlocks;
     }
 
     /// <summary>
@@ -425,10 +425,10 @@ public class CSharpScriptExecuteInstance
             SetRowValue(dr, "密码", pwd);
         }
 
-        var gettedFile = Path.Combine(OutputDir, $"{BatchId}.txt");
+        var outputFile = Path.Combine(OutputDir, $"{BatchId}.txt");
         // Appends one line per image, as card number and password separated by a space, to the
         // batch file.
-        File.AppendAllText(gettedFile, cardNumber + " " + pwd + Environment.NewLine);
+        File.AppendAllText(outputFile, cardNumber + " " + pwd + Environment.NewLine);
     }
 }
 

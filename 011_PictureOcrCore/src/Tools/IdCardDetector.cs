@@ -85,14 +85,14 @@ namespace PictureOcrCore.Tools
             //有的是 性别男 民族汉
             if (!HasValue(dr, "民族") && dr["性别"].ToString()!.Length > 1)
             {
-                var sextype = (string)dr["性别"];
+                var sexAndNation = (string)dr["性别"];
 
-                dr["性别"] = StringUtils.Left(sextype, 1);
+                dr["性别"] = StringUtils.Left(sexAndNation, 1);
 
-                sextype = sextype.Substring(1);
-                if (StartsWithAny(sextype, ["民族", "民旅"]))
+                sexAndNation = sexAndNation.Substring(1);
+                if (StartsWithAny(sexAndNation, ["民族", "民旅"]))
                 {
-                    dr["民族"] = sextype.Substring(2);
+                    dr["民族"] = sexAndNation.Substring(2);
                 }
             }
 
@@ -159,8 +159,8 @@ namespace PictureOcrCore.Tools
             // is one of them is used; when none exists the cell is set to null.
             if (sex != "男" && sex != "女")
             {
-                var sextext = OcrResult.TextBlocks.FirstOrDefault(x => x.Text == "男" || x.Text == "女");
-                SetRowValue(dr, "性别", sextext?.Text);
+                var sexBlock = OcrResult.TextBlocks.FirstOrDefault(x => x.Text == "男" || x.Text == "女");
+                SetRowValue(dr, "性别", sexBlock?.Text);
             }
         }
 
@@ -187,7 +187,7 @@ namespace PictureOcrCore.Tools
             SetRowValue(dr, "文件名", OriginalFile);
 
             var field = string.Empty;
-            var prevstr = string.Empty;
+            var prevText = string.Empty;
             var valuesStatus = new Dictionary<string, bool>
             {
                 { "姓名", false },
@@ -230,7 +230,7 @@ namespace PictureOcrCore.Tools
                     }
                     else
                     {
-                        dr["姓名"] = prevstr;
+                        dr["姓名"] = prevText;
                     }
                     valuesStatus["姓名"] = true;
                 }
@@ -343,7 +343,7 @@ namespace PictureOcrCore.Tools
                         }
                     }
                 }
-                prevstr = text;
+                prevText = text;
             }
         }
 

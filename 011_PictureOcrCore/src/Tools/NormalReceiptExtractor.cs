@@ -48,91 +48,91 @@ namespace PictureOcrCore.Tools
                 block.Text = block.Text.Replace(":", "：").Replace("(", "（").Replace(")", "）").Replace(" ", "");
             }
 
-            var tb = OcrResult.TextBlocks.GetEnumerator();
-            while (tb.MoveNext())
+            var blockEnumerator = OcrResult.TextBlocks.GetEnumerator();
+            while (blockEnumerator.MoveNext())
             {
-                var text = tb.Current.Text;
+                var text = blockEnumerator.Current.Text;
 
-                if (TryGetValue(ref tb, "发票号码：", out var pv))
+                if (TryGetValue(ref blockEnumerator, "发票号码：", out var value))
                 {
-                    SetRowValue(dr, "发票号码", pv);
+                    SetRowValue(dr, "发票号码", value);
                 }
-                else if (TryGetValue(ref tb, "开票日期：", out pv))
+                else if (TryGetValue(ref blockEnumerator, "开票日期：", out value))
                 {
-                    SetRowValue(dr, "开票日期", pv);
+                    SetRowValue(dr, "开票日期", value);
                 }
-                else if (TryGetValue(ref tb, "名称：", out pv))
-                {
-                    if (!HasValue(dr, "购买方名称"))
-                    {
-                        SetRowValue(dr, "购买方名称", pv);
-                    }
-                    else
-                    {
-                        SetRowValue(dr, "销售方名称", pv);
-                    }
-                }
-                else if (TryGetValue(ref tb, "称：", out pv))
+                else if (TryGetValue(ref blockEnumerator, "名称：", out value))
                 {
                     if (!HasValue(dr, "购买方名称"))
                     {
-                        SetRowValue(dr, "购买方名称", pv);
+                        SetRowValue(dr, "购买方名称", value);
                     }
                     else
                     {
-                        SetRowValue(dr, "销售方名称", pv);
+                        SetRowValue(dr, "销售方名称", value);
                     }
                 }
-                else if (TryGetValue(ref tb, "统一社会信用代码/纳税人识别号：", out pv))
+                else if (TryGetValue(ref blockEnumerator, "称：", out value))
+                {
+                    if (!HasValue(dr, "购买方名称"))
+                    {
+                        SetRowValue(dr, "购买方名称", value);
+                    }
+                    else
+                    {
+                        SetRowValue(dr, "销售方名称", value);
+                    }
+                }
+                else if (TryGetValue(ref blockEnumerator, "统一社会信用代码/纳税人识别号：", out value))
                 {
                     // A value that is itself the label means the buyer code was blank and the next
                     // label belonged to the seller.
-                    if (pv.StartsWith("统一社会信用代码/纳税人识别号："))
+                    if (value.StartsWith("统一社会信用代码/纳税人识别号："))
                     {
                         SetRowValue(dr, "购买方识别代码", string.Empty);
-                        pv = pv.Replace("统一社会信用代码/纳税人识别号：", "");
-                        SetRowValue(dr, "销售方识别代码", pv);
+                        value = value.Replace("统一社会信用代码/纳税人识别号：", "");
+                        SetRowValue(dr, "销售方识别代码", value);
                     }
-                    else if (pv.StartsWith("销售方"))
+                    else if (value.StartsWith("销售方"))
                     {
                         SetRowValue(dr, "购买方识别代码", string.Empty);
                         continue;
                     }
                     else if (!HasValue(dr, "购买方识别代码"))
                     {
-                        SetRowValue(dr, "购买方识别代码", pv);
+                        SetRowValue(dr, "购买方识别代码", value);
                     }
                     else
                     {
-                        SetRowValue(dr, "销售方识别代码", pv);
+                        SetRowValue(dr, "销售方识别代码", value);
                     }
                 }
-                else if (text == "合" && tb.MoveNext() && tb.Current.Text == "计")
+                else if (text == "合" && blockEnumerator.MoveNext() && blockEnumerator.Current.Text == "计")
                 {
-                    tb.MoveNext();
-                    SetRowValue(dr, "金额合计", tb.Current?.Text);
+                    blockEnumerator.MoveNext();
+                    SetRowValue(dr, "金额合计", blockEnumerator.Current?.Text);
 
-                    tb.MoveNext();
-                    SetRowValue(dr, "税额合计", tb.Current?.Text);
+                    blockEnumerator.MoveNext();
+                    SetRowValue(dr, "税额合计", blockEnumerator.Current?.Text);
                 }
-                else if (TryGetValue(ref tb, "价税合计（大写）", out pv))
+                else if (TryGetValue(ref blockEnumerator, "价税合计（大写）", out value))
                 {
                     // A value of one character or less is treated as missing and replaced by the
                     // next block.
-                    if (string.IsNullOrEmpty(pv) || pv.Length <= 1)
+                    if (string.IsNullOrEmpty(value) || value.Length <= 1)
                     {
-                        tb.MoveNext();
-                        pv = tb.Current?.Text;
+                        blockEnumerator.MoveNext();
+                        value = blockEnumerator.Current?.Text;
                     }
-                    SetRowValue(dr, "价税合计(大写)", pv);
+                    SetRowValue(dr, "价税合计(大写)", value);
                 }
-                else if (TryGetValue(ref tb, "（小写）", out pv))
+                else if (TryGetValue(ref blockEnumerator, "（小写）", out value))
                 {
-                    SetRowValue(dr, "价税合计(小写)", pv);
+                    SetRowValue(dr, "价税合计(小写)", value);
                 }
-                else if (TryGetValue(ref tb, "开票人：", out pv))
+                else if (TryGetValue(ref blockEnumerator, "开票人：", out value))
                 {
-                    SetRowValue(dr, "开票人", pv);
+                    SetRowValue(dr, "开票人", value);
                 }
             }
         }

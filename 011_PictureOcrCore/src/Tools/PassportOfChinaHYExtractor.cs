@@ -75,7 +75,7 @@ namespace PictureOcrCore.Tools
 
             // Every key looked up this way always gets a cell, set to an empty string when the
             // label is not found.
-            Action<string> p = (key) =>
+            Action<string> setValueByKey = (key) =>
             {
                 if (TryGetValue(allBlocks, key, out var val))
                 {
@@ -91,24 +91,24 @@ namespace PictureOcrCore.Tools
             // first asks for it.
             Lazy<PassportMrzData> mrzData = new Lazy<PassportMrzData>(() => PassportMRZParser.Parse(new BlocksTable(OcrResult.TextBlocks, 0.45f), MRZFormat.TD3));
 
-            p("姓名");
+            setValueByKey("姓名");
 
             SetRowValue(dr, "性别", mrzData.Value.Gender);
 
-            p("国籍");
+            setValueByKey("国籍");
 
             SetRowValue(dr, "出生日期", mrzData.Value.BirthDate?.ToString("yyyyMMdd"));
 
-            p("出生地点");
+            setValueByKey("出生地点");
 
             SetRowValue(dr, "证件号码", mrzData.Value.PassportNumber);
 
-            p("签发机关");
+            setValueByKey("签发机关");
 
             SetRowValue(dr, "有效期至", mrzData.Value.ExpiryDate?.ToString("yyyyMMdd"));
 
 
-            p("签发日期");
+            setValueByKey("签发日期");
 
             if (!HasValue(dr, "国籍"))
             {

@@ -70,24 +70,24 @@ namespace PictureOcrCore.Tools
 
             if (block != null)
             {
-                string v1 = block.Text;
-                string v2 = string.Empty;
+                string authority = block.Text;
+                string issuePlace = string.Empty;
 
                 // When the authority and the place are read as one block, the text is split just
                 // after "管理局"; otherwise the next block is taken as the place.
-                if (v1.Contains("管理局") && !v1.EndsWith("管理局"))
+                if (authority.Contains("管理局") && !authority.EndsWith("管理局"))
                 {
-                    var i = v1.IndexOf("管理局");
-                    v1 = v1.Substring(0, i + 3);
-                    v2 = block.Text.Substring(i + 3);
+                    var i = authority.IndexOf("管理局");
+                    authority = authority.Substring(0, i + 3);
+                    issuePlace = block.Text.Substring(i + 3);
                 }
                 else
                 {
-                    v2 = block.NextBlock?.Text ?? string.Empty;
+                    issuePlace = block.NextBlock?.Text ?? string.Empty;
                 }
 
-                SetRowValue(dr, "签发机关", v1);
-                SetRowValue(dr, "签发地点", v2);
+                SetRowValue(dr, "签发机关", authority);
+                SetRowValue(dr, "签发地点", issuePlace);
 
                 // The number is the first eight-character block below the authority block; the
                 // block to its right on the same row is the issue count.

@@ -34,9 +34,9 @@ namespace PictureOcrCore.Tools
 
 
 
-            var isdetail = OcrResult.TextBlocks.FirstOrDefault(x => x.Text.Contains("电子行驶证"));
+            var electronicLicenseBlock = OcrResult.TextBlocks.FirstOrDefault(x => x.Text.Contains("电子行驶证"));
 
-            if (isdetail != null)
+            if (electronicLicenseBlock != null)
             {
                 ExtractDetail(dr);
             }

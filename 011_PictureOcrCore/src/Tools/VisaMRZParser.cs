@@ -34,11 +34,11 @@ namespace PictureOcrCore.Tools
 
         public static VisaMrzData Parse(BlocksTable table)
         {
-            var allblks = table.GetAllBlocks().ToList();
+            var blocks = table.GetAllBlocks().ToList();
 
-            MrzUtils.PrepareBlocks(allblks);
+            MrzUtils.PrepareBlocks(blocks);
 
-            var mrzBlocks = MrzUtils.GetMrzBlocks(allblks);
+            var mrzBlocks = MrzUtils.GetMrzBlocks(blocks);
 
             // When both MRZ lines are located they are parsed directly; otherwise the last two
             // non-empty lines of the whole page text are used.

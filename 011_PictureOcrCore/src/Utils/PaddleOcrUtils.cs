@@ -6,17 +6,17 @@ namespace PictureOcrCore.Utils;
 
 public static class PaddleOcrUtils
 {
-    private static Lazy<PaddleOCREngine> _defaultEngineLzay = new(() =>
+    private static Lazy<PaddleOCREngine> _defaultEngineLazy = new(() =>
     {
-        OCRParameter oCRParameter = new();
-        return new PaddleOCREngine(null, oCRParameter);
+        OCRParameter ocrParameter = new();
+        return new PaddleOCREngine(null, ocrParameter);
     });
 
 
     private static Lazy<PaddleStructureEngine> _structureEngineLazy = new(() =>
     {
-        StructureParameter oCRParameter = new();
-        return new PaddleStructureEngine(null, oCRParameter);
+        StructureParameter structureParameter = new();
+        return new PaddleStructureEngine(null, structureParameter);
     });
 
     private static int _usedCount = 0;
@@ -36,8 +36,8 @@ public static class PaddleOcrUtils
 
             if (_paddleOCREngine is null)
             {
-                OCRParameter oCRParameter = new();
-                _paddleOCREngine = new PaddleOCREngine(null, oCRParameter);
+                OCRParameter ocrParameter = new();
+                _paddleOCREngine = new PaddleOCREngine(null, ocrParameter);
                 _usedCount = 0;
             }
 
@@ -65,17 +65,17 @@ public static class PaddleOcrUtils
                 using var newImg = ImageFileUtils.CopyImage(img, detectArea);
                 // When CopyImage returns null, the area still yields a block, built from an empty
                 // result.
-                var ocrResult1 = newImg is null
+                var areaResult = newImg is null
                     ? new()
                     : DefaultEngine.DetectText(newImg);
 
                 // Each area becomes one block. Its text is the area's recognised lines joined by
                 // tabs, its box is the area rectangle in the source image's coordinates, and its
                 // Score is full, since those lines already passed the score filter.
-                TextBlock t = new()
+                TextBlock areaBlock = new()
                 {
                     Score = 1,
-                    Text = ocrResult1.TextBlocks.ConvertToPlainText("\t"),
+                    Text = areaResult.TextBlocks.ConvertToPlainText("\t"),
                     BoxPoints =
                     [
                         new OCRPoint(detectArea.X, detectArea.Y),
@@ -84,7 +84,7 @@ public static class PaddleOcrUtils
                         new OCRPoint(detectArea.X, detectArea.Y + detectArea.Height)
                     ],
                 };
-                ocrResult.TextBlocks.Add(t);
+                ocrResult.TextBlocks.Add(areaBlock);
             }
             return ocrResult;
         }
@@ -145,9 +145,9 @@ public static class PaddleOcrUtils
     {
         try
         {
-            if (_defaultEngineLzay.IsValueCreated)
+            if (_defaultEngineLazy.IsValueCreated)
             {
-                _defaultEngineLzay.Value.Dispose();
+                _defaultEngineLazy.Value.Dispose();
             }
 
             _paddleOCREngine?.Dispose();
