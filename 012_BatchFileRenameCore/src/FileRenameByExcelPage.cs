@@ -145,11 +145,10 @@ namespace BatchFileRenameCore
                 using (var workbook = new XLWorkbook(fs))
                 {
                     // 获取第一个可见的worksheet
-                    var visModes = XLWorksheetVisibility.Visible;
                     // Only the first visible sheet is read; First throws if every sheet is hidden.
                     // Skip(1) drops the header, and RowsUsed skips blank rows, so sheet row
                     // numbers and grid rows need not line up.
-                    foreach (var row in workbook.Worksheets.Where(x => x.Visibility == visModes).First().RowsUsed().Skip(1))
+                    foreach (var row in workbook.Worksheets.Where(x => x.Visibility == XLWorksheetVisibility.Visible).First().RowsUsed().Skip(1))
                     {
                         var fileNameNow = row.Cell(1).GetString();
                         // Rows with an empty column A are skipped; an empty column B is still

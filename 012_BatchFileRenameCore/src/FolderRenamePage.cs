@@ -192,10 +192,10 @@ namespace BatchFileRenameCore
                 List<(string dir, string from, string to, DataGridViewRow r)> listNeedRenames = new();
                 foreach (DataGridViewRow r in this.dgvFolderList.Rows)
                 {
-                    string name1 = (string)r.Cells[this.colFolderNameNow.Name].Value;
-                    string name2 = (string)r.Cells[this.colFolderNameNew.Name].Value;
+                    string nameNow = (string)r.Cells[this.colFolderNameNow.Name].Value;
+                    string nameNew = (string)r.Cells[this.colFolderNameNew.Name].Value;
                     string dir = (string)r.Cells[this.colFolderDirectory.Name].Value;
-                    listNeedRenames.Add((dir, name1, name2, r));
+                    listNeedRenames.Add((dir, nameNow, nameNew, r));
                 }
                 //按所在目录倒序改名，先改子文件夹，防止父文件夹改名后子文件夹找不到
                 int errorCount = 0;
@@ -331,7 +331,7 @@ namespace BatchFileRenameCore
             {
                 if (Directory.Exists(folder))
                 {
-                    var temp = false;
+                    var alreadyListed = false;
                     foreach (DataGridViewRow r in this.dgvFolderList.Rows)
                     {
                         // Duplicates are detected by the full path stored in the tooltip, not by
@@ -339,11 +339,11 @@ namespace BatchFileRenameCore
                         // kept.
                         if (r.Cells[this.colFolderNameNow.Name].ToolTipText == folder)
                         {
-                            temp = true;
+                            alreadyListed = true;
                             break;
                         }
                     }
-                    if (!temp)
+                    if (!alreadyListed)
                     {
                         this.AddFoldersToListView(folder, userAdded);
                     }
@@ -391,9 +391,9 @@ namespace BatchFileRenameCore
                     object value = r.Cells[this.colUserAddedCol.Name].Value;
                     // Rows whose flag is false are subfolder rows and are not scanned again,
                     // because their parent's recursive scan already covered them.
-                    if (value is bool tv)
+                    if (value is bool isUserAdded)
                     {
-                        if (!tv)
+                        if (!isUserAdded)
                         {
                             continue;
                         }
@@ -426,9 +426,9 @@ namespace BatchFileRenameCore
                 foreach (DataGridViewRow r in this.dgvFolderList.Rows.Cast<DataGridViewRow>().ToList())
                 {
                     object value = r.Cells[this.colUserAddedCol.Name].Value;
-                    if (value is bool tv)
+                    if (value is bool isUserAdded)
                     {
-                        if (!tv)
+                        if (!isUserAdded)
                         {
                             this.dgvFolderList.Rows.Remove(r);
                         }
