@@ -23,7 +23,7 @@ public static class ProcessUtils
         }
         catch (Exception ex)
         {
-            Console.WriteLine(ex.Message!);
+            Console.WriteLine(ex.Message);
             Console.WriteLine(ex.StackTrace);
             return null;
         }
