@@ -19,14 +19,14 @@ namespace DranoNiaCommon.ControlEx
         public HmListView() : base()
         {
             this.HideSelection = true;
-            this.SelectedIndexChanged += DpListView_SelectedIndexChanged;
+            this.SelectedIndexChanged += HmListView_SelectedIndexChanged;
         }
 
         /// <summary>
         /// Removed items are dropped from the dictionary first, so it only holds rows still in the
         /// list.
         /// </summary>
-        private void DpListView_SelectedIndexChanged(object? sender, System.EventArgs e)
+        private void HmListView_SelectedIndexChanged(object? sender, System.EventArgs e)
         {
             Color selBkColor = Color.LightBlue;
             var items = this.Items.Cast<ListViewItem>().ToList();
