@@ -53,9 +53,9 @@ public class PhotoFileUtils : RenameBaseUtil
                         shell.Properties.System.Subject.Value = setting.PhotoMark;
                     }
                 }
-                catch (Exception errormark)
+                catch (Exception markError)
                 {
-                    Console.WriteLine(errormark.Message);
+                    Console.WriteLine(markError.Message);
                 }
             }
         }
