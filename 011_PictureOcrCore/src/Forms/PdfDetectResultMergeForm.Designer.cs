@@ -48,7 +48,7 @@ partial class PdfDetectResultMergeForm
         this.tsmiCopyFile = new ToolStripMenuItem();
         this.toolStrip1 = new ToolStrip();
         this.toolStripDropDownButton1 = new ToolStripDropDownButton();
-        this.tsmiSellectFiles = new ToolStripMenuItem();
+        this.tsmiSelectFiles = new ToolStripMenuItem();
         this.tsmiSelectFolder = new ToolStripMenuItem();
         this.toolStripSeparator2 = new ToolStripSeparator();
         this.tsmiOpenFileList = new ToolStripMenuItem();
@@ -218,18 +218,18 @@ partial class PdfDetectResultMergeForm
         // 
         // toolStripDropDownButton1
         // 
-        this.toolStripDropDownButton1.DropDownItems.AddRange(new ToolStripItem[] { this.tsmiSellectFiles, this.tsmiSelectFolder, this.toolStripSeparator2, this.tsmiOpenFileList, this.tsmiPasteFileList });
+        this.toolStripDropDownButton1.DropDownItems.AddRange(new ToolStripItem[] { this.tsmiSelectFiles, this.tsmiSelectFolder, this.toolStripSeparator2, this.tsmiOpenFileList, this.tsmiPasteFileList });
         this.toolStripDropDownButton1.ImageTransparentColor = Color.Magenta;
         this.toolStripDropDownButton1.Name = "toolStripDropDownButton1";
         this.toolStripDropDownButton1.Size = new Size(82, 37);
         this.toolStripDropDownButton1.Text = "添加文件";
         // 
-        // tsmiSellectFiles
+        // tsmiSelectFiles
         // 
-        this.tsmiSellectFiles.Name = "tsmiSellectFiles";
-        this.tsmiSellectFiles.Size = new Size(198, 24);
-        this.tsmiSellectFiles.Text = "选择文件";
-        this.tsmiSellectFiles.Click += this.tsmiSellectFiles_Click;
+        this.tsmiSelectFiles.Name = "tsmiSelectFiles";
+        this.tsmiSelectFiles.Size = new Size(198, 24);
+        this.tsmiSelectFiles.Text = "选择文件";
+        this.tsmiSelectFiles.Click += this.tsmiSelectFiles_Click;
         // 
         // tsmiSelectFolder
         // 
@@ -348,7 +348,7 @@ partial class PdfDetectResultMergeForm
     private ToolStripSeparator toolStripSeparator1;
     private ToolStripButton tsbRemoveSelectedFiles;
     private ToolStripButton tsbClearAllFiles;
-    private ToolStripMenuItem tsmiSellectFiles;
+    private ToolStripMenuItem tsmiSelectFiles;
     private ToolStripMenuItem tsmiSelectFolder;
     private ToolStripSeparator toolStripSeparator2;
     private ToolStripMenuItem tsmiOpenFileList;

@@ -18,7 +18,7 @@ public partial class PdfDetectResultMergeForm : Form
         dgvFileList.SetDoubleBuffered(true);
     }
 
-    private void tsmiSellectFiles_Click(object sender, EventArgs e)
+    private void tsmiSelectFiles_Click(object sender, EventArgs e)
     {
         var files = DialogUtils.ShowOpenFilesDialog(FindForm(), "Excel文档|*.xlsx");
         if (files == null)
@@ -91,19 +91,19 @@ public partial class PdfDetectResultMergeForm : Form
 
     private void dgvFileList_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
     {
-        ShowRowNunber();
+        ShowRowNumber();
     }
 
     private void dgvFileList_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
     {
-        ShowRowNunber();
+        ShowRowNumber();
     }
 
     /// <summary>
     /// Numbers are 1-based and are rewritten after every add or remove, so they always match the
     /// current row order.
     /// </summary>
-    private void ShowRowNunber()
+    private void ShowRowNumber()
     {
         foreach (DataGridViewRow row in dgvFileList.Rows)
         {

@@ -85,15 +85,13 @@ public class CSharpScriptExecuteInstance
                 return false;
             }
 
-            string val = et.Current.Text.Trim();
-            result = val;
+            result = et.Current.Text.Trim();
             return true;
         }
         else if (curIndexLine.StartsWith(key))
         {
             // Replace removes every occurrence of key, not only the prefix.
-            string val = curIndexLine.Replace(key, "").Trim();
-            result = val;
+            result = curIndexLine.Replace(key, "").Trim();
             return true;
         }
         return false;

@@ -285,14 +285,14 @@ namespace PictureOcrCore.Tools
                     field = "公民身份号码";
                     // The ID number label is six characters; anything past 18 characters is cut
                     // off.
-                    var v = text.Substring(6).Trim();
-                    if (v.Length > 18)
+                    var idNumber = text.Substring(6).Trim();
+                    if (idNumber.Length > 18)
                     {
-                        v = StringUtils.Left(v, 18);
+                        idNumber = StringUtils.Left(idNumber, 18);
                     }
-                    dr["公民身份号码"] = v;
+                    dr["公民身份号码"] = idNumber;
                     // An empty value here lets a following block fill the number.
-                    valuesStatus["公民身份号码"] = v.Length > 0;
+                    valuesStatus["公民身份号码"] = idNumber.Length > 0;
                 }
                 // 签发机关杭州市公安局上城区分局
                 else if (text.StartsWith("签发机关") || text.Contains("公安局"))
@@ -361,11 +361,11 @@ namespace PictureOcrCore.Tools
         /// <summary>
         /// Same empty rules as StartsWithAny, but the whole text must match.
         /// </summary>
-        private bool EqualsAny(string text, params string[] startTexts)
+        private bool EqualsAny(string text, params string[] texts)
         {
-            if (string.IsNullOrEmpty(text) || startTexts.All(x => string.IsNullOrEmpty(x)))
+            if (string.IsNullOrEmpty(text) || texts.All(x => string.IsNullOrEmpty(x)))
                 return false;
-            return startTexts.Any(x => x.Equals(text));
+            return texts.Any(x => x.Equals(text));
         }
     }
 }

@@ -13,7 +13,7 @@ namespace PictureOcrCore.Tools
                   居留证（第一种）：中华人民共和国居留证件（Regid cord of the people's republic of China）  JL
                   居留证（第二种）：台湾居留证（Taiwan residence certificate ）  JN
                   签证（第三种）：台湾入出境口岸签证（Taiwan Visa Granted at Port of Entry）正面  VO   
-                  签证（第四种）：台湾外交部驻外机构签证（Taiwan visa of the ministry of forengn affairs） 正面  VR   常用
+                  签证（第四种）：台湾外交部驻外机构签证（Taiwan visa of the ministry of foreign affairs） 正面  VR   常用
                   签证（第五种）：台湾签证（Visa）背面  VD
                   签证（第六种）：返回台湾通行证（Permit to Re-enter Taiwan Area）  RP
                   签证（第七种）：台湾入出境口岸签证（Taiwan Visa Granted at Port of Entry）背面 VO
