@@ -167,8 +167,8 @@ namespace BatchFileRenameCore
             this.dgvFolderList.RowTemplate.Height = 23;
             this.dgvFolderList.Size = new Size(504, 573);
             this.dgvFolderList.TabIndex = 0;
-            this.dgvFolderList.DragDrop += new DragEventHandler(this.dgvFileList_DragDrop);
-            this.dgvFolderList.DragEnter += new DragEventHandler(this.dgvFileList_DragEnter);
+            this.dgvFolderList.DragDrop += new DragEventHandler(this.dgvFolderList_DragDrop);
+            this.dgvFolderList.DragEnter += new DragEventHandler(this.dgvFolderList_DragEnter);
             // 
             // colFolderNameNow
             // 

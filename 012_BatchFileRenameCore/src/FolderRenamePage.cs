@@ -242,7 +242,7 @@ namespace BatchFileRenameCore
         /// </summary>
         /// <param name="sender">调用对象参数</param>
         /// <param name="e">拖入参数</param>
-        private void dgvFileList_DragEnter(object sender, DragEventArgs e)
+        private void dgvFolderList_DragEnter(object sender, DragEventArgs e)
         {
             // Only file-drop data is accepted. Any other drag shows the no-drop cursor.
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
@@ -260,7 +260,7 @@ namespace BatchFileRenameCore
         /// </summary>
         /// <param name="sender">调用对象</param>
         /// <param name="e">参数</param>
-        private void dgvFileList_DragDrop(object sender, DragEventArgs e)
+        private void dgvFolderList_DragDrop(object sender, DragEventArgs e)
         {
             if (e.Data.GetData(DataFormats.FileDrop) is string[] fileOrFolders)
             {

@@ -34,7 +34,7 @@ namespace BatchFileRenameCore.ComRenameRules {
             // Files without a matching line, or whose line is blank, keep their full original name,
             // whatever the extension option says.
             if (fileIdx < lines.Length && !string.IsNullOrWhiteSpace(lines[fileIdx])) {
-                return lines[fileIdx] + ext; ;
+                return lines[fileIdx] + ext;
             }
 
             return fileName;

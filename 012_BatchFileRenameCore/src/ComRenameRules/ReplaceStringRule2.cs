@@ -32,15 +32,15 @@ namespace BatchFileRenameCore.ComRenameRules
             {
                 // Only the first two fields count; a line with no separator deletes its text.
                 var strs = line.Split(new[] { ',', ';', '\t', '/' });
-                string old = strs[0].Trim();
-                string newChar = strs.Length > 1 ? strs[1].Trim() : string.Empty;
+                string oldText = strs[0].Trim();
+                string newText = strs.Length > 1 ? strs[1].Trim() : string.Empty;
 
-                if (string.IsNullOrEmpty(old))
+                if (string.IsNullOrEmpty(oldText))
                 {
                     continue;
                 }
 
-                fileName = fileName.Replace(old, newChar);
+                fileName = fileName.Replace(oldText, newText);
             }
 
             // Runs after all pairs, so characters brought in by any replacement are also removed.
