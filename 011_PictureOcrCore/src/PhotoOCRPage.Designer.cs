@@ -635,7 +635,7 @@ namespace PictureOcrCore
             Controls.Add(tabControl);
             Controls.Add(panelHeader);
             Name = "PhotoOCRPage";
-            Load += MainForm_Load;
+            Load += PhotoOCRPage_Load;
             splitContainer1.Panel1.ResumeLayout(false);
             splitContainer1.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)splitContainer1).EndInit();

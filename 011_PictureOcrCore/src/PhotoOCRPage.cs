@@ -87,7 +87,7 @@ namespace PictureOcrCore
 
         #region 初始界面件
 
-        private async void MainForm_Load(object sender, EventArgs e)
+        private async void PhotoOCRPage_Load(object sender, EventArgs e)
         {
             // CoreWebView2 exists only after this await, and the message handler below needs it.
             await webView21.EnsureCoreWebView2Async();
@@ -439,7 +439,7 @@ namespace PictureOcrCore
                             Params = new System.Collections.Generic.List<string> { row[column.ColumnName].ToString() }
                         };
                         // The copy button sends a JSON request through a JavaScript template
-                        // literal. The handler in MainForm_Load decodes it and puts the value on
+                        // literal. The handler in PhotoOCRPage_Load decodes it and puts the value on
                         // the clipboard.
                         btnCopy.Attributes.Add("onclick", "window.chrome.webview.postMessage(`" + csjs.ToJson() + "`);");
                     }
