@@ -27,12 +27,12 @@ namespace DranoNiaCommon.Utils
         {
             var txt = option.OriginalString;
 
-            if (option.InsertPositionCtgr == "开头")
+            if (option.InsertPositionCtgr == FileNamePosition.Start)
             {
                 return option.InsertString + txt;
             }
 
-            if (option.InsertPositionCtgr == "末尾")
+            if (option.InsertPositionCtgr == FileNamePosition.End)
             {
                 return txt + option.InsertString;
             }

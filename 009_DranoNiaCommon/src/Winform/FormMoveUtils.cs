@@ -5,24 +5,24 @@ namespace Fenratra.Winform.Com.Utils
         /// <summary>
         /// 按住控件拖动窗体（用于无边框窗体）
         /// </summary>
-        public static void InitPanel(Control handle, Form form)
+        public static void InitPanel(Control control, Form form)
         {
             Point? start = null;
-            handle.MouseDown += (s, e) =>
+            control.MouseDown += (s, e) =>
             {
                 if (e.Button == MouseButtons.Left)
                 {
                     start = e.Location;
                 }
             };
-            handle.MouseMove += (s, e) =>
+            control.MouseMove += (s, e) =>
             {
                 if (start != null)
                 {
                     form.Location = new Point(form.Left + e.X - start.Value.X, form.Top + e.Y - start.Value.Y);
                 }
             };
-            handle.MouseUp += (s, e) => start = null;
+            control.MouseUp += (s, e) => start = null;
         }
     }
 }

@@ -60,7 +60,7 @@ namespace DranoNiaCommon.Forms.DesktopClock {
                 if (currentDateTime > _countdownToDateTime) {
                     this.lblDate.Text = "倒计时结束";
                     this.lblDate.Visible = true;
-                    this.lblTime.Text = "00" + ":" + "00";
+                    this.lblTime.Text = "00:00";
                     _displayMode = DisplayMode.None;
                     return;
                 }
@@ -107,7 +107,7 @@ namespace DranoNiaCommon.Forms.DesktopClock {
             };
             if (colorDialog.ShowDialog() == DialogResult.OK) {
                 this.panelMain.BackColor = colorDialog.Color;
-            };
+            }
         }
         private void tsmiForeColor_Click(object sender, EventArgs e) {
             var colorDialog = new ColorDialog() {
@@ -117,7 +117,7 @@ namespace DranoNiaCommon.Forms.DesktopClock {
             if (colorDialog.ShowDialog() == DialogResult.OK) {
                 this.lblTime.ForeColor = colorDialog.Color;
                 this.lblDate.ForeColor = colorDialog.Color;
-            };
+            }
         }
         private void tsmiClose_Click(object sender, EventArgs e) {
             this.Close();

@@ -41,13 +41,13 @@ namespace DranoNiaCommon.Forms.TextLoopPlay
             // those colours back from the item.
             foreach (var item in _innerStyle)
             {
-                var menuStrip = new ToolStripMenuItem(item.Key)
+                var styleItem = new ToolStripMenuItem(item.Key)
                 {
                     ForeColor = item.Value.Key,
                     BackColor = item.Value.Value
                 };
-                menuStrip.Click += switchStyle_Click;
-                this.tsmiStyles.DropDownItems.Add(menuStrip);
+                styleItem.Click += switchStyle_Click;
+                this.tsmiStyles.DropDownItems.Add(styleItem);
             }
 
             // Copies every config value onto the display; the background goes on the form itself,
@@ -116,9 +116,9 @@ namespace DranoNiaCommon.Forms.TextLoopPlay
             if (sender == null) { return; }
             // The preset colours are written into the config form, so later custom edits and
             // UpdateLoop calls start from this preset.
-            var toolStrip = (ToolStripMenuItem)sender;
-            _configForm.TextForeColor = toolStrip.ForeColor;
-            _configForm.TextBackColor = toolStrip.BackColor;
+            var styleItem = (ToolStripMenuItem)sender;
+            _configForm.TextForeColor = styleItem.ForeColor;
+            _configForm.TextBackColor = styleItem.BackColor;
             _configForm.UpdateLoop();
         }
     }
