@@ -4,7 +4,6 @@ using PictureOcrCore.Utils;
 using System;
 using System.Data;
 using System.Linq;
-using System.Security.Cryptography;
 namespace PictureOcrCore.Tools
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using AntdUI;
 using Fenratra.Core.Utils;
 using PaddleOCRSharp;
 using PictureOcrCore.Utils;
@@ -6,8 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using System.Security.Policy;
 
 namespace PictureOcrCore.Tools
 {
@@ -110,12 +107,12 @@ namespace PictureOcrCore.Tools
 
             if (HasValue(dr, "外廓尺寸"))
             {
-                string v = (string)dr["外廓尺寸"];
+                string size = (string)dr["外廓尺寸"];
 
                 // Fixes "n" misread for "m" in the dimension unit.
-                v = v.Replace("n", "m");
+                size = size.Replace("n", "m");
 
-                SetRowValue(dr, "外廓尺寸", v);
+                SetRowValue(dr, "外廓尺寸", size);
             }
 
             GetAndSetValue(dr, allBlocks, "总质量", false);

@@ -1,6 +1,5 @@
 using PaddleOCRSharp;
 using System.Data;
-using System.Security.Cryptography;
 using PictureOcrCore.Utils;
 
 namespace PictureOcrCore.Tools
