@@ -33,124 +33,124 @@ namespace PictureResizeCore
             formFooter1 = new DranoNiaCommon.ControlEx.FormFooter();
             tabControl1 = new AntdUI.Tabs();
             tabPage1 = new AntdUI.TabPage();
-            photoReSizePage1 = new PictureDimensionsPage();
+            pictureDimensionsPage1 = new PictureDimensionsPage();
             tabPage2 = new AntdUI.TabPage();
             pictureSplitPage1 = new PictureSplitPage();
             tabPage3 = new AntdUI.TabPage();
             pictureExtractPage1 = new PictureExtractPage();
-            ((System.Windows.Forms.Control)tabControl1).SuspendLayout();
-            ((System.Windows.Forms.Control)tabPage1).SuspendLayout();
-            ((System.Windows.Forms.Control)tabPage2).SuspendLayout();
-            ((System.Windows.Forms.Control)tabPage3).SuspendLayout();
+            tabControl1.SuspendLayout();
+            tabPage1.SuspendLayout();
+            tabPage2.SuspendLayout();
+            tabPage3.SuspendLayout();
             base.SuspendLayout();
             // 
             // formFooter1
             // 
             formFooter1.CopyRightText = "Copyright © 示例工作室";
-            ((System.Windows.Forms.Control)formFooter1).Dock = System.Windows.Forms.DockStyle.Bottom;
-            ((System.Windows.Forms.Control)formFooter1).Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
-            ((System.Windows.Forms.Control)formFooter1).Location = new System.Drawing.Point(0, 762);
-            ((System.Windows.Forms.Control)formFooter1).Margin = new System.Windows.Forms.Padding(4);
-            ((System.Windows.Forms.Control)formFooter1).Name = "formFooter1";
+            formFooter1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            formFooter1.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            formFooter1.Location = new System.Drawing.Point(0, 762);
+            formFooter1.Margin = new System.Windows.Forms.Padding(4);
+            formFooter1.Name = "formFooter1";
             formFooter1.ShowSystemTime = false;
-            ((System.Windows.Forms.Control)formFooter1).Size = new System.Drawing.Size(1169, 37);
+            formFooter1.Size = new System.Drawing.Size(1169, 37);
             formFooter1.StatusText = "";
-            ((System.Windows.Forms.Control)formFooter1).TabIndex = 2;
+            formFooter1.TabIndex = 2;
             // 
             // tabControl1
             // 
-            ((System.Windows.Forms.Control)tabControl1).Controls.Add((System.Windows.Forms.Control)tabPage1);
-            ((System.Windows.Forms.Control)tabControl1).Controls.Add((System.Windows.Forms.Control)tabPage2);
-            ((System.Windows.Forms.Control)tabControl1).Controls.Add((System.Windows.Forms.Control)tabPage3);
-            ((System.Windows.Forms.Control)tabControl1).Dock = System.Windows.Forms.DockStyle.Fill;
-            ((System.Windows.Forms.Control)tabControl1).Location = new System.Drawing.Point(0, 0);
-            ((System.Windows.Forms.Control)tabControl1).Name = "tabControl1";
-            ((AntdUI.iCollection<AntdUI.TabPage>)tabControl1.Pages).Add(tabPage1);
-            ((AntdUI.iCollection<AntdUI.TabPage>)tabControl1.Pages).Add(tabPage2);
-            ((AntdUI.iCollection<AntdUI.TabPage>)tabControl1.Pages).Add(tabPage3);
-            ((System.Windows.Forms.Control)tabControl1).Size = new System.Drawing.Size(1169, 762);
+            tabControl1.Controls.Add(tabPage1);
+            tabControl1.Controls.Add(tabPage2);
+            tabControl1.Controls.Add(tabPage3);
+            tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            tabControl1.Location = new System.Drawing.Point(0, 0);
+            tabControl1.Name = "tabControl1";
+            tabControl1.Pages.Add(tabPage1);
+            tabControl1.Pages.Add(tabPage2);
+            tabControl1.Pages.Add(tabPage3);
+            tabControl1.Size = new System.Drawing.Size(1169, 762);
             tabControl1.Style = styleLine1;
-            ((System.Windows.Forms.Control)tabControl1).TabIndex = 3;
+            tabControl1.TabIndex = 3;
             // 
             // tabPage1
             // 
-            ((System.Windows.Forms.Control)tabPage1).Controls.Add((System.Windows.Forms.Control)photoReSizePage1);
+            tabPage1.Controls.Add(pictureDimensionsPage1);
             tabPage1.IconSvg = resources.GetString("tabPage1.IconSvg");
-            ((System.Windows.Forms.Control)tabPage1).Location = new System.Drawing.Point(3, 40);
-            ((System.Windows.Forms.Control)tabPage1).Name = "tabPage1";
-            ((System.Windows.Forms.Control)tabPage1).Padding = new System.Windows.Forms.Padding(3);
-            ((System.Windows.Forms.Control)tabPage1).Size = new System.Drawing.Size(1163, 719);
-            ((System.Windows.Forms.Control)tabPage1).TabIndex = 0;
-            ((System.Windows.Forms.Control)tabPage1).Text = "修改图片尺寸";
+            tabPage1.Location = new System.Drawing.Point(3, 40);
+            tabPage1.Name = "tabPage1";
+            tabPage1.Padding = new System.Windows.Forms.Padding(3);
+            tabPage1.Size = new System.Drawing.Size(1163, 719);
+            tabPage1.TabIndex = 0;
+            tabPage1.Text = "修改图片尺寸";
             // 
-            // photoReSizePage1
+            // pictureDimensionsPage1
             // 
-            ((System.Windows.Forms.Control)photoReSizePage1).BackColor = Color.White;
-            ((System.Windows.Forms.Control)photoReSizePage1).Dock = System.Windows.Forms.DockStyle.Fill;
-            ((System.Windows.Forms.Control)photoReSizePage1).Font = new System.Drawing.Font("微软雅黑", 10.8F);
-            ((System.Windows.Forms.Control)photoReSizePage1).Location = new System.Drawing.Point(3, 3);
-            ((System.Windows.Forms.Control)photoReSizePage1).Name = "photoReSizePage1";
-            ((System.Windows.Forms.Control)photoReSizePage1).Size = new System.Drawing.Size(1157, 713);
-            ((System.Windows.Forms.Control)photoReSizePage1).TabIndex = 0;
+            pictureDimensionsPage1.BackColor = Color.White;
+            pictureDimensionsPage1.Dock = System.Windows.Forms.DockStyle.Fill;
+            pictureDimensionsPage1.Font = new System.Drawing.Font("微软雅黑", 10.8F);
+            pictureDimensionsPage1.Location = new System.Drawing.Point(3, 3);
+            pictureDimensionsPage1.Name = "pictureDimensionsPage1";
+            pictureDimensionsPage1.Size = new System.Drawing.Size(1157, 713);
+            pictureDimensionsPage1.TabIndex = 0;
             // 
             // tabPage2
             // 
-            ((System.Windows.Forms.Control)tabPage2).Controls.Add((System.Windows.Forms.Control)pictureSplitPage1);
+            tabPage2.Controls.Add(pictureSplitPage1);
             tabPage2.IconSvg = resources.GetString("tabPage2.IconSvg");
-            ((System.Windows.Forms.Control)tabPage2).Location = new System.Drawing.Point(-1152, -668);
-            ((System.Windows.Forms.Control)tabPage2).Name = "tabPage2";
-            ((System.Windows.Forms.Control)tabPage2).Padding = new System.Windows.Forms.Padding(3);
-            ((System.Windows.Forms.Control)tabPage2).Size = new System.Drawing.Size(1152, 668);
-            ((System.Windows.Forms.Control)tabPage2).TabIndex = 1;
-            ((System.Windows.Forms.Control)tabPage2).Text = "切割图片";
+            tabPage2.Location = new System.Drawing.Point(-1152, -668);
+            tabPage2.Name = "tabPage2";
+            tabPage2.Padding = new System.Windows.Forms.Padding(3);
+            tabPage2.Size = new System.Drawing.Size(1152, 668);
+            tabPage2.TabIndex = 1;
+            tabPage2.Text = "切割图片";
             // 
             // pictureSplitPage1
             // 
-            ((System.Windows.Forms.Control)pictureSplitPage1).BackColor = Color.White;
-            ((System.Windows.Forms.Control)pictureSplitPage1).Dock = System.Windows.Forms.DockStyle.Fill;
-            ((System.Windows.Forms.Control)pictureSplitPage1).Font = new System.Drawing.Font("微软雅黑", 10.8F);
-            ((System.Windows.Forms.Control)pictureSplitPage1).Location = new System.Drawing.Point(3, 3);
-            ((System.Windows.Forms.Control)pictureSplitPage1).Name = "pictureSplitPage1";
-            ((System.Windows.Forms.Control)pictureSplitPage1).Size = new System.Drawing.Size(1146, 662);
-            ((System.Windows.Forms.Control)pictureSplitPage1).TabIndex = 0;
+            pictureSplitPage1.BackColor = Color.White;
+            pictureSplitPage1.Dock = System.Windows.Forms.DockStyle.Fill;
+            pictureSplitPage1.Font = new System.Drawing.Font("微软雅黑", 10.8F);
+            pictureSplitPage1.Location = new System.Drawing.Point(3, 3);
+            pictureSplitPage1.Name = "pictureSplitPage1";
+            pictureSplitPage1.Size = new System.Drawing.Size(1146, 662);
+            pictureSplitPage1.TabIndex = 0;
             // 
             // tabPage3
             // 
-            ((System.Windows.Forms.Control)tabPage3).Controls.Add((System.Windows.Forms.Control)pictureExtractPage1);
+            tabPage3.Controls.Add(pictureExtractPage1);
             tabPage3.IconSvg = resources.GetString("tabPage3.IconSvg");
-            ((System.Windows.Forms.Control)tabPage3).Location = new System.Drawing.Point(-1154, -662);
-            ((System.Windows.Forms.Control)tabPage3).Name = "tabPage3";
-            ((System.Windows.Forms.Control)tabPage3).Padding = new System.Windows.Forms.Padding(3);
-            ((System.Windows.Forms.Control)tabPage3).Size = new System.Drawing.Size(1154, 662);
-            ((System.Windows.Forms.Control)tabPage3).TabIndex = 2;
-            ((System.Windows.Forms.Control)tabPage3).Text = "截取图片";
+            tabPage3.Location = new System.Drawing.Point(-1154, -662);
+            tabPage3.Name = "tabPage3";
+            tabPage3.Padding = new System.Windows.Forms.Padding(3);
+            tabPage3.Size = new System.Drawing.Size(1154, 662);
+            tabPage3.TabIndex = 2;
+            tabPage3.Text = "截取图片";
             // 
             // pictureExtractPage1
             // 
-            ((System.Windows.Forms.Control)pictureExtractPage1).BackColor = Color.White;
-            ((System.Windows.Forms.Control)pictureExtractPage1).Dock = System.Windows.Forms.DockStyle.Fill;
-            ((System.Windows.Forms.Control)pictureExtractPage1).Font = new System.Drawing.Font("微软雅黑", 10.8F);
-            ((System.Windows.Forms.Control)pictureExtractPage1).Location = new System.Drawing.Point(3, 3);
-            ((System.Windows.Forms.Control)pictureExtractPage1).Name = "pictureExtractPage1";
-            ((System.Windows.Forms.Control)pictureExtractPage1).Size = new System.Drawing.Size(1148, 656);
-            ((System.Windows.Forms.Control)pictureExtractPage1).TabIndex = 0;
+            pictureExtractPage1.BackColor = Color.White;
+            pictureExtractPage1.Dock = System.Windows.Forms.DockStyle.Fill;
+            pictureExtractPage1.Font = new System.Drawing.Font("微软雅黑", 10.8F);
+            pictureExtractPage1.Location = new System.Drawing.Point(3, 3);
+            pictureExtractPage1.Name = "pictureExtractPage1";
+            pictureExtractPage1.Size = new System.Drawing.Size(1148, 656);
+            pictureExtractPage1.TabIndex = 0;
             // 
             // MainForm
             // 
             base.AutoScaleDimensions = new System.Drawing.SizeF(120F, 120F);
             base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             base.ClientSize = new System.Drawing.Size(1169, 799);
-            base.Controls.Add((System.Windows.Forms.Control)tabControl1);
-            base.Controls.Add((System.Windows.Forms.Control)formFooter1);
+            base.Controls.Add(tabControl1);
+            base.Controls.Add(formFooter1);
             this.Font = new System.Drawing.Font("微软雅黑", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             base.Name = "MainForm";
             base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Form1";
-            ((System.Windows.Forms.Control)tabControl1).ResumeLayout(false);
-            ((System.Windows.Forms.Control)tabPage1).ResumeLayout(false);
-            ((System.Windows.Forms.Control)tabPage2).ResumeLayout(false);
-            ((System.Windows.Forms.Control)tabPage3).ResumeLayout(false);
+            tabControl1.ResumeLayout(false);
+            tabPage1.ResumeLayout(false);
+            tabPage2.ResumeLayout(false);
+            tabPage3.ResumeLayout(false);
             base.ResumeLayout(false);
         }
 
@@ -164,7 +164,7 @@ namespace PictureResizeCore
         private AntdUI.TabPage tabPage1;
         private AntdUI.TabPage tabPage2;
         private PictureSplitPage pictureSplitPage1;
-        private PictureDimensionsPage photoReSizePage1;
+        private PictureDimensionsPage pictureDimensionsPage1;
         private AntdUI.TabPage tabPage3;
         private PictureExtractPage pictureExtractPage1;
     }
