@@ -42,7 +42,7 @@ namespace PictureResizeCore
             tabPage1.SuspendLayout();
             tabPage2.SuspendLayout();
             tabPage3.SuspendLayout();
-            base.SuspendLayout();
+            SuspendLayout();
             // 
             // formFooter1
             // 
@@ -137,21 +137,21 @@ namespace PictureResizeCore
             // 
             // MainForm
             // 
-            base.AutoScaleDimensions = new System.Drawing.SizeF(120F, 120F);
-            base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            base.ClientSize = new System.Drawing.Size(1169, 799);
-            base.Controls.Add(tabControl1);
-            base.Controls.Add(formFooter1);
+            AutoScaleDimensions = new System.Drawing.SizeF(120F, 120F);
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            ClientSize = new System.Drawing.Size(1169, 799);
+            Controls.Add(tabControl1);
+            Controls.Add(formFooter1);
             this.Font = new System.Drawing.Font("微软雅黑", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
-            base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
-            base.Name = "MainForm";
-            base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
+            Name = "MainForm";
+            StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Form1";
             tabControl1.ResumeLayout(false);
             tabPage1.ResumeLayout(false);
             tabPage2.ResumeLayout(false);
             tabPage3.ResumeLayout(false);
-            base.ResumeLayout(false);
+            ResumeLayout(false);
         }
 
 
